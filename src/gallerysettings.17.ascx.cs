@@ -1,0 +1,486 @@
+namespace LanraVex.Modules.LanraVexGallery
+{
+    using DotNetNuke.Entities.Modules;
+    using DotNetNuke.Services.Exceptions;
+    using DotNetNuke.Services.Localization;
+    using System;
+    using System.Data;
+    using System.IO;
+    using System.Web;
+    using System.Web.UI.WebControls;
+    using System.Xml;
+    using System.Xml.Serialization;
+
+    public partial class GallerySettings : PortalModuleBase
+    {
+        protected void btnSaveSettingsToFile_Click(object sender, EventArgs e)
+        {
+            this.lblSettingsFilenameError.Visible = false;
+            this.myappSettings.JpegQuality = this.tbJpegQuality.Text;
+            // A save needs a non-empty name that passes IsPlainFileName. Otherwise the branch at
+            // the bottom shows the file name error and puts focus back on the text box, and
+            // nothing is written.
+            if ((this.tbSettingsFile.Text.Length > 0) && IsPlainFileName(this.tbSettingsFile.Text))
+            {
+                if (this.pnlChameleonGallery.Visible)
+                {
+                    // Every save appends "-" and the PortalId, so each site keeps its own file.
+                    // For example, "mygal" on portal 3 becomes "mygal-3". The panels are tested in
+                    // a fixed order, and only the first visible one is saved.
+                    this.SaveSettings3(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                    this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                    this.lblExportSettingsMessage.CssClass = "Green";
+                }
+                else if (this.pnlAdvancedSlideShow.Visible)
+                {
+                    try
+                    {
+                        this.lblASSGalleryStatus.Text = "";
+                        this.lblASSNoNestedGalleryError.Visible = false;
+                        // Saving is allowed when the display does not need a nested choice or one
+                        // has been made. That means any nested item is ticked, or "show all" is
+                        // ticked while the list has items, or nested display is off. The flag
+                        // starts false, so it stays false only when nested display is on and no
+                        // choice exists.
+                        bool flag = false;
+                        if (this.cblASSNestedGallerySelection.Items.Count != 0)
+                        {
+                            foreach (ListItem item in this.cblASSNestedGallerySelection.Items)
+                            {
+                                if (item.Selected)
+                                {
+                                    flag = true;
+                                }
+                            }
+                        }
+                        // "Show all" counts only when the list has at least one item. With an
+                        // empty list and nested display on, the save is refused.
+                        if ((this.cblASSNestedGallerySelection.Items.Count > 0) && this.cbASSNestedShowAllGalleries.Checked)
+                        {
+                            flag = true;
+                        }
+                        // Turning nested display off overrides the checks above, even when the
+                        // list is empty or nothing is ticked.
+                        if (!this.cbASSDisplayNestedGalleries.Checked)
+                        {
+                            flag = true;
+                        }
+                        if (flag)
+                        {
+                            this.SaveSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                            this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                            this.lblExportSettingsMessage.CssClass = "Green";
+                        }
+                        else
+                        {
+                            // Nothing is saved here. The error label is shown and focus goes to
+                            // the "show all" box, which is the quickest way to satisfy the rule.
+                            this.lblASSNoNestedGalleryError.Visible = true;
+                            this.cbASSNestedShowAllGalleries.Focus();
+                        }
+                    }
+                    catch (Exception exc)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exc);
+                    }
+                }
+                else if (this.pnlVideoGallery3Settings.Visible)
+                {
+                    try
+                    {
+                        this.SaveVideoGallery3Settings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception);
+                    }
+                }
+                else if (this.pnlVideoGallery2Settings.Visible)
+                {
+                    try
+                    {
+                        this.SaveVideoGallery2Settings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception2)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception2);
+                    }
+                }
+                else if (this.pnlSlideShowThumbnails3.Visible)
+                {
+                    try
+                    {
+                        this.SaveSlideshowWithThumbnails3Settings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception3)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception3);
+                    }
+                }
+                else if (this.pnlVerticalCarousel.Visible)
+                {
+                    try
+                    {
+                        this.SaveVerticalCarouselSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception4)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception4);
+                    }
+                }
+                else if (this.pnlSSthumbs2.Visible)
+                {
+                    try
+                    {
+                        this.SaveSlideShowThumbnailsSettings2(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception5)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception5);
+                    }
+                }
+                else if (this.pnlImageCarousel.Visible)
+                {
+                    try
+                    {
+                        this.SaveImageCarouselSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception6)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception6);
+                    }
+                }
+                else if (this.pnlSlideShowDisplay.Visible)
+                {
+                    try
+                    {
+                        this.SaveSettings2(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception7)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception7);
+                    }
+                }
+                else if (this.pnlTableGallery.Visible)
+                {
+                    this.lblLightBoxGalleryStatus.Text = "";
+                    this.lblLightboxGalleryNoNestedGalleryError.Visible = false;
+                    // Same nested-gallery rule as the advanced slideshow, applied to the lightbox
+                    // table gallery's own controls. This branch has no try block, so an exception
+                    // from the save leaves the handler.
+                    bool flag2 = false;
+                    if (this.cblLightboxGalleryNestedGallerySelection.Items.Count != 0)
+                    {
+                        foreach (ListItem item2 in this.cblLightboxGalleryNestedGallerySelection.Items)
+                        {
+                            if (item2.Selected)
+                            {
+                                flag2 = true;
+                            }
+                        }
+                    }
+                    if ((this.cblLightboxGalleryNestedGallerySelection.Items.Count > 0) && this.cbLightboxGalleryNestedShowAllGalleries.Checked)
+                    {
+                        flag2 = true;
+                    }
+                    if (!this.cbLightboxGalleryDisplayNestedGalleries.Checked)
+                    {
+                        flag2 = true;
+                    }
+                    if (flag2)
+                    {
+                        this.SaveGallerySettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    else
+                    {
+                        this.lblLightboxGalleryNoNestedGalleryError.Visible = true;
+                        this.cbLightboxGalleryNestedShowAllGalleries.Focus();
+                    }
+                }
+                else if (this.pnlVideoGallerySettings.Visible)
+                {
+                    try
+                    {
+                        this.SaveVideoGallerySettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception8)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception8);
+                    }
+                }
+                else if (this.pnlSSthumbs.Visible)
+                {
+                    try
+                    {
+                        this.SaveSlideShowThumbnailsSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception9)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception9);
+                    }
+                }
+                else if (this.pnlImageSlider.Visible)
+                {
+                    try
+                    {
+                        this.SaveImageSliderSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblExportSettingsMessage.CssClass = "Green";
+                    }
+                    catch (Exception exception10)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception10);
+                    }
+                }
+                else if (this.pnlAudioGallerySettings.Visible)
+                {
+                    try
+                    {
+                        this.SaveAudioGallerySettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        // The audio galleries report success on their own status label instead of
+                        // lblExportSettingsMessage.
+                        this.lblAudioGalleryStatus.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblAudioGalleryStatus.CssClass = "Green";
+                    }
+                    catch (Exception exception11)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception11);
+                    }
+                }
+                else if (this.pnlAudioGallery2Settings.Visible)
+                {
+                    try
+                    {
+                        this.SaveAudioGallery2Settings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.lblAudioGallery2Status.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                        this.lblAudioGallery2Status.CssClass = "Green";
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                else if (this.pnlPortfolioGalery.Visible)
+                {
+                    try
+                    {
+                        this.lblPortfolioGalleryStatus.Text = "";
+                        this.lblPortfolioGalleryNoNestedGalleryError.Visible = false;
+                        // Same nested-gallery rule, applied to the portfolio gallery controls.
+                        bool flag3 = false;
+                        if (this.cblPortfolioGalleryNestedGallerySelection.Items.Count != 0)
+                        {
+                            foreach (ListItem item3 in this.cblPortfolioGalleryNestedGallerySelection.Items)
+                            {
+                                if (item3.Selected)
+                                {
+                                    flag3 = true;
+                                }
+                            }
+                        }
+                        if ((this.cblPortfolioGalleryNestedGallerySelection.Items.Count > 0) && this.cbPortfolioGalleryNestedShowAllGalleries.Checked)
+                        {
+                            flag3 = true;
+                        }
+                        if (!this.cbPortfolioGalleryDisplayNestedGalleries.Checked)
+                        {
+                            flag3 = true;
+                        }
+                        if (flag3)
+                        {
+                            this.SavePortfolioSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        }
+                        else
+                        {
+                            this.lblPortfolioGalleryNoNestedGalleryError.Visible = true;
+                            this.cbPortfolioGalleryNestedShowAllGalleries.Focus();
+                        }
+                    }
+                    catch (Exception exception12)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception12);
+                    }
+                }
+                else if (this.pnlFlashGalSettings.Visible)
+                {
+                    // The module's gallery settings record is updated first, so it is written even
+                    // if the file save or the playlist below fails.
+                    DataAcess.InsertUpdateGallerySettings(this.ModuleId, StringTable.StringResolver.ngcJeMnnt(18126));
+                    this.myappSettings.FlashGalTheme = this.ddlFlashGalTheme.SelectedValue;
+                    // Lightbox padding, opacity and title are fixed values for the flash gallery,
+                    // whatever the lightbox controls hold.
+                    this.myappSettings.LightboxPadding = "10";
+                    this.myappSettings.LightboxOpacity = "10";
+                    this.myappSettings.LightboxTitle = "Inline";
+                    this.cbIntegrateGalleryWithBlog.Checked = false;
+                    this.lblFlashTabStatus.Text = "";
+                    // An empty link text is replaced with a default. That default then goes into
+                    // the saved settings and the generated embed code.
+                    if (this.tbFlashLinkText.Text == "")
+                    {
+                        this.tbFlashLinkText.Text = "configure flash";
+                    }
+                    this.myappSettings.GalleryID = this.ddlGallerySelect.SelectedValue.ToString();
+                    this.myappSettings.CategoryID = this.ddlMainCatSelect.SelectedValue.ToString();
+                    this.myappSettings.DisplayType = this.rblDisplaySelect.SelectedValue.ToString();
+                    this.myappSettings.SSImageWidth = this.tbPanelImageWidth.Text;
+                    this.myappSettings.SSImageHeight = this.tbPanelImageHeight.Text;
+                    // These settings fields carry the flash tab values. SSAutoSlidePause holds the
+                    // link text, SSAutoStartRandom and MainGallery hold the "don't show gallery"
+                    // box, and SSAutoSlide, Embed and GenerateLink all hold the "embed in page"
+                    // box.
+                    this.myappSettings.SSAutoSlidePause = this.tbFlashLinkText.Text;
+                    this.myappSettings.SSAutoStartRandom = this.cbFlashTabDontShowGallery.Checked.ToString();
+                    this.myappSettings.SSAutoSlide = this.cbFlashTabEmbedInPage.Checked.ToString();
+                    this.myappSettings.LightboxType = this.rblLightboxType.SelectedValue;
+                    this.myappSettings.Embed = this.cbFlashTabEmbedInPage.Checked.ToString();
+                    this.myappSettings.GenerateLink = this.cbFlashTabEmbedInPage.Checked.ToString();
+                    this.myappSettings.MainGallery = this.cbFlashTabDontShowGallery.Checked.ToString();
+                    this.myappSettings.ShowCategory = this.cbFlashTabSelectCategory.Checked.ToString();
+                    try
+                    {
+                        XmlSerializer serializer = new XmlSerializer(typeof(SSSettings));
+                        StreamWriter writer = null;
+                        // The file goes into the module's control folder as name-portal.xml. For
+                        // example, "mygal" on portal 3 becomes "mygal-3.xml". An existing file
+                        // with that name is overwritten.
+                        writer = new StreamWriter(this.Server.MapPath(this.ControlPath + this.tbSettingsFile.Text + "-" + this.PortalId.ToString() + ".xml"));
+                        serializer.Serialize((TextWriter) writer, this.myappSettings);
+                        writer.Close();
+                    }
+                    catch (Exception exception13)
+                    {
+                        Exceptions.ProcessModuleLoadException(this, exception13);
+                    }
+                    GridView view = new GridView();
+                    GridView view2 = new GridView();
+                    DataSet data = DataAcess.GetCatGalleries(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
+                    view.DataSource = data;
+                    // 0x1388 is 5000. The grid is never rendered and is only used to turn the
+                    // DataSet into rows that can be read by cell index.
+                    view.PageSize = 0x1388;
+                    view.DataBind();
+                    // When category selection is off, the category's gallery list is replaced by
+                    // just the chosen gallery. The playlist then covers that one gallery.
+                    if (!this.cbFlashTabSelectCategory.Checked)
+                    {
+                        DataSet set2 = new DataSet();
+                        set2 = DataAcess.GetOneGallery(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
+                        view.DataSource = null;
+                        view.DataBind();
+                        view.DataSource = set2;
+                        view.PageSize = 0x1388;
+                        view.DataBind();
+                    }
+                    // The host name is put in front of every track path. No scheme or port is
+                    // added, so paths look like "host/folder/file".
+                    string str = "" + HttpContext.Current.Request.ServerVariables["SERVER_NAME"].ToString();
+                    try
+                    {
+                        // There is one playlist per module, at ControlPath/ModuleId/playlist.xml,
+                        // and it is rewritten on every save. The folder must already exist, or the
+                        // constructor throws and the catch below takes over.
+                        XmlTextWriter textWriter = new XmlTextWriter(this.Server.MapPath(this.ControlPath + this.ModuleId + @"/playlist.xml"), System.Text.Encoding.UTF8);
+                        textWriter.WriteRaw("<playlist version=\"1\" xmlns=\"http://xspf.org/ns/0/\">");
+                        foreach (GridViewRow row in view.Rows)
+                        {
+                            // Cell 0 of a gallery row holds the gallery id that is passed to the
+                            // items query, and cell 3 holds the title written below.
+                            DataSet set3 = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(row.Cells[0].Text.ToString()));
+                            view2.DataSource = set3;
+                            view2.PageSize = 0x1388;
+                            view2.DataBind();
+                            // Galleries with no images or FLV items add nothing to the playlist.
+                            // The title and annotation come from the gallery row and from cell 9
+                            // of the first item.
+                            if (view2.Rows.Count > 0)
+                            {
+                                textWriter.WriteRaw(string.Concat(new object[] { "<title>", row.Cells[3].Text.ToString(), "</title><annotation>", view2.Rows[0].Cells[9].Text.ToString(), "</annotation>" }));
+                                DataSet set4 = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(row.Cells[0].Text.ToString()));
+                                view2.DataSource = set4;
+                                view2.PageSize = 0x1388;
+                                view2.DataBind();
+                                foreach (GridViewRow row2 in view2.Rows)
+                                {
+                                    string str2 = row2.Cells[8].Text.ToString();
+                                    // For VG3 items, cell 8 holds several values separated by '|',
+                                    // and only the part before the first '|' is kept. For example,
+                                    // "v.flv|t.jpg" becomes "v.flv". A VG3 value without '|' makes
+                                    // Substring throw, and the handler below catches it.
+                                    if (row2.Cells[15].Text == "VG3")
+                                    {
+                                        str2 = row2.Cells[8].Text.ToString().Substring(0, str2.IndexOf("|"));
+                                    }
+                                    textWriter.WriteRaw(string.Concat(new object[] { "<track><location>", row2.Cells[6].Text.ToString(), "</title><annotation>", row2.Cells[9].Text.ToString(), "</annotation><Path>", str, str2, "</annotation>" }));
+                                    // Cell 7 arrives HTML-encoded from the grid. It is decoded and
+                                    // wrapped in CDATA, so its markup does not need escaping in
+                                    // the playlist.
+                                    textWriter.WriteCData(this.Server.HtmlDecode(row2.Cells[7].Text.ToString()));
+                                    textWriter.WriteRaw("</track>");
+                                }
+                                textWriter.WriteRaw("</playlist>");
+                            }
+                        }
+                        textWriter.WriteRaw("</playlist>");
+                        textWriter.Close();
+                        // Embed code is built only when "generate link" is ticked. It combines the
+                        // chosen theme, the saved width and height, the playlist address from str3
+                        // and the link text.
+                        if (this.cbFlashTabGenerateLinkCode.Checked)
+                        {
+                            this.tbFlashLinkText.Enabled = true;
+                            // The playlist address uses the same host-plus-path form as the track
+                            // paths, with no scheme.
+                            string str3 = "" + HttpContext.Current.Request.ServerVariables["SERVER_NAME"].ToString() + this.ControlPath + this.ModuleId + @"/playlist.xml";
+                            this.tbFlashGenereteLink.Text = StringTable.StringResolver.ngcJeMnnt(18566) + this.ControlPath + this.ddlFlashGalTheme.SelectedValue + StringTable.StringResolver.ngcJeMnnt(18588) + this.myappSettings.SSImageWidth + StringTable.StringResolver.ngcJeMnnt(18606) + this.myappSettings.SSImageHeight + StringTable.StringResolver.ngcJeMnnt(18626) + str3 + StringTable.StringResolver.ngcJeMnnt(18660) + this.tbFlashLinkText.Text + StringTable.StringResolver.ngcJeMnnt(18778);
+                        }
+                        // The status message is set only after the playlist has been closed and
+                        // the optional embed code built.
+                        this.lblFlashTabStatus.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
+                    }
+                    catch (Exception exception14)
+                    {
+                        // Errors from the playlist step are written straight into the page
+                        // response instead of going to the module exception handler. The status
+                        // label stays empty in that case.
+                        this.Response.Output.Write(exception14.ToString());
+                    }
+                }
+            }
+            else
+            {
+                this.lblSettingsFilenameError.Visible = true;
+                this.tbSettingsFile.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Returns true when the name contains none of the characters the platform forbids in file
+        /// names. Path separators are among them, so an accepted name cannot point into another
+        /// folder. A null name throws rather than returning false.
+        /// </summary>
+        private static bool IsPlainFileName(string name)
+        {
+            return name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0;
+        }
+    }
+}
