@@ -174,7 +174,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 // Community mode is switched off before the image slider settings are written.
                 this.DisableCommunityMode();
                 // The settings file is named after this module's id, for example "412.xml".
-                addImageSliderSettings(ModuleId.ToString() + ".xml");
+                SaveImageSliderSettings(ModuleId.ToString() + ".xml");
                 lblImageSliderStatus.Text = Localization.GetString("SettingsSaved", LocalResourceFile);
                 lblImageSliderStatus.CssClass = "Normal";
             }
@@ -326,7 +326,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 }
                 // Community mode is switched off before the image carousel settings are written.
                 this.DisableCommunityMode();
-                addImageCarouselSettings(ModuleId.ToString() + ".xml");
+                SaveImageCarouselSettings(ModuleId.ToString() + ".xml");
                 lblImageCarouselSstatus.Text = Localization.GetString("SettingsSaved", LocalResourceFile);
                 lblImageCarouselSstatus.CssClass = "Normal";
             }

@@ -32,7 +32,7 @@ namespace LanraVex.Modules.LanraVexGallery
         /// Saves AudioGallery Settings
         /// </summary>
         /// <param name="strRenameTo">The File Name</param>
-        private void SaveAudioGalleryFile(string strRenameTo)
+        private void SaveAudioGallerySettings(string strRenameTo)
         {
             // The audio gallery save records its display type here and does not delete earlier
             // module settings first.
@@ -185,7 +185,7 @@ namespace LanraVex.Modules.LanraVexGallery
         /// Saves a File
         /// </summary>
         /// <param name="strRenameTo">The File Name</param>
-        private void SaveImageCarouselFile(string strRenameTo)
+        private void SaveImageCarouselSettings(string strRenameTo)
         {
             // Old settings for this module are removed before the new display type is recorded, so
             // only the current view's settings remain.
@@ -381,7 +381,7 @@ namespace LanraVex.Modules.LanraVexGallery
         /// Saves a File
         /// </summary>
         /// <param name="strRenameTo">The File Name</param>
-        private void SaveImageSliderFile(string strRenameTo)
+        private void SaveImageSliderSettings(string strRenameTo)
         {
             // Earlier settings for this module are deleted before the slider display type is
             // recorded.
