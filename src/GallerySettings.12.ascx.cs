@@ -71,13 +71,13 @@ namespace LanraVex.Modules.LanraVexGallery
            
 
 
-            // Lightbox type "1" saves its settings through its own method. Types "2" and "3" share
+            // The social media box saves its settings through its own method. The two lite types share
             // one settings row keyed by ModuleID. Any other type saves no lightbox settings.
-            if (rblSelectLightBoxType.SelectedValue == "1")
+            if (rblSelectLightBoxType.SelectedValue == "SocialMediaBox")
             {
                 SaveSocialMediaBoxAndPermissions();
             }
-            else if ((rblSelectLightBoxType.SelectedValue == "2") || ((rblSelectLightBoxType.SelectedValue == "3")))
+            else if ((rblSelectLightBoxType.SelectedValue == "SocialMediaBoxLite") || ((rblSelectLightBoxType.SelectedValue == "smblite")))
             {
                 
 

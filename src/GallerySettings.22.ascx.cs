@@ -12,7 +12,7 @@ namespace LanraVex.Modules.LanraVexGallery
     public partial class GallerySettings : PortalModuleBase
     {
         /// <summary>
-        /// On the first load for a permitted user, fills the lists and grids, then shows what the
+        /// On the first load for a permitted user, fills the lists, grids and presets, then shows what the
         /// saves wrote for this module: the Chameleon settings file, and the lightbox choice of the
         /// settings file saved last.
         /// </summary>
@@ -25,6 +25,8 @@ namespace LanraVex.Modules.LanraVexGallery
             try
             {
                 InitializeSettingsPage(sender, e);
+                dlChameleonPresets.DataSource = LoadPresets("Presets/");
+                dlChameleonPresets.DataBind();
                 string chameleonFile = Server.MapPath(ControlPath + ModuleId + StringTable.StringResolver.Get(16612) + "settings.xml");
                 string lightboxFile = Server.MapPath(ControlPath + ModuleId + StringTable.StringResolver.GetString(16612) + ".config");
                 var saved = new XmlDocument();

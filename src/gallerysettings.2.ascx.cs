@@ -38,7 +38,7 @@ namespace LanraVex.Modules.LanraVexGallery {
 
 
         /// <summary>
-        /// Builds a two-column table: a string SettingName and a boolean SettingValue.
+        /// Builds a two-column table: a string RoleName and a boolean View.
         /// </summary>
         private DataTable CreateNameValueTable() {
             DataTable smcSettingTable = new DataTable();
@@ -46,20 +46,20 @@ namespace LanraVex.Modules.LanraVexGallery {
             // Setup columns
             DataColumn myDataColumn = new DataColumn();
             myDataColumn.DataType = System.Type.GetType("System.String");
-            myDataColumn.ColumnName = "SettingName";
+            myDataColumn.ColumnName = "RoleName";
             smcSettingTable.Columns.Add(myDataColumn);
 
             myDataColumn = new DataColumn();
             myDataColumn.DataType = System.Type.GetType("System.Boolean");
-            myDataColumn.ColumnName = "SettingValue";
+            myDataColumn.ColumnName = "View";
             smcSettingTable.Columns.Add(myDataColumn);
 
             return smcSettingTable;
 
         }
         /// <summary>
-        /// Holds one boolean column per threshold of 0, 250, 500, 750 and 1000, for example a row
-        /// named "X" with Value500 set to true.
+        /// Holds a role's name and one boolean column per upload permission: IsPortalAdmin,
+        /// CanDelete, CanUpload, CanEdit and CanManageCategories.
         /// </summary>
         private DataTable CreateSettingsTable() {
             DataTable smcSettingTable = new DataTable();
@@ -67,32 +67,32 @@ namespace LanraVex.Modules.LanraVexGallery {
             // Setup columns
             DataColumn myDataColumn = new DataColumn();
             myDataColumn.DataType = System.Type.GetType("System.String");
-            myDataColumn.ColumnName = "SettingName";
+            myDataColumn.ColumnName = "RoleName";
             smcSettingTable.Columns.Add(myDataColumn);
 
             myDataColumn = new DataColumn();
             myDataColumn.DataType = System.Type.GetType("System.Boolean");
-            myDataColumn.ColumnName = "Value0";
+            myDataColumn.ColumnName = "IsPortalAdmin";
             smcSettingTable.Columns.Add(myDataColumn);
 
             myDataColumn = new DataColumn();
             myDataColumn.DataType = System.Type.GetType("System.Boolean");
-            myDataColumn.ColumnName = "Value250";
+            myDataColumn.ColumnName = "CanDelete";
             smcSettingTable.Columns.Add(myDataColumn);
 
             myDataColumn = new DataColumn();
             myDataColumn.DataType = System.Type.GetType("System.Boolean");
-            myDataColumn.ColumnName = "Value500";
+            myDataColumn.ColumnName = "CanUpload";
             smcSettingTable.Columns.Add(myDataColumn);
 
             myDataColumn = new DataColumn();
             myDataColumn.DataType = System.Type.GetType("System.Boolean");
-            myDataColumn.ColumnName = "Value750";
+            myDataColumn.ColumnName = "CanEdit";
             smcSettingTable.Columns.Add(myDataColumn);
 
             myDataColumn = new DataColumn();
             myDataColumn.DataType = System.Type.GetType("System.Boolean");
-            myDataColumn.ColumnName = "Value1000";
+            myDataColumn.ColumnName = "CanManageCategories";
             smcSettingTable.Columns.Add(myDataColumn);
 
             return smcSettingTable;

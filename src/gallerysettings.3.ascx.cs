@@ -167,7 +167,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 // so a name cannot end the quoted item early in the list passed to the data layer.
                 roleNames += "'" + role.RoleName.Replace("'","").Replace("\"","") + "',";
             }
-            roleNames = roleNames.Substring(0,roleNames.Length-3);
+            roleNames = roleNames.Substring(0,roleNames.Length-1);
 
             DataSet dsPortalRoleSettings = DataAcess.SelectUploadRolePremissionsWithRoles(ModuleId,roleNames);
 

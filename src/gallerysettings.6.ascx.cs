@@ -114,11 +114,11 @@ namespace LanraVex.Modules.LanraVexGallery
             myappSettings.LightboxSelection = rblSelectLightBoxType.SelectedValue;
             // Only the chosen lightbox type saves its own extra settings. The settings of the
             // other types are left as they were stored.
-            if (rblSelectLightBoxType.SelectedValue == "flowplayer")
+            if (rblSelectLightBoxType.SelectedValue == "SocialMediaBox")
             {
                 SaveSocialMediaBoxAndPermissions();
             }
-            else if (rblSelectLightBoxType.SelectedValue == "slimbox" || rblSelectLightBoxType.SelectedValue == "slimboxlite")
+            else if (rblSelectLightBoxType.SelectedValue == "SocialMediaBoxLite" || rblSelectLightBoxType.SelectedValue == "smblite")
             {
                 SmbLiteSettings CurrentSMBSettings = new SmbLiteSettings();
                 CurrentSMBSettings.ModuleID = ModuleId;
@@ -242,9 +242,9 @@ namespace LanraVex.Modules.LanraVexGallery
             myappSettings.ShowGooglePlus = cbLightboxSharingButtonGooglePlus.Checked.ToString();
             myappSettings.ShowPinterest = cbLightboxSharingButtonPinterest.Checked.ToString();
             myappSettings.LightboxSocialSharing = cbEnableSocialSharing.Checked.ToString();
-            // For slimbox, the Google+ option turns social sharing on no matter what the checkbox
+            // For the lite box, the Google+ option turns social sharing on no matter what the checkbox
             // above says.
-            if (rblSelectLightBoxType.SelectedValue == "slimbox" && cbSmbShowGooglePlus.Checked)
+            if (rblSelectLightBoxType.SelectedValue == "SocialMediaBoxLite" && cbSmbShowGooglePlus.Checked)
             {
                 myappSettings.LightboxSocialSharing = "true";
             }

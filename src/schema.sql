@@ -3,8 +3,8 @@ CREATE TABLE GallerySettings (ModuleId INTEGER PRIMARY KEY, PortalId INTEGER NOT
 CREATE TABLE GalleryModuleSettings (ModuleId INTEGER PRIMARY KEY, EnableCommunityMode INTEGER NOT NULL DEFAULT 0);
 CREATE TABLE GravitySettings (ModuleId INTEGER PRIMARY KEY, GravityMode INTEGER NOT NULL DEFAULT 0);
 CREATE TABLE UploadSettings (ModuleId INTEGER NOT NULL, RoleName TEXT NOT NULL, Permission TEXT NOT NULL);
--- Main galleries have ParentId -1; a gallery's ParentId is its main gallery, a nested gallery's is its gallery.
-CREATE TABLE Categories (CategoryId INTEGER PRIMARY KEY, PortalId INTEGER NOT NULL, ParentId INTEGER NOT NULL DEFAULT -1,
+-- Main galleries have ParentId 0; a gallery's ParentId is its main gallery, a nested gallery's is its gallery.
+CREATE TABLE Categories (CategoryId INTEGER PRIMARY KEY, PortalId INTEGER NOT NULL, ParentId INTEGER NOT NULL DEFAULT 0,
   CategoryName TEXT NOT NULL, Description TEXT NOT NULL DEFAULT '', SortOrderIndex INTEGER NOT NULL DEFAULT 0,
   DateCreated TEXT NOT NULL DEFAULT CURRENT_TIMESTAMP, DateModified TEXT NOT NULL DEFAULT CURRENT_TIMESTAMP);
 -- FolderPath is under the portal's home directory; PlayerType is "True" for an FLV in the player, "VG3" for video gallery 3 items.

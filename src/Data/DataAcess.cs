@@ -118,7 +118,7 @@ namespace LanraVex.Modules.LanraVexGallery
         /// <summary>The portal's main galleries.</summary>
         public static DataSet GetCategories(int portalId)
         {
-            return Query("SELECT " + GalleryColumns + " FROM Categories WHERE PortalId = @p0 AND ParentId = -1 ORDER BY SortOrderIndex, CategoryName", portalId);
+            return Query("SELECT " + GalleryColumns + " FROM Categories WHERE PortalId = @p0 AND ParentId = 0 ORDER BY SortOrderIndex, CategoryName", portalId);
         }
 
         /// <summary>The galleries under a main gallery (or the nested galleries of a gallery).</summary>
@@ -144,7 +144,7 @@ namespace LanraVex.Modules.LanraVexGallery
         /// <summary>The ten galleries of the module's portal changed last.</summary>
         public static DataSet GetLastModifiedGalleries(int moduleId)
         {
-            return Query("SELECT " + GalleryColumns + " FROM Categories WHERE ParentId <> -1 AND PortalId = " +
+            return Query("SELECT " + GalleryColumns + " FROM Categories WHERE ParentId <> 0 AND PortalId = " +
                 "(SELECT PortalId FROM GallerySettings WHERE ModuleId = @p0) ORDER BY DateModified DESC, CategoryId DESC LIMIT 10", moduleId);
         }
 

@@ -106,6 +106,9 @@ namespace LanraVex.Modules.LanraVexGallery
 
 namespace LanraVexskins
 {
+    using System.Data;
+    using System.Linq;
+    using DotNetNuke.Security.Roles;
     using LanraVex.Modules.LanraVexGallery;
 
     /// <summary>The social media box permissions of roles and users on a module.</summary>
@@ -125,6 +128,32 @@ namespace LanraVexskins
         {
             DataAcess.Execute("INSERT OR REPLACE INTO UserPermissions (UserId, " + Columns + ") VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
                 userId, moduleId, view, comment, like, shareOnJournal, addToShowcase, removeFromShowcase, enableMediaInEmail, extraPermission, extra1, extra2);
+        }
+
+        /// <summary>Each role of the module's portal with its permissions on the module (all off when none are saved).</summary>
+        public static DataTable GetRolePermissions(int moduleId)
+        {
+            DataTable saved = DataAcess.Query("SELECT RoleId, " + Columns + " FROM RolePermissions WHERE ModuleId = @p0", moduleId).Tables[0];
+            DataTable roles = saved.Clone();
+            roles.Columns.Add("RoleName");
+            foreach (RoleInfo role in new RoleController().GetPortalRoles(DataAcess.SelectPortalIDForModule(moduleId)))
+            {
+                DataRow row = roles.NewRow();
+                DataRow stored = saved.Select("RoleId = " + role.RoleID).FirstOrDefault();
+                foreach (DataColumn column in saved.Columns)
+                {
+                    row[column.ColumnName] = stored == null ? (object)0 : stored[column];
+                }
+                row["RoleId"] = role.RoleID;
+                row["RoleName"] = role.RoleName;
+                roles.Rows.Add(row);
+            }
+            return roles;
+        }
+
+        public static DataTable GetUserPermissions(int moduleId)
+        {
+            return DataAcess.Query("SELECT UserId, " + Columns + " FROM UserPermissions WHERE ModuleId = @p0 ORDER BY UserId", moduleId).Tables[0];
         }
 
         public static void RemoveAllUserPermisisonsByModule(int moduleId)

@@ -1,9 +1,13 @@
+using System.Xml.Serialization;
+
 namespace LanraVex.Modules.LanraVexGallery
 {
     /// <summary>
     /// The settings of one gallery module: every save fills it and writes it with XmlSerializer,
-    /// one element per property, and the loaders read those elements back.
+    /// one element per property under the root "configuration", and the loaders read those
+    /// elements back. Five elements keep the names that LoadChameleonSettings reads.
     /// </summary>
+    [XmlRoot("configuration")]
     public class SSSettings
     {
         public string AddedSpaceColor { get; set; }
@@ -44,7 +48,9 @@ namespace LanraVex.Modules.LanraVexGallery
         public string ChameleonFullscreenAutoHide { get; set; }
         public string ChameleonLayoutTypePreset { get; set; }
         public string ChameleonMainResizeMode { get; set; }
+        [XmlElement("ChameleonResponsiveMainImageHeight")]
         public string ChameleonResponsiveImageHeight { get; set; }
+        [XmlElement("ChameleonResponsiveMainImageWidth")]
         public string ChameleonResponsiveImageWidth { get; set; }
         public string CSSThemeDisplayStyle { get; set; }
         public string DisplayControl { get; set; }
@@ -53,6 +59,7 @@ namespace LanraVex.Modules.LanraVexGallery
         public string DownloadRoles { get; set; }
         public string EbnableUserUpload { get; set; }
         public string Embed { get; set; }
+        [XmlElement("ChameleonEnableWebpImages")]
         public string EnableWebpImages { get; set; }
         public string ExpandCaption { get; set; }
         public string ExpandCategory { get; set; }
@@ -61,6 +68,7 @@ namespace LanraVex.Modules.LanraVexGallery
         public string FilmStrip { get; set; }
         public string FilmStripSize { get; set; }
         public string FixedResponsiveLayoutTypeSelect { get; set; }
+        [XmlElement("FlashGalleryTheme")]
         public string FlashGalTheme { get; set; }
         public string GallerificRandom { get; set; }
         public string GalleryCaptionHeight { get; set; }
@@ -101,7 +109,15 @@ namespace LanraVex.Modules.LanraVexGallery
         public string LightboxFullscreenTheme { get; set; }
         public string LightboxOpacity { get; set; }
         public string LightboxPadding { get; set; }
+        [XmlIgnore]
         public string LightboxSelection { get; set; }
+        /// <summary>LightboxSelection as it is stored: LightboxSelection/Selection.</summary>
+        [XmlElement("LightboxSelection")]
+        public LightboxSelectionElement LightboxSelectionStored
+        {
+            get { return new LightboxSelectionElement { Selection = LightboxSelection }; }
+            set { LightboxSelection = value == null ? null : value.Selection; }
+        }
         public string LightboxShowEmail { get; set; }
         public string LightboxShowFullscreen { get; set; }
         public string LightboxShowPrint { get; set; }
@@ -253,6 +269,12 @@ namespace LanraVex.Modules.LanraVexGallery
         public string VideoPlayerLoop { get; set; }
         public string VideoPlayerScaling { get; set; }
         public string VideoPlayPlace { get; set; }
+        [XmlElement("ChameleonWebpImageQuality")]
         public string WebpImageQuality { get; set; }
+    }
+
+    public class LightboxSelectionElement
+    {
+        public string Selection { get; set; }
     }
 }

@@ -36,7 +36,7 @@ namespace LanraVex.Modules.LanraVexGallery
         public const string EXPANDCATEGORY = "ExpandCategory";
         public const string EXPANDGALLERYCAPTION = "ExpandGalleryCaption";
         public const string EXPANDTHUMBNAILS = "ExpandThumbnails";
-        public const string FLASHGALTHEME = "FlashGalTheme";
+        public const string FLASHGALTHEME = "FlashGalleryTheme";
         public const string GALLERYCAPTIONHEIGHT = "GalleryCaptionHeight";
         public const string GALLERYCAPTIONINOUT = "GalleryCaptionInOut";
         public const string GALLERYCAPTIONLRTB = "GalleryCaptionLRTB";
