@@ -9,7 +9,7 @@ SITE="${SITE_DIR:-$ROOT/run/site}"
 PORT="${PORT:-8080}"
 FASTCGI_PORT="${FASTCGI_PORT:-9000}"
 CONFIGURATION="${CONFIGURATION:-Debug}"
-RUN="$SITE/../$(basename "$SITE")-server"
+RUN="$SITE-server"
 MODULE="$SITE/DesktopModules/LanraVexGallery"
 
 if [ "${NO_BUILD:-0}" != 1 ]; then

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Web;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace LanraVexGallery.Tests
+{
+    /// <summary>The site as the README's start command serves it, in a folder of its own.</summary>
+    public class Site : IDisposable
+    {
+        public const int Port = 18080;
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "lvx-site-" + Guid.NewGuid().ToString("N"));
+        private readonly Process server;
+
+        public Site()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+#if DEBUG
+            const string configuration = "Debug";
+#else
+            const string configuration = "Release";
+#endif
+            var start = new ProcessStartInfo("setsid", "bash " + Path.Combine(root, "start.sh"))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            start.EnvironmentVariables["SITE_DIR"] = Folder;
+            start.EnvironmentVariables["PORT"] = Port.ToString();
+            start.EnvironmentVariables["FASTCGI_PORT"] = "19000";
+            start.EnvironmentVariables["NO_BUILD"] = "1";
+            start.EnvironmentVariables["CONFIGURATION"] = configuration;
+            server = Process.Start(start);
+            string line;
+            while ((line = server.StandardOutput.ReadLine()) != null && !line.StartsWith("Settings screen:"))
+            {
+            }
+            Assert.NotNull(line);
+        }
+
+        public string Module => Path.Combine(Folder, "DesktopModules/LanraVexGallery");
+
+        public int Sql(string sql, params object[] values)
+        {
+            using (var db = new SqliteConnection("Data Source=" + Path.Combine(Folder, "App_Data/LanraVexGallery.db")))
+            {
+                db.Open();
+                var command = new SqliteCommand(sql, db);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                return command.ExecuteNonQuery();
+            }
+        }
+
+        public object Scalar(string sql, params object[] values)
+        {
+            using (var db = new SqliteConnection("Data Source=" + Path.Combine(Folder, "App_Data/LanraVexGallery.db")))
+            {
+                db.Open();
+                var command = new SqliteCommand(sql, db);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                return command.ExecuteScalar();
+            }
+        }
+
+        public void Dispose()
+        {
+            Process.Start("pkill", "-TERM -s " + server.Id).WaitForExit();
+            server.WaitForExit(10000);
+            Directory.Delete(Folder, true);
+            Directory.Delete(Folder + "-server", true);
+        }
+    }
+
+    [CollectionDefinition("site")]
+    public class SiteCollection : ICollectionFixture<Site>
+    {
+    }
+
+    /// <summary>A browser: it keeps the sign-in cookie and posts the page's form back as it is shown.</summary>
+    public class Browser
+    {
+        public const string Root = "http://127.0.0.1:18080/";
+        private readonly HttpClient client;
+        public string Html { get; private set; }
+        public HttpStatusCode Status { get; private set; }
+        public string Url { get; private set; }
+
+        public Browser(int userId = 0)
+        {
+            client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true }) { Timeout = TimeSpan.FromMinutes(3) };
+            if (userId > 0)
+            {
+                Get("Login.aspx?uid=" + userId);
+            }
+        }
+
+        public Browser Get(string path)
+        {
+            return Read(client.GetAsync(Root + path).Result);
+        }
+
+        /// <summary>Posts the form with the given changes; a control id as target raises its event.</summary>
+        public Browser Post(string target = "", params string[] changes)
+        {
+            var form = Fields();
+            form["__EVENTTARGET"] = target.Length == 0 ? "" : "ctr5$" + target;
+            form["__EVENTARGUMENT"] = "";
+            for (int i = 0; i < changes.Length; i += 2)
+            {
+                string name = changes[i].StartsWith("__") ? changes[i] : "ctr5$" + changes[i];
+                if (changes[i + 1] == null) form.Remove(name); else form[name] = changes[i + 1];
+            }
+            return Read(client.PostAsync(Url, new FormUrlEncodedContent(form)).Result);
+        }
+
+        /// <summary>What a browser posts for the form as shown: inputs, checked boxes, selected options.</summary>
+        public Dictionary<string, string> Fields()
+        {
+            var form = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(Html, "<input[^>]*>"))
+            {
+                string tag = input.Value, name = Attr(tag, "name"), type = Attr(tag, "type") ?? "text";
+                if (name == null || tag.Contains("disabled=") || type == "submit" || type == "image") continue;
+                if ((type == "checkbox" || type == "radio") && !tag.Contains("checked=")) continue;
+                form[name] = Attr(tag, "value") ?? (type == "checkbox" ? "on" : "");
+            }
+            foreach (Match select in Regex.Matches(Html, "<select[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                string name = Attr(select.Value.Substring(0, select.Value.IndexOf('>') + 1), "name");
+                if (name == null || select.Value.Substring(0, select.Value.IndexOf('>')).Contains("disabled=")) continue;
+                var options = Regex.Matches(select.Groups[1].Value, "<option[^>]*>").Cast<Match>().Select(o => o.Value).ToList();
+                string chosen = options.FirstOrDefault(o => o.Contains("selected=")) ?? options.FirstOrDefault();
+                if (chosen != null) form[name] = Attr(chosen, "value");
+            }
+            foreach (Match area in Regex.Matches(Html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+            {
+                form[HttpUtility.HtmlDecode(area.Groups[1].Value)] = HttpUtility.HtmlDecode(area.Groups[2].Value.TrimStart('\n'));
+            }
+            return form;
+        }
+
+        /// <summary>The opening tag of the element whose id ends with the control id.</summary>
+        public string Tag(string id)
+        {
+            Match m = Regex.Match(Html, "<[^>]*id=\"ctr5_" + id + "\"[^>]*>");
+            return m.Success ? m.Value : null;
+        }
+
+        /// <summary>The text shown in the element of that control id.</summary>
+        public string Text(string id)
+        {
+            Match m = Regex.Match(Html, "<(\\w+)[^>]*id=\"ctr5_" + id + "\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline);
+            return m.Success ? HttpUtility.HtmlDecode(m.Groups[2].Value) : null;
+        }
+
+        public string Value(string id)
+        {
+            string tag = Tag(id);
+            return tag == null ? null : Attr(tag, "value");
+        }
+
+        public bool Checked(string id)
+        {
+            return Tag(id).Contains("checked=");
+        }
+
+        public string Selected(string id)
+        {
+            Match select = Regex.Match(Html, "<select[^>]*id=\"ctr5_" + id + "\"[^>]*>(.*?)</select>", RegexOptions.Singleline);
+            Match option = Regex.Match(select.Groups[1].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+            return option.Success ? HttpUtility.HtmlDecode(option.Groups[1].Value) : null;
+        }
+
+        private static string Attr(string tag, string name)
+        {
+            Match m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
+        }
+
+        private Browser Read(HttpResponseMessage response)
+        {
+            Status = response.StatusCode;
+            Url = response.RequestMessage.RequestUri.ToString();
+            Html = response.Content.ReadAsStringAsync().Result;
+            return this;
+        }
+    }
+}
