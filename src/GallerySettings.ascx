@@ -9,7 +9,7 @@
   <asp:Label ID="lblGallerySettingsTitleAdjust" runat="server" Text="Gallery Settings Title Adjust" />
   <dnn:Label ID="lblSelectDisplayType" runat="server" />
   <lvx:EdsRadioButtonList ID="rblDisplaySelect" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-    <asp:ListItem Value="Gallery" Selected="True">Gravity gallery</asp:ListItem>
+    <asp:ListItem Value="Gallery">Gravity gallery</asp:ListItem>
     <asp:ListItem Value="Cascading">Gravity grid</asp:ListItem>
     <asp:ListItem Value="Carousel">Gravity wall</asp:ListItem>
     <asp:ListItem Value="SocialMedia">Social media viewer</asp:ListItem>

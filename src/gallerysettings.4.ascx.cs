@@ -171,8 +171,8 @@ namespace LanraVex.Modules.LanraVexGallery
             if (!loadpreset)
             {
 
-                // NGGalleriesToShow is either "All", "No", or a semicolon-separated list of
-                // gallery IDs, for example "12;15;". The trailing separator produces an empty
+                // NGGalleriesToShow is either "All", "No", or a "|"-separated list of
+                // gallery IDs, for example "12|15|". The trailing separator produces an empty
                 // part, which the loop skips.
                 if (myappSettings.NGGalleriesToShow == "All")
                 {
@@ -187,7 +187,7 @@ namespace LanraVex.Modules.LanraVexGallery
                         // An ID with no matching item is ignored without error.
                         cblChameleonGalleryNestedGallerySelection.DataBind();
                         string[] splitvalues;
-                        splitvalues = myappSettings.NGGalleriesToShow.Split(';');
+                        splitvalues = myappSettings.NGGalleriesToShow.Split('|');
                         foreach (string Split in splitvalues)
                         {
                             if (Split != "")
@@ -299,8 +299,8 @@ namespace LanraVex.Modules.LanraVexGallery
             cbASSRandomizeMedia_CheckedChanged(sender, e);
 
             // An unknown sort value throws here, because this selection has no FindByValue guard.
-            ddlASSMediaSort.SelectedValue = myappSettings.MediaSorting;
-            rblASSMediaSortType.SelectedValue = myappSettings.MediaSortingAscType;
+            ddlChameleonGalleryMediaSort.SelectedValue = myappSettings.MediaSorting;
+            rblChameleonGalleryMediaSortType.SelectedValue = myappSettings.MediaSortingAscType;
 
 
             myappSettings.SSImageHeight = root.SelectSingleNode("SSImageHeight").ChildNodes[0].Value.ToString();
@@ -363,9 +363,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
             //These ar ethe width properties from hte chmaeleon - the old names got a litte confusing - 
             myappSettings.NGThumbWidth = root.SelectSingleNode("NGThumbWidth").ChildNodes[0].Value.ToString();
-            // Both NG thumbnail values are written into the same height box, so the height value
-            // is what remains.
-            tbChameleonGalleryNGImageHeight.Text = myappSettings.NGThumbWidth;
+            tbChameleonGalleryNGImageWidth.Text = myappSettings.NGThumbWidth;
 
             myappSettings.NGThumbHeight = root.SelectSingleNode("NGThumbHeight").ChildNodes[0].Value.ToString();
             tbChameleonGalleryNGImageHeight.Text = myappSettings.NGThumbHeight;
@@ -977,7 +975,7 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             else
             {
-                myappSettings.FixedResponsiveLayoutTypeSelect = "False";
+                myappSettings.FixedResponsiveLayoutTypeSelect = "1";
             }
             rblChameleonLayoutTypeSelect.SelectedValue = myappSettings.FixedResponsiveLayoutTypeSelect;
             // Switches the form between the fixed and responsive input sets before the width
@@ -989,12 +987,12 @@ namespace LanraVex.Modules.LanraVexGallery
             //ChameleonLayoutTypePreset
             if ((root.SelectSingleNode("ChameleonLayoutTypePreset") != null) && (root.SelectSingleNode("ChameleonLayoutTypePreset").HasChildNodes))
             {
-                // The preset name is kept in a hidden field for client script.
-                myappSettings.ChameleonLayoutTypePreset = root.SelectSingleNode("ChameleonLayoutTypePreset").ChildNodes[0].Value.ToString().ToLower();
+                // The preset path is kept in a hidden field for client script.
+                myappSettings.ChameleonLayoutTypePreset = root.SelectSingleNode("ChameleonLayoutTypePreset").ChildNodes[0].Value.ToString();
             }
             else
             {
-                myappSettings.ChameleonLayoutTypePreset = "False";
+                myappSettings.ChameleonLayoutTypePreset = "";
             }
 
             //ImageStretch
@@ -1058,13 +1056,13 @@ namespace LanraVex.Modules.LanraVexGallery
             hfChameleonPreset.Value = myappSettings.ChameleonLayoutTypePreset;
 
 
-            // The default "False" keeps the stored width as entered. Any other value treats
-            // SSImageWidth as a fraction and shows it as a whole percent.
-            if (myappSettings.FixedResponsiveLayoutTypeSelect != "False")
+            // The fixed layout "1" keeps the stored width as entered. Any other value treats
+            // SSImageWidth as a fraction, stored with a "," separator, and shows it as a whole percent.
+            if (myappSettings.FixedResponsiveLayoutTypeSelect != "1")
             {
                 // Example: a stored "0.75" becomes 75.00 and is shown as "75". A non-numeric width
                 // throws FormatException here.
-                tbChameleonGalleryMainPanelWidth.Text = (Convert.ToDecimal(myappSettings.SSImageWidth) * 100).ToString().Replace("%", ".");
+                tbChameleonGalleryMainPanelWidth.Text = (Convert.ToDecimal(myappSettings.SSImageWidth.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 100).ToString().Replace("%", ".");
                 // Only the integer part is kept, so 0.755 becomes "75", not "76".
                 if (tbChameleonGalleryMainPanelWidth.Text.Contains(".")) //If this is a valid number with a decimal we remove all digits after teh decimal so we dont pass a decimal to teh client
                 {

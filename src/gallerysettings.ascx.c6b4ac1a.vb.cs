@@ -147,6 +147,7 @@ namespace LanraVex.Modules.LanraVexGallery {
             System.IO.StreamWriter SSSW = null;
             // The settings file sits under the module's control path in the folder named by
             // ssFile. StreamWriter(string) overwrites an existing file instead of appending to it.
+            System.IO.Directory.CreateDirectory(Server.MapPath(base.ControlPath + ssFile));
             SSSW = new System.IO.StreamWriter(Server.MapPath(base.ControlPath + ssFile + "/settings.xml"));
             SSXML.Serialize(SSSW, myappSettings);
             SSSW.Close();
@@ -290,6 +291,7 @@ namespace LanraVex.Modules.LanraVexGallery {
             System.IO.StreamWriter SSSW = null;
             // Overwrites settings.xml in the folder named by ssFile, before thumbnails are rebuilt
             // and the cache is cleared.
+            System.IO.Directory.CreateDirectory(Server.MapPath(base.ControlPath + ssFile));
             SSSW = new System.IO.StreamWriter(Server.MapPath(base.ControlPath + ssFile + "/settings.xml"));
             SSXML.Serialize(SSSW, myappSettings);
             SSSW.Close();
@@ -409,6 +411,7 @@ namespace LanraVex.Modules.LanraVexGallery {
             }
             myappSettings.QueryString = tbQueryString.Text;
             System.IO.StreamWriter SSSW = null;
+            System.IO.Directory.CreateDirectory(Server.MapPath(base.ControlPath + ssFile));
             SSSW = new System.IO.StreamWriter(Server.MapPath(base.ControlPath + ssFile + "/settings.xml"));
             SSXML.Serialize(SSSW, myappSettings);
             SSSW.Close();

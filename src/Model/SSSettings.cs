@@ -151,7 +151,7 @@ namespace LanraVex.Modules.LanraVexGallery
         public string OpenSocialSharingonButton { get; set; }
         public string OverlayColor { get; set; }
         public string OverlayGallery { get; set; }
-        public string OverlayOpacity { get; set; }
+        public string OverlayOpacity { get; set; } = "80";
         public string OverlayPosition { get; set; }
         public string OverlaySize { get; set; }
         public string OverlayTextColor { get; set; }
@@ -212,7 +212,7 @@ namespace LanraVex.Modules.LanraVexGallery
         public string SocialSharingButtons { get; set; }
         public string SSAutoSlide { get; set; }
         public string SSAutoSlidePause { get; set; }
-        public string SSAutoSlideRandom { get; set; }
+        public string SSAutoSlideRandom { get; set; } = "False";
         public string SSAutoStartRandom { get; set; }
         public string SSCSSFile { get; set; }
         public string SSImageHeight { get; set; }
