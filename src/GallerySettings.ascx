@@ -276,6 +276,7 @@
       <asp:Label ID="lblChameleonGalleryTemplateInfo" runat="server" />
       <dnn:Label ID="lblLightboxTemplateSelect2" runat="server" />
       <asp:DropDownList ID="ddlChameleonGalleryTemplateSelect" runat="server">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
         <asp:ListItem Value="Default">Default</asp:ListItem>
       </asp:DropDownList>
       <dnn:Label ID="lblChameleonGalleryThemeSelect" runat="server" />
@@ -833,6 +834,7 @@
       <asp:Label ID="lblLightboxCaptionSliderSettings" runat="server" Text="Lightbox Caption Slider Settings" />
       <dnn:Label ID="lblLightboxTemplateSelect" runat="server" />
       <asp:DropDownList ID="ddlLightboxTemplateSelect" runat="server" OnSelectedIndexChanged="ddlLightboxTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
         <asp:ListItem Value="Default">Default</asp:ListItem>
       </asp:DropDownList>
       <asp:Label ID="lblLightboxTemplateInfo" runat="server" />
@@ -1135,6 +1137,7 @@
           <asp:Label ID="lblPortfolioGalleryDisplaySettings" runat="server" Text="Portfolio Gallery Display Settings" />
           <dnn:Label ID="lblLightboxTemplateSelect0" runat="server" />
           <asp:DropDownList ID="ddlPortfolioTemplateSelect" runat="server" OnSelectedIndexChanged="ddlPortfolioTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+            <asp:ListItem Value="Basic">Basic</asp:ListItem>
             <asp:ListItem Value="Default">Default</asp:ListItem>
           </asp:DropDownList>
           <dnn:Label ID="lblLightBoxGalleryThemeSelect0" runat="server" />
@@ -1385,6 +1388,7 @@
         <asp:Label ID="lblImageSliderDisplaySettings" runat="server" Text="Image Slider Display Settings" />
         <dnn:Label ID="lblImageSliderTemplateSelect" runat="server" />
         <asp:DropDownList ID="ddlImageSliderTemplateSelect" runat="server" OnSelectedIndexChanged="ddlImageSliderTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+          <asp:ListItem Value="Basic">Basic</asp:ListItem>
           <asp:ListItem Value="Default">Default</asp:ListItem>
         </asp:DropDownList>
         <dnn:Label ID="lblImageSliderTheme" runat="server" />
@@ -1521,6 +1525,7 @@
         <asp:Label ID="lblImageCarouselDisplaySettings" runat="server" Text="Image Carousel Display Settings" />
         <dnn:Label ID="lblImageCarouselTemplateSelect" runat="server" />
         <asp:DropDownList ID="ddlICTemplateSelect" runat="server" OnSelectedIndexChanged="ddlICTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+          <asp:ListItem Value="Basic">Basic</asp:ListItem>
           <asp:ListItem Value="Default">Default</asp:ListItem>
         </asp:DropDownList>
         <dnn:Label ID="lblImageCarouselThemeSelect" runat="server" />
@@ -1706,6 +1711,7 @@
         <asp:Label ID="lblSlideshowWithThumbnails3" runat="server" Text="Slideshow With Thumbnails3" />
         <dnn:Label ID="lblSlideshowWithThumbnails3TemplateSelect" runat="server" />
         <asp:DropDownList ID="ddlSlideshowWithThumbnails3TemplateSelect" runat="server">
+          <asp:ListItem Value="Basic">Basic</asp:ListItem>
           <asp:ListItem Value="Default">Default</asp:ListItem>
         </asp:DropDownList>
         <dnn:Label ID="lblSlideshowWithThumbnails3ThemeSelect" runat="server" />
@@ -1788,6 +1794,7 @@
           <asp:Label ID="lblAdvancedSlideShow" runat="server" Text="Advanced Slide Show" />
           <dnn:Label ID="lblLightboxTemplateSelect1" runat="server" />
           <asp:DropDownList ID="ddlASSTemplateSelect" runat="server">
+            <asp:ListItem Value="Basic">Basic</asp:ListItem>
             <asp:ListItem Value="Default">Default</asp:ListItem>
           </asp:DropDownList>
           <dnn:Label ID="lblLightBoxGalleryThemeSelect1" runat="server" />
@@ -1918,6 +1925,7 @@
         <asp:Label ID="lblVerticalCarousel" runat="server" Text="Vertical Carousel" />
         <dnn:Label ID="lblVerticalCarouselTemplateSelect" runat="server" />
         <asp:DropDownList ID="ddlVerticalTemplateSelect" runat="server" OnSelectedIndexChanged="ddlVerticalTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+          <asp:ListItem Value="Basic">Basic</asp:ListItem>
           <asp:ListItem Value="Default">Default</asp:ListItem>
         </asp:DropDownList>
         <dnn:Label ID="lblVerticalCarouselThemeSelect" runat="server" />
@@ -2360,6 +2368,7 @@
         <asp:Label ID="lblVideoGalleryDisplay3Settings" runat="server" Text="Video Gallery Display3 Settings" />
         <dnn:Label ID="lblVideoGallery3TemplateSelect" runat="server" />
         <asp:DropDownList ID="ddlVideoGallery3TemplateSelect" runat="server" OnSelectedIndexChanged="ddlVideoGallery3TemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+          <asp:ListItem Value="Basic">Basic</asp:ListItem>
           <asp:ListItem Value="Default">Default</asp:ListItem>
         </asp:DropDownList>
         <asp:Label ID="lblVG3TemplateInfo" runat="server" />
@@ -2466,6 +2475,7 @@
         <asp:Label ID="lblSlideShowThumbnailsDisplaySettings" runat="server" Text="Slide Show Thumbnails Display Settings" />
         <dnn:Label ID="lblSSthumbnailsTemplateSelect" runat="server" />
         <asp:DropDownList ID="ddlSSThumbnailsTemplateSelect" runat="server">
+          <asp:ListItem Value="Basic">Basic</asp:ListItem>
           <asp:ListItem Value="Default">Default</asp:ListItem>
         </asp:DropDownList>
         <asp:Label ID="lblSSthumbnailsTemplateInfo" runat="server" />
@@ -2638,6 +2648,7 @@
       <asp:Label ID="lblSlideshowWithThumbnails2" runat="server" Text="Slideshow With Thumbnails2" />
       <dnn:Label ID="lblSSthumbnails2TemplateSelect" runat="server" />
       <asp:DropDownList ID="ddlSSThumbnails2TemplateSelect" runat="server">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
         <asp:ListItem Value="Default">Default</asp:ListItem>
       </asp:DropDownList>
       <asp:Label ID="lblSSthumbnails2TemplateInfo" runat="server" />
@@ -2772,6 +2783,7 @@
         <asp:Label ID="lblStremingGalleryDisplaySettins" runat="server" Text="Streming Gallery Display Settins" />
         <dnn:Label ID="lblStreamingTemplateSelect" runat="server" />
         <asp:DropDownList ID="ddlSTreamingTemplateSelect" runat="server">
+          <asp:ListItem Value="Basic">Basic</asp:ListItem>
           <asp:ListItem Value="Default">Default</asp:ListItem>
         </asp:DropDownList>
         <dnn:Label ID="lblAudioGalleryThemeSelect0" runat="server" />
@@ -2813,6 +2825,7 @@
         <asp:Label ID="lblAudioGallery2DisplaySettins" runat="server" Text="Audio Gallery2 Display Settins" />
         <dnn:Label ID="lblAudioGallery2TemplateSelect" runat="server" />
         <asp:DropDownList ID="ddlAudioGallery2TemplateSelect" runat="server" OnSelectedIndexChanged="ddlAudioGallery2TemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+          <asp:ListItem Value="Basic">Basic</asp:ListItem>
           <asp:ListItem Value="Default">Default</asp:ListItem>
         </asp:DropDownList>
         <asp:Label ID="lblAudioGallery2TemplateInfo" runat="server" />

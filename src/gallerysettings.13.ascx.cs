@@ -46,6 +46,7 @@ namespace LanraVex.Modules.LanraVexGallery
                     {
                         LoadSocialMediaBoxControl(false, GeneralPath.Controls.GallerySettings, gravityMode);
                         rblDisplaySelect.SelectedValue = GeneralPath.Controls.GallerySettings;
+                        hfSelectedGravity.Value = GeneralPath.Controls.GallerySettings;
 
                     }
                     else if (gravityMode == (int)GravityMode.Grid)

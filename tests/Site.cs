@@ -43,6 +43,36 @@ namespace LanraVexGallery.Tests
             {
             }
             Assert.NotNull(line);
+            Sql("INSERT INTO Categories (CategoryId, PortalId, ParentId, CategoryName) VALUES (1, 0, 0, 'Nature'), (2, 0, 1, 'Birds'), " +
+                "(3, 0, 1, 'Trees'), (4, 0, 0, 'City'), (5, 0, 4, 'Streets')");
+            Sql("INSERT INTO Media (MediaId, CategoryId, PortalId, Title, FileName, FolderPath, Description) VALUES " +
+                "(1, 2, 0, 'Robin', 'robin.png', 'Gallery/2/', 'A robin'), (2, 2, 0, 'Owl', 'owl.png', 'Gallery/2/', 'An owl')");
+            Image(Path.Combine(Folder, "Portals/0/Gallery/2/robin.png"), 80, 60);
+            Image(Path.Combine(Folder, "Portals/0/Gallery/2/owl.png"), 60, 80);
+        }
+
+        public static void Image(string path, int width, int height)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (var bitmap = new System.Drawing.Bitmap(width, height))
+            {
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+        }
+
+        /// <summary>Module 5 as new, with the viewer given, and no saved settings.</summary>
+        public void Reset(string viewer = "SlideShow")
+        {
+            foreach (string table in new[] { "GallerySettings", "GalleryModuleSettings", "GravitySettings", "UploadSettings", "ModuleCategories",
+                "Integration", "ThumbsData", "SmbSettings", "SmbLiteSettings", "RolePermissions", "UserPermissions", "PortalSharing" })
+            {
+                Sql("DELETE FROM " + table);
+            }
+            Sql("INSERT INTO GallerySettings (ModuleId, PortalId, ViewerControl) VALUES (5, 0, @p0)", viewer);
+            foreach (string file in Directory.GetFiles(Module, "5*").Concat(Directory.GetFiles(Module, "0*")).Concat(Directory.GetFiles(Module, "gallerysetting*")))
+            {
+                File.Delete(file);
+            }
         }
 
         public string Module => Path.Combine(Folder, "DesktopModules/LanraVexGallery");
@@ -123,7 +153,8 @@ namespace LanraVexGallery.Tests
                 string name = changes[i].StartsWith("__") ? changes[i] : "ctr5$" + changes[i];
                 if (changes[i + 1] == null) form.Remove(name); else form[name] = changes[i + 1];
             }
-            return Read(client.PostAsync(Url, new FormUrlEncodedContent(form)).Result);
+            string body = string.Join("&", form.Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value)));
+            return Read(client.PostAsync(Url, new StringContent(body, System.Text.Encoding.UTF8, "application/x-www-form-urlencoded")).Result);
         }
 
         /// <summary>What a browser posts for the form as shown: inputs, checked boxes, selected options.</summary>
