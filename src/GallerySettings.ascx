@@ -26,7 +26,7 @@
     <div ID="pnlCatGalSelection" runat="server">
       <asp:ObjectDataSource ID="odsLastModifiedGals" runat="server" TypeName="LanraVex.Modules.LanraVexGallery.DataAcess" SelectMethod="GetLastModifiedGalleries"><SelectParameters><asp:QueryStringParameter Name="moduleId" QueryStringField="mid" Type="Int32" DefaultValue="-1" /></SelectParameters></asp:ObjectDataSource>
       <asp:CheckBox ID="cbShowUserImages" runat="server" OnCheckedChanged="cbShowUserImages_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlUserGallerySettings" runat="server">
+      <asp:Panel ID="pnlUserGallerySettings" runat="server" Visible="false">
         <asp:Label ID="lblUserGalleriesShowAll" runat="server" Text="User Galleries Show All" />
         <asp:RadioButtonList ID="rblUserGalleryDisplay" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
           <asp:ListItem Value="selectedcategories" Selected="True">Selected categories</asp:ListItem>
@@ -179,7 +179,7 @@
       <asp:Label ID="lblEditIntegration" runat="server" Text="Edit Integration" />
       <asp:CheckBox ID="cbIntegrateGalleryWithBlog" runat="server" OnCheckedChanged="cbIntegrate_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
     </div>
-    <asp:Panel ID="pnlBlogIntegrate" runat="server">
+    <asp:Panel ID="pnlBlogIntegrate" runat="server" Visible="false">
       <dnn:Label ID="lblQueryString" runat="server" />
       <asp:TextBox ID="tbQueryString" runat="server" />
       <asp:RequiredFieldValidator ID="rfvIntegrationQueryString" runat="server" ControlToValidate="tbQueryString" ErrorMessage="*" Display="Dynamic" />
@@ -198,7 +198,7 @@
     <asp:Panel ID="pnlUserUpload" runat="server">
       <asp:Label ID="lblUUserUploadTitle" runat="server" Text="UUser Upload Title" />
       <asp:CheckBox ID="cbEnableUserUpload" runat="server" OnCheckedChanged="cbEnableUserUpload_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlUserUpladSettings" runat="server">
+      <asp:Panel ID="pnlUserUpladSettings" runat="server" Visible="false">
         <dnn:Label ID="lblUserUploadRoles" runat="server" />
         <asp:GridView ID="gvUploadRoles" runat="server" OnRowDataBound="gvUploadRoles_RowDataBound" AutoGenerateColumns="false">
           <Columns><asp:TemplateField HeaderText="RoleName"><ItemTemplate><asp:Label ID="lblRoleID" runat="server" Text='<%# Eval("RoleName") %>' /><asp:Label ID="lblRID" runat="server" Text='<%# Eval("RoleName") %>' /><asp:Label ID="lblGID" runat="server" Text='<%# Eval("RoleName") %>' /><asp:Label ID="RoleIDLabel" runat="server" Text='<%# Eval("RoleName") %>' /><asp:Label ID="lblRolesName" runat="server" Text='<%# Eval("RoleName") %>' /><asp:Label ID="tbRoleId" runat="server" Text='<%# Eval("RoleName") %>' /><asp:Label ID="lblUploadRole" runat="server" Text='<%# Eval("RoleName") %>' /><asp:Label ID="lblrolename" runat="server" Text='<%# Eval("RoleName") %>' /></ItemTemplate></asp:TemplateField>
@@ -351,7 +351,7 @@
         <dnn:Label ID="lblChameleonGalleryNGContainerExpand" runat="server" />
         <asp:CheckBox ID="cbChameleonGalleryNestedExpand" runat="server" />
       </td></tr></table>
-      <asp:Panel ID="pnlChameleonGalleryNestedGalleriesOptions" runat="server">
+      <asp:Panel ID="pnlChameleonGalleryNestedGalleriesOptions" runat="server" Visible="false">
         <asp:Panel ID="pnlChameleonGalleryNGGallerySettings" runat="server">
           <dnn:Label ID="lblChameleonGalleryNGSorting" runat="server" />
           <asp:DropDownList ID="ddlChameleonGalleryNestedSorting" runat="server">
@@ -530,13 +530,13 @@
         <dnn:Label ID="lblChameleonGalleryTitleDescriptionExpand" runat="server" />
         <asp:CheckBox ID="cbChameleonGalleryCaptionExpand" runat="server" />
       </td></tr></table>
+      <asp:Label ID="lblChameleonGalleryNavigation" runat="server" Text="Chameleon Gallery Navigation" />
+      <dnn:Label ID="lblChameleonGalleryShowNavigation" runat="server" />
+      <asp:CheckBox ID="cbChameleonGalleryShowNavigation" runat="server" />
+      <asp:Label ID="lblChameleonGalleryButtons" runat="server" Text="Chameleon Gallery Buttons" />
+      <dnn:Label ID="lblChameleonGalleryShowSharingButtons" runat="server" />
       <asp:CheckBox ID="cbChameleonGalleryShowSocialSharing" runat="server" OnCheckedChanged="cbChameleonGalleryShowSocialSharing_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlChameleonGalleryShowSharing" runat="server">
-        <asp:Label ID="lblChameleonGalleryNavigation" runat="server" Text="Chameleon Gallery Navigation" />
-        <dnn:Label ID="lblChameleonGalleryShowNavigation" runat="server" />
-        <asp:CheckBox ID="cbChameleonGalleryShowNavigation" runat="server" />
-        <asp:Label ID="lblChameleonGalleryButtons" runat="server" Text="Chameleon Gallery Buttons" />
-        <dnn:Label ID="lblChameleonGalleryShowSharingButtons" runat="server" />
+      <asp:Panel ID="pnlChameleonGalleryShowSharing" runat="server" Visible="false">
         <dnn:Label ID="lblChameleonGalleryShowSharingButtonsFacebook" runat="server" />
         <asp:CheckBox ID="cbChameleonGalleryShowSocialFacebook" runat="server" />
         <dnn:Label ID="lblChameleonGalleryShowSharingButtonsGoogle" runat="server" />
@@ -544,39 +544,39 @@
         <dnn:Label ID="lblChameleonGalleryShowSharingButtonsTwitter" runat="server" />
         <asp:CheckBox ID="cbChameleonGalleryShowSocialTwitter" runat="server" />
       </asp:Panel>
+      <dnn:Label ID="lblChameleonGalleryDisplayEmailButton" runat="server" />
+      <asp:CheckBox ID="cbChameleonGalleryDisplayEmailButton" runat="server" />
+      <dnn:Label ID="lblChameleonGalleryDisplayDownloadButton" runat="server" />
+      <asp:CheckBox ID="cbChameleonGalleryDisplayDownloadButton" runat="server" />
+      <asp:Label ID="lblChameleonGalleryEffects" runat="server" Text="Chameleon Gallery Effects" />
+      <dnn:Label ID="lblChameleonGallerySlideEffect" runat="server" />
+      <asp:DropDownList ID="ddlChameleonGalleryTransitionEffect" runat="server">
+        <asp:ListItem Value="fade">fade</asp:ListItem>
+        <asp:ListItem Value="slide">slide</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblChameleonGalleryTransitionSpeed0" runat="server" />
+      <asp:TextBox ID="tbChameleonGalleryIntervalSpeed" runat="server" Text="3000" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns24" runat="server" ControlToValidate="tbChameleonGalleryIntervalSpeed" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns24" runat="server" ControlToValidate="tbChameleonGalleryIntervalSpeed" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+      <asp:Label ID="lblChameleonGalleryAutoPLAy" runat="server" Text="Chameleon Gallery Auto PLAy" />
+      <dnn:Label ID="lblChameleonGalleryDisplayPlayButton" runat="server" />
+      <asp:CheckBox ID="cbChameleonGalleryAutoPlay" runat="server" />
+      <dnn:Label ID="lblChameleonGalleryAutoPlayInterval" runat="server" />
+      <asp:TextBox ID="tbChameleonGalleryAutoPlayInterval" runat="server" Text="3000" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns25" runat="server" ControlToValidate="tbChameleonGalleryAutoPlayInterval" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns25" runat="server" ControlToValidate="tbChameleonGalleryAutoPlayInterval" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+      <asp:Label ID="lblChameleonGalleryVideoOptions" runat="server" Text="Chameleon Gallery Video Options" />
+      <dnn:Label ID="lblChameleonGalleryVideoPlayPlace" runat="server" />
+      <asp:RadioButtonList ID="rblChameleonGalleryVideoPlayPlace" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="In main panel" Selected="True">In main panel</asp:ListItem>
+        <asp:ListItem Value="In lightbox">In lightbox</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblLightBoxGalleryVideoPlayerSelect2" runat="server" />
       <asp:DropDownList ID="ddlChameleonGalleryVPSelectPlayer" runat="server" OnSelectedIndexChanged="ddlChameleonGalleryVPSelectPlayer_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
         <asp:ListItem Value="0">0</asp:ListItem>
         <asp:ListItem Value="1">1</asp:ListItem>
       </asp:DropDownList>
       <asp:Panel ID="pnlFlowPlayerOptionsChameleon" runat="server">
-        <dnn:Label ID="lblChameleonGalleryDisplayEmailButton" runat="server" />
-        <asp:CheckBox ID="cbChameleonGalleryDisplayEmailButton" runat="server" />
-        <dnn:Label ID="lblChameleonGalleryDisplayDownloadButton" runat="server" />
-        <asp:CheckBox ID="cbChameleonGalleryDisplayDownloadButton" runat="server" />
-        <asp:Label ID="lblChameleonGalleryEffects" runat="server" Text="Chameleon Gallery Effects" />
-        <dnn:Label ID="lblChameleonGallerySlideEffect" runat="server" />
-        <asp:DropDownList ID="ddlChameleonGalleryTransitionEffect" runat="server">
-          <asp:ListItem Value="fade">fade</asp:ListItem>
-          <asp:ListItem Value="slide">slide</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblChameleonGalleryTransitionSpeed0" runat="server" />
-        <asp:TextBox ID="tbChameleonGalleryIntervalSpeed" runat="server" Text="3000" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns24" runat="server" ControlToValidate="tbChameleonGalleryIntervalSpeed" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns24" runat="server" ControlToValidate="tbChameleonGalleryIntervalSpeed" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:Label ID="lblChameleonGalleryAutoPLAy" runat="server" Text="Chameleon Gallery Auto PLAy" />
-        <dnn:Label ID="lblChameleonGalleryDisplayPlayButton" runat="server" />
-        <asp:CheckBox ID="cbChameleonGalleryAutoPlay" runat="server" />
-        <dnn:Label ID="lblChameleonGalleryAutoPlayInterval" runat="server" />
-        <asp:TextBox ID="tbChameleonGalleryAutoPlayInterval" runat="server" Text="3000" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns25" runat="server" ControlToValidate="tbChameleonGalleryAutoPlayInterval" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns25" runat="server" ControlToValidate="tbChameleonGalleryAutoPlayInterval" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:Label ID="lblChameleonGalleryVideoOptions" runat="server" Text="Chameleon Gallery Video Options" />
-        <dnn:Label ID="lblChameleonGalleryVideoPlayPlace" runat="server" />
-        <asp:RadioButtonList ID="rblChameleonGalleryVideoPlayPlace" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="In main panel" Selected="True">In main panel</asp:ListItem>
-          <asp:ListItem Value="In lightbox">In lightbox</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblLightBoxGalleryVideoPlayerSelect2" runat="server" />
         <asp:Label ID="lblFlowVideoScalingChameleon" runat="server" Text="Flow Video Scaling Chameleon" />
         <asp:DropDownList ID="ddlFlowPlayerScalingChameleon" runat="server">
           <asp:ListItem Value="fit">fit</asp:ListItem>
@@ -704,14 +704,14 @@
       <asp:CheckBox ID="cbPortfolioProSelectAllNestedGaleries" runat="server" OnCheckedChanged="cbPortfolioProSelectAllNestedGaleries_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
       <asp:CheckBox ID="cbPortfolioProShowGalleryMediaCounter" runat="server" />
       <asp:CheckBox ID="cbPortfolioProShowAllButton" runat="server" OnCheckedChanged="cbPortfolioProShowAllButton_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <table><tr ID="trPortfolioProAllButtonPosition" runat="server"><td>
+      <table><tr ID="trPortfolioProAllButtonPosition" runat="server" Visible="false"><td>
         <dnn:Label ID="lblPortfolioProAllButtonPosition" runat="server" />
         <asp:DropDownList ID="ddlPortfolioProAllButtonPosition" runat="server">
           <asp:ListItem Value="top">top</asp:ListItem>
           <asp:ListItem Value="bottom">bottom</asp:ListItem>
         </asp:DropDownList>
       </td></tr></table>
-      <asp:Panel ID="pnlPortfolioProNestedGalleries" runat="server">
+      <asp:Panel ID="pnlPortfolioProNestedGalleries" runat="server" Visible="false">
         <asp:Panel ID="Panel2" runat="server">
           <dnn:Label ID="lblPortfolioProNestedAnimationType" runat="server" />
           <asp:DropDownList ID="ddlPortfolioProNestedAnimationType" runat="server">
@@ -870,7 +870,7 @@
         <asp:CheckBox ID="cbLightboxGalleryNestedShowGalleryDescription" runat="server" />
         <asp:CheckBox ID="cbLightboxGalleryNestedShowGalleryOwner" runat="server" />
       </td></tr></table>
-      <asp:Panel ID="pnlNestedGalleriesOptions" runat="server">
+      <asp:Panel ID="pnlNestedGalleriesOptions" runat="server" Visible="false">
         <asp:Panel ID="pnlTGNGGallerySettings" runat="server">
           <asp:Label ID="lblLightboxGalleryNestedImageWidth" runat="server" Text="Lightbox Gallery Nested Image Width" />
           <asp:TextBox ID="tbTGNGImageWidth" runat="server" Text="600" />
@@ -925,10 +925,10 @@
         <dnn:Label ID="lblLightboxGalleryShowLightboxTitle" runat="server" />
         <asp:CheckBox ID="cbLightboxGalleryShowLightboxTitle" runat="server" />
       </td></tr></table>
+      <dnn:Label ID="lblLightboxGalleryLightboxDescription" runat="server" />
       <asp:CheckBox ID="cbTGShowLightboxDescription" runat="server" OnCheckedChanged="cbTGShowLightboxDescription_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
       <table><tr ID="trLBShowLightboxDescription" runat="server"><td>
-        <asp:Panel ID="pnlLightboxToolTipOptions" runat="server">
-          <dnn:Label ID="lblLightboxGalleryLightboxDescription" runat="server" />
+        <asp:Panel ID="pnlLightboxToolTipOptions" runat="server" Visible="false">
           <asp:Label ID="lblLightBoxToolTipOptions" runat="server" Text="Light Box Tool Tip Options" />
           <asp:Label ID="lblLightboxShowTooltips" runat="server" Text="Lightbox Show Tooltips" />
           <asp:CheckBox ID="cbShowToolTips" runat="server" />
@@ -1007,59 +1007,59 @@
           <asp:ListItem Value="slow">slow</asp:ListItem>
         </asp:DropDownList>
       </td></tr></table>
+      <dnn:Label ID="lblLightBoxGalleryOpenMediaUrl" runat="server" />
+      <asp:CheckBox ID="cbLightBoxGalleryOpenMediaUrl" runat="server" OnCheckedChanged="cbTGOpenMediaUrl_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="lblLightBoxGalleryOpenMediaUrlNewWindow" runat="server" />
+      <asp:CheckBox ID="cbLightBoxGalleryOpenMediaUrlNewWindow" runat="server" />
+      <dnn:Label ID="lblLightBoxGalleryNumberOfColumns" runat="server" />
+      <asp:TextBox ID="tbTGNumberOfColumns" runat="server" Text="3" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns" runat="server" ControlToValidate="tbTGNumberOfColumns" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns" runat="server" ControlToValidate="tbTGNumberOfColumns" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <dnn:Label ID="lblLightBoxGalleryImageWidth" runat="server" />
+      <asp:TextBox ID="tbTGImageWidth" runat="server" Text="600" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth" runat="server" ControlToValidate="tbTGImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryImageWidth" runat="server" ControlToValidate="tbTGImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <dnn:Label ID="lblLightBoxGallerySetImageHeight" runat="server" />
+      <asp:TextBox ID="tbTGImageHeight" runat="server" Text="400" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageHeight" runat="server" ControlToValidate="tbTGImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryImageHeight" runat="server" ControlToValidate="tbTGImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <dnn:Label ID="lblLightBoxGalleryNumberOfItems" runat="server" />
+      <asp:TextBox ID="tbTGItems" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfItems" runat="server" ControlToValidate="tbTGItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryNumberOfItems" runat="server" ControlToValidate="tbTGItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <dnn:Label ID="lblLightBoxGalleryCropImages" runat="server" />
+      <asp:CheckBox ID="cbLightBoxGallerySmartCropVertical" runat="server" OnCheckedChanged="cbSmartCropVertical_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="lblLightBoxGalleryResizeCrop" runat="server" />
+      <asp:CheckBox ID="cbLightBoxGalleryResizeAndCrop" runat="server" OnCheckedChanged="cbTGSmartResizeAndCrop_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="lblLightBoxGalleryEnableWebpImages" runat="server" />
+      <asp:CheckBox ID="cbLightBoxGalleryEnableWebpImages" runat="server" />
+      <dnn:Label ID="lblLightBoxGalleryWebpImageQuality" runat="server" />
+      <asp:TextBox ID="tbLightBoxGalleryWebpImageQuality" runat="server" Text="85" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryWebpImageQuality" runat="server" ControlToValidate="tbLightBoxGalleryWebpImageQuality" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryWebpImageQuality" runat="server" ControlToValidate="tbLightBoxGalleryWebpImageQuality" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <asp:RangeValidator ID="rvLightBoxGalleryWebpImageQuality" runat="server" ControlToValidate="tbLightBoxGalleryWebpImageQuality" Type="Integer" MinimumValue="1" MaximumValue="100" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
+      <dnn:Label ID="lblLightBoxRandomizeMedia" runat="server" />
+      <asp:CheckBox ID="cbLightBoxRandomizeMedia" runat="server" OnCheckedChanged="cbLightBoxRandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="lblLightBoxMediaSorting" runat="server" />
+      <asp:DropDownList ID="ddlLBMediaSorting" runat="server">
+        <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
+        <asp:ListItem Value="Title">Title</asp:ListItem>
+        <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
+        <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
+      </asp:DropDownList>
+      <asp:RadioButtonList ID="rblLightboxSortingAscending" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
+        <asp:ListItem Value="Desc">Desc</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblLightBoxAjaxPreloader" runat="server" />
+      <asp:RadioButtonList ID="rblLighboxPreloaderType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="0" Selected="True">0</asp:ListItem>
+        <asp:ListItem Value="1">1</asp:ListItem>
+        <asp:ListItem Value="2">2</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblLightBoxShowDownload" runat="server" />
       <asp:CheckBox ID="cbLightBoxShowDownloadLink" runat="server" OnCheckedChanged="cbLightBoxShowDownloadLink_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlLightboxDownloadOptions" runat="server">
-        <dnn:Label ID="lblLightBoxGalleryOpenMediaUrl" runat="server" />
-        <asp:CheckBox ID="cbLightBoxGalleryOpenMediaUrl" runat="server" OnCheckedChanged="cbTGOpenMediaUrl_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="lblLightBoxGalleryOpenMediaUrlNewWindow" runat="server" />
-        <asp:CheckBox ID="cbLightBoxGalleryOpenMediaUrlNewWindow" runat="server" />
-        <dnn:Label ID="lblLightBoxGalleryNumberOfColumns" runat="server" />
-        <asp:TextBox ID="tbTGNumberOfColumns" runat="server" Text="3" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns" runat="server" ControlToValidate="tbTGNumberOfColumns" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns" runat="server" ControlToValidate="tbTGNumberOfColumns" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <dnn:Label ID="lblLightBoxGalleryImageWidth" runat="server" />
-        <asp:TextBox ID="tbTGImageWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth" runat="server" ControlToValidate="tbTGImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageWidth" runat="server" ControlToValidate="tbTGImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <dnn:Label ID="lblLightBoxGallerySetImageHeight" runat="server" />
-        <asp:TextBox ID="tbTGImageHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageHeight" runat="server" ControlToValidate="tbTGImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight" runat="server" ControlToValidate="tbTGImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <dnn:Label ID="lblLightBoxGalleryNumberOfItems" runat="server" />
-        <asp:TextBox ID="tbTGItems" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfItems" runat="server" ControlToValidate="tbTGItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryNumberOfItems" runat="server" ControlToValidate="tbTGItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <dnn:Label ID="lblLightBoxGalleryCropImages" runat="server" />
-        <asp:CheckBox ID="cbLightBoxGallerySmartCropVertical" runat="server" OnCheckedChanged="cbSmartCropVertical_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="lblLightBoxGalleryResizeCrop" runat="server" />
-        <asp:CheckBox ID="cbLightBoxGalleryResizeAndCrop" runat="server" OnCheckedChanged="cbTGSmartResizeAndCrop_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="lblLightBoxGalleryEnableWebpImages" runat="server" />
-        <asp:CheckBox ID="cbLightBoxGalleryEnableWebpImages" runat="server" />
-        <dnn:Label ID="lblLightBoxGalleryWebpImageQuality" runat="server" />
-        <asp:TextBox ID="tbLightBoxGalleryWebpImageQuality" runat="server" Text="85" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryWebpImageQuality" runat="server" ControlToValidate="tbLightBoxGalleryWebpImageQuality" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryWebpImageQuality" runat="server" ControlToValidate="tbLightBoxGalleryWebpImageQuality" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <asp:RangeValidator ID="rvLightBoxGalleryWebpImageQuality" runat="server" ControlToValidate="tbLightBoxGalleryWebpImageQuality" Type="Integer" MinimumValue="1" MaximumValue="100" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlTableGallery" />
-        <dnn:Label ID="lblLightBoxRandomizeMedia" runat="server" />
-        <asp:CheckBox ID="cbLightBoxRandomizeMedia" runat="server" OnCheckedChanged="cbLightBoxRandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="lblLightBoxMediaSorting" runat="server" />
-        <asp:DropDownList ID="ddlLBMediaSorting" runat="server">
-          <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
-          <asp:ListItem Value="Title">Title</asp:ListItem>
-          <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
-          <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
-        </asp:DropDownList>
-        <asp:RadioButtonList ID="rblLightboxSortingAscending" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
-          <asp:ListItem Value="Desc">Desc</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblLightBoxAjaxPreloader" runat="server" />
-        <asp:RadioButtonList ID="rblLighboxPreloaderType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="0" Selected="True">0</asp:ListItem>
-          <asp:ListItem Value="1">1</asp:ListItem>
-          <asp:ListItem Value="2">2</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblLightBoxShowDownload" runat="server" />
+      <asp:Panel ID="pnlLightboxDownloadOptions" runat="server" Visible="false">
         <asp:Label ID="lblLighboxSelectDownloadRoles" runat="server" Text="Lighbox Select Download Roles" />
         <asp:GridView ID="gvLightboxDownloadRoles" runat="server" OnRowDataBound="gvLightboxDownloadRoles_RowDataBound" AutoGenerateColumns="false">
           <Columns><asp:TemplateField HeaderText="RoleName"><ItemTemplate><asp:Label ID="lblRoleName" runat="server" Text='<%# Eval("RoleName") %>' /></ItemTemplate></asp:TemplateField>
@@ -1067,9 +1067,9 @@
         </asp:GridView>
         <asp:CheckBox ID="cbLightboxUseViewAsDownload" runat="server" />
       </asp:Panel>
+      <dnn:Label ID="lblLightBoxEnableFullscreen" runat="server" />
       <asp:CheckBox ID="cbLightboxEnableFullscreen" runat="server" OnCheckedChanged="cbLightboxEnableFullscreen_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlLightboxFullscreenOptions" runat="server">
-        <dnn:Label ID="lblLightBoxEnableFullscreen" runat="server" />
+      <asp:Panel ID="pnlLightboxFullscreenOptions" runat="server" Visible="false">
         <dnn:Label ID="lblLightboxFullscreenThemeSelect" runat="server" />
         <asp:DropDownList ID="ddlTGFullscreenThemeSelect" runat="server">
         </asp:DropDownList>
@@ -1093,9 +1093,9 @@
         <dnn:Label ID="lblLightboxFullscreenGalleryTitle" runat="server" />
         <asp:TextBox ID="tbLightboxFullscreenTitle" runat="server" />
       </asp:Panel>
+      <dnn:Label ID="lblLightBoxShowSocialSharingButtons" runat="server" />
       <asp:CheckBox ID="cbLighboxShowSharingButtons" runat="server" OnCheckedChanged="cbLighboxShowSharingButtons_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlLightboxSharingButtonsOptions" runat="server">
-        <dnn:Label ID="lblLightBoxShowSocialSharingButtons" runat="server" />
+      <asp:Panel ID="pnlLightboxSharingButtonsOptions" runat="server" Visible="false">
         <dnn:Label ID="lblLightboxSharingButtonFacebook" runat="server" />
         <asp:CheckBox ID="cbLightboxSharingButtonFacebook" runat="server" />
         <dnn:Label ID="lblLightboxSharingButtonGooglePlus" runat="server" />
@@ -1132,7 +1132,7 @@
       <asp:LinkButton ID="btnASSGallerySaveClose" runat="server" OnClick="btnTGSaveClose_Click" Text="ASSGallery Save Close" ValidationGroup="pnlTableGallery" />
     </asp:Panel>
     <asp:Panel ID="pnlPortfolioGalery" runat="server">
-      <asp:Panel ID="pnlPortfolioNestedGalleriesOptions" runat="server">
+      <asp:Panel ID="pnlPortfolioNestedGalleriesOptions" runat="server" Visible="false">
         <asp:Panel ID="pnlPortfolioGallerySettings" runat="server">
           <asp:Label ID="lblPortfolioGalleryDisplaySettings" runat="server" Text="Portfolio Gallery Display Settings" />
           <dnn:Label ID="lblLightboxTemplateSelect0" runat="server" />
@@ -1181,15 +1181,15 @@
           <asp:CheckBox ID="cbPortfolioGalleryNestedShowGalleryInfo" runat="server" />
         </asp:Panel>
       </asp:Panel>
+      <dnn:Label ID="lblPortfolioGalleryShowMediaTitle" runat="server" />
+      <asp:CheckBox ID="cbPortfolioGalleryShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblPortfolioGalleryShowMediaDescription" runat="server" />
+      <asp:CheckBox ID="cbPortfolioGalleryShowMediaDescription" runat="server" />
+      <dnn:Label ID="lblPortfolioGalleryShowLightboxTitle" runat="server" />
+      <asp:CheckBox ID="cbPortfolioGalleryShowLightboxTitle" runat="server" />
+      <dnn:Label ID="lblPortfolioGalleryLightboxDescription" runat="server" />
       <asp:CheckBox ID="cbPortfolioShowLightboxDescription" runat="server" OnCheckedChanged="cbPortfolioShowLightboxDescription_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlPortfolioToolTipOptions" runat="server">
-        <dnn:Label ID="lblPortfolioGalleryShowMediaTitle" runat="server" />
-        <asp:CheckBox ID="cbPortfolioGalleryShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblPortfolioGalleryShowMediaDescription" runat="server" />
-        <asp:CheckBox ID="cbPortfolioGalleryShowMediaDescription" runat="server" />
-        <dnn:Label ID="lblPortfolioGalleryShowLightboxTitle" runat="server" />
-        <asp:CheckBox ID="cbPortfolioGalleryShowLightboxTitle" runat="server" />
-        <dnn:Label ID="lblPortfolioGalleryLightboxDescription" runat="server" />
+      <asp:Panel ID="pnlPortfolioToolTipOptions" runat="server" Visible="false">
         <asp:Label ID="lblPortfolioToolTipOptions" runat="server" Text="Portfolio Tool Tip Options" />
         <asp:Label ID="lblPortfolioShowTooltips" runat="server" Text="Portfolio Show Tooltips" />
         <asp:CheckBox ID="cbPortfolioShowToolTips" runat="server" />
@@ -1241,81 +1241,81 @@
           <asp:ListItem Value="gallery2">gallery2</asp:ListItem>
         </asp:DropDownList>
       </asp:Panel>
+      <dnn:Label ID="lblPortfolioGalleryLightboxThumbnails" runat="server" />
+      <asp:CheckBox ID="cbPortfolioGalleryLightboxThumbnails" runat="server" />
+      <dnn:Label ID="lblPortfolioGalleryLightboxSlideShow" runat="server" />
+      <asp:CheckBox ID="cbPortfolioSlideShow" runat="server" OnCheckedChanged="cbPortfolioSlideShow_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="lblPortfolioGallerySlideShowPause" runat="server" />
+      <asp:TextBox ID="tbPortfolioSSDuration" runat="server" Text="3000" />
+      <asp:RequiredFieldValidator ID="rfvPortfolioGalleryWidth0" runat="server" ControlToValidate="tbPortfolioSSDuration" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <asp:CompareValidator ID="cvPortfolioGalleryWidth0" runat="server" ControlToValidate="tbPortfolioSSDuration" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <dnn:Label ID="lblPortfolioSlideShowAutoPlay" runat="server" />
+      <asp:CheckBox ID="cbPortfolioLightBoxSSAP" runat="server" />
+      <dnn:Label ID="lblPortfolioGalleryAnimationSpeed" runat="server" />
+      <asp:DropDownList ID="ddlPortfolioLightboxAnimationSpeed" runat="server">
+        <asp:ListItem Value="fast">fast</asp:ListItem>
+        <asp:ListItem Value="normal">normal</asp:ListItem>
+        <asp:ListItem Value="slow">slow</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblPortfolioGalleryOpenMediaUrl" runat="server" />
+      <asp:CheckBox ID="cbPortfolioGalleryOpenMediaUrl" runat="server" OnCheckedChanged="cbPortfolioGalleryOpenMediaUrl_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="lblPortfolioGalleryOpenMediaUrlNewWindow" runat="server" />
+      <asp:CheckBox ID="cbPortfolioGalleryOpenMediaUrlNewWindow" runat="server" />
+      <dnn:Label ID="lblPortfolioGalleryWidth" runat="server" />
+      <asp:TextBox ID="tbPortfolioGalleryImageWidth" runat="server" Text="600" />
+      <asp:Label ID="lblPortfolioGalleryImageWidthType" runat="server" Text="Portfolio Gallery Image Width Type" />
+      <asp:RequiredFieldValidator ID="rfvPortfolioGalleryWidth" runat="server" ControlToValidate="tbPortfolioGalleryImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <asp:CompareValidator ID="cvPortfolioGalleryWidth" runat="server" ControlToValidate="tbPortfolioGalleryImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <dnn:Label ID="lblPortfolioGalleryImageHeight" runat="server" />
+      <asp:TextBox ID="tbPortfolioGalleryImageHeight" runat="server" Text="400" />
+      <asp:RequiredFieldValidator ID="rfvPortfolioGalleryHeight" runat="server" ControlToValidate="tbPortfolioGalleryImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <asp:CompareValidator ID="cvPortfolioGalleryHeight" runat="server" ControlToValidate="tbPortfolioGalleryImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <dnn:Label ID="lblPortfolioGalleryImageWidth" runat="server" />
+      <asp:TextBox ID="tbPortfolioThumbImageWidth" runat="server" Text="600" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth0" runat="server" ControlToValidate="tbPortfolioThumbImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryImageWidth0" runat="server" ControlToValidate="tbPortfolioThumbImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <dnn:Label ID="lblPortfolioGallerySetImageHeight" runat="server" />
+      <asp:TextBox ID="tbPortfolioThumbImageHeight" runat="server" Text="400" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageHeight0" runat="server" ControlToValidate="tbPortfolioThumbImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryImageHeight0" runat="server" ControlToValidate="tbPortfolioThumbImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <dnn:Label ID="lblPotfolioGalleryNumberOfItems" runat="server" />
+      <asp:TextBox ID="tbPortfolioNumOfItems" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfItems0" runat="server" ControlToValidate="tbPortfolioNumOfItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <asp:CompareValidator ID="cvLightBoxGalleryNumberOfItems0" runat="server" ControlToValidate="tbPortfolioNumOfItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <dnn:Label ID="lblPortfolioSlideEasing" runat="server" />
+      <asp:DropDownList ID="dllPortfoliosSlideEasing" runat="server">
+        <asp:ListItem Value="fade">fade</asp:ListItem>
+        <asp:ListItem Value="slide">slide</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblPortfolioSlideAnimationDuration" runat="server" />
+      <asp:TextBox ID="tbPortfolioSlideAimationDuration" runat="server" Text="3000" />
+      <asp:RequiredFieldValidator ID="rfvPortfolioSLideAnimationDuration" runat="server" ControlToValidate="tbPortfolioSlideAimationDuration" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <asp:CompareValidator ID="cvSlideAnimationDuration" runat="server" ControlToValidate="tbPortfolioSlideAimationDuration" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+      <dnn:Label ID="lblPortfolioGalleryCropImages" runat="server" />
+      <asp:CheckBox ID="cbPortfolioGallerySmartCropVertical" runat="server" OnCheckedChanged="cbPortfolioGallerySmartCropVertical_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="lblPortfolioGalleryResizeCrop" runat="server" />
+      <asp:CheckBox ID="cbPortfolioGalleryResizeAndCrop" runat="server" OnCheckedChanged="cbPortfolioGalleryResizeAndCrop_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="Label1" runat="server" />
+      <asp:DropDownList ID="ddlPortfolioMediaSorting" runat="server">
+        <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
+        <asp:ListItem Value="Title">Title</asp:ListItem>
+        <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
+        <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
+      </asp:DropDownList>
+      <asp:RadioButtonList ID="rblPortfolioSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
+        <asp:ListItem Value="Desc">Desc</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblLightboxPortfolioGalleryTitle" runat="server" />
+      <asp:TextBox ID="tbLightboxPortoflioTitle" runat="server" />
+      <dnn:Label ID="lblLightboxPortfolioEnableFullscreen" runat="server" />
+      <asp:CheckBox ID="cbPortfolioEnableFullscreen" runat="server" />
+      <dnn:Label ID="lblLightboxPortfolioFullscreenTheme" runat="server" />
+      <asp:DropDownList ID="ddlPortfolioFullscreenThemeSelect" runat="server">
+      </asp:DropDownList>
+      <dnn:Label ID="lblLightBoxShowDownload0" runat="server" />
       <asp:CheckBox ID="cbPortfolioShowDownloadLink" runat="server" OnCheckedChanged="cbPortfolioShowDownloadLink_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlPortfolioDownloadOptions" runat="server">
-        <dnn:Label ID="lblPortfolioGalleryLightboxThumbnails" runat="server" />
-        <asp:CheckBox ID="cbPortfolioGalleryLightboxThumbnails" runat="server" />
-        <dnn:Label ID="lblPortfolioGalleryLightboxSlideShow" runat="server" />
-        <asp:CheckBox ID="cbPortfolioSlideShow" runat="server" OnCheckedChanged="cbPortfolioSlideShow_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="lblPortfolioGallerySlideShowPause" runat="server" />
-        <asp:TextBox ID="tbPortfolioSSDuration" runat="server" Text="3000" />
-        <asp:RequiredFieldValidator ID="rfvPortfolioGalleryWidth0" runat="server" ControlToValidate="tbPortfolioSSDuration" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <asp:CompareValidator ID="cvPortfolioGalleryWidth0" runat="server" ControlToValidate="tbPortfolioSSDuration" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <dnn:Label ID="lblPortfolioSlideShowAutoPlay" runat="server" />
-        <asp:CheckBox ID="cbPortfolioLightBoxSSAP" runat="server" />
-        <dnn:Label ID="lblPortfolioGalleryAnimationSpeed" runat="server" />
-        <asp:DropDownList ID="ddlPortfolioLightboxAnimationSpeed" runat="server">
-          <asp:ListItem Value="fast">fast</asp:ListItem>
-          <asp:ListItem Value="normal">normal</asp:ListItem>
-          <asp:ListItem Value="slow">slow</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblPortfolioGalleryOpenMediaUrl" runat="server" />
-        <asp:CheckBox ID="cbPortfolioGalleryOpenMediaUrl" runat="server" OnCheckedChanged="cbPortfolioGalleryOpenMediaUrl_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="lblPortfolioGalleryOpenMediaUrlNewWindow" runat="server" />
-        <asp:CheckBox ID="cbPortfolioGalleryOpenMediaUrlNewWindow" runat="server" />
-        <dnn:Label ID="lblPortfolioGalleryWidth" runat="server" />
-        <asp:TextBox ID="tbPortfolioGalleryImageWidth" runat="server" Text="600" />
-        <asp:Label ID="lblPortfolioGalleryImageWidthType" runat="server" Text="Portfolio Gallery Image Width Type" />
-        <asp:RequiredFieldValidator ID="rfvPortfolioGalleryWidth" runat="server" ControlToValidate="tbPortfolioGalleryImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <asp:CompareValidator ID="cvPortfolioGalleryWidth" runat="server" ControlToValidate="tbPortfolioGalleryImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <dnn:Label ID="lblPortfolioGalleryImageHeight" runat="server" />
-        <asp:TextBox ID="tbPortfolioGalleryImageHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvPortfolioGalleryHeight" runat="server" ControlToValidate="tbPortfolioGalleryImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <asp:CompareValidator ID="cvPortfolioGalleryHeight" runat="server" ControlToValidate="tbPortfolioGalleryImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <dnn:Label ID="lblPortfolioGalleryImageWidth" runat="server" />
-        <asp:TextBox ID="tbPortfolioThumbImageWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth0" runat="server" ControlToValidate="tbPortfolioThumbImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageWidth0" runat="server" ControlToValidate="tbPortfolioThumbImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <dnn:Label ID="lblPortfolioGallerySetImageHeight" runat="server" />
-        <asp:TextBox ID="tbPortfolioThumbImageHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageHeight0" runat="server" ControlToValidate="tbPortfolioThumbImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight0" runat="server" ControlToValidate="tbPortfolioThumbImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <dnn:Label ID="lblPotfolioGalleryNumberOfItems" runat="server" />
-        <asp:TextBox ID="tbPortfolioNumOfItems" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfItems0" runat="server" ControlToValidate="tbPortfolioNumOfItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryNumberOfItems0" runat="server" ControlToValidate="tbPortfolioNumOfItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <dnn:Label ID="lblPortfolioSlideEasing" runat="server" />
-        <asp:DropDownList ID="dllPortfoliosSlideEasing" runat="server">
-          <asp:ListItem Value="fade">fade</asp:ListItem>
-          <asp:ListItem Value="slide">slide</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblPortfolioSlideAnimationDuration" runat="server" />
-        <asp:TextBox ID="tbPortfolioSlideAimationDuration" runat="server" Text="3000" />
-        <asp:RequiredFieldValidator ID="rfvPortfolioSLideAnimationDuration" runat="server" ControlToValidate="tbPortfolioSlideAimationDuration" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <asp:CompareValidator ID="cvSlideAnimationDuration" runat="server" ControlToValidate="tbPortfolioSlideAimationDuration" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-        <dnn:Label ID="lblPortfolioGalleryCropImages" runat="server" />
-        <asp:CheckBox ID="cbPortfolioGallerySmartCropVertical" runat="server" OnCheckedChanged="cbPortfolioGallerySmartCropVertical_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="lblPortfolioGalleryResizeCrop" runat="server" />
-        <asp:CheckBox ID="cbPortfolioGalleryResizeAndCrop" runat="server" OnCheckedChanged="cbPortfolioGalleryResizeAndCrop_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="Label1" runat="server" />
-        <asp:DropDownList ID="ddlPortfolioMediaSorting" runat="server">
-          <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
-          <asp:ListItem Value="Title">Title</asp:ListItem>
-          <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
-          <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
-        </asp:DropDownList>
-        <asp:RadioButtonList ID="rblPortfolioSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
-          <asp:ListItem Value="Desc">Desc</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblLightboxPortfolioGalleryTitle" runat="server" />
-        <asp:TextBox ID="tbLightboxPortoflioTitle" runat="server" />
-        <dnn:Label ID="lblLightboxPortfolioEnableFullscreen" runat="server" />
-        <asp:CheckBox ID="cbPortfolioEnableFullscreen" runat="server" />
-        <dnn:Label ID="lblLightboxPortfolioFullscreenTheme" runat="server" />
-        <asp:DropDownList ID="ddlPortfolioFullscreenThemeSelect" runat="server">
-        </asp:DropDownList>
-        <dnn:Label ID="lblLightBoxShowDownload0" runat="server" />
+      <asp:Panel ID="pnlPortfolioDownloadOptions" runat="server" Visible="false">
         <asp:Label ID="lblLighboxSelectDownloadRoles0" runat="server" Text="Lighbox Select Download Roles0" />
         <asp:GridView ID="gvPortfolioDownloadRoles" runat="server" OnRowDataBound="gvPortfolioDownloadRoles_RowDataBound" AutoGenerateColumns="false">
           <Columns><asp:TemplateField HeaderText="RoleName"><ItemTemplate><asp:Label ID="lblDRID" runat="server" Text='<%# Eval("RoleName") %>' /></ItemTemplate></asp:TemplateField>
@@ -1323,9 +1323,9 @@
         </asp:GridView>
         <asp:CheckBox ID="cbPortfolioUseViewAsDownload" runat="server" />
       </asp:Panel>
+      <dnn:Label ID="lblPortfolioShowSocialSharingButtons" runat="server" />
       <asp:CheckBox ID="cbPortfolioShowSharingButtons" runat="server" OnCheckedChanged="cbPortfolioShowSharingButtons_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlPortfolioSharingButtonsOptions" runat="server">
-        <dnn:Label ID="lblPortfolioShowSocialSharingButtons" runat="server" />
+      <asp:Panel ID="pnlPortfolioSharingButtonsOptions" runat="server" Visible="false">
         <dnn:Label ID="lblLightboxSharingButtonFacebook0" runat="server" />
         <asp:CheckBox ID="cbPortfolioSharingButtonFacebook" runat="server" />
         <dnn:Label ID="lblLightboxSharingButtonGooglePlus0" runat="server" />
@@ -1383,32 +1383,32 @@
       <asp:LinkButton ID="btnLightBoxGallerySaveClose0" runat="server" OnClick="btnLightBoxGallerySaveClose0_Click" Text="Light Box Gallery Save Close0" ValidationGroup="pnlPortfolioGalery" />
     </asp:Panel>
     <asp:Panel ID="pnlImageSlider" runat="server">
+      <asp:Label ID="lblImageSliderDisplaySettings" runat="server" Text="Image Slider Display Settings" />
+      <dnn:Label ID="lblImageSliderTemplateSelect" runat="server" />
+      <asp:DropDownList ID="ddlImageSliderTemplateSelect" runat="server" OnSelectedIndexChanged="ddlImageSliderTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
+        <asp:ListItem Value="Default">Default</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblImageSliderTheme" runat="server" />
+      <asp:DropDownList ID="ddlImageSliderTheme" runat="server">
+        <asp:ListItem Value="default">default</asp:ListItem>
+        <asp:ListItem Value="dark">dark</asp:ListItem>
+      </asp:DropDownList>
+      <asp:Label ID="lblImageSliderTemplateInfo" runat="server" />
+      <dnn:Label ID="dnnImageSliderRsponsive" runat="server" />
+      <asp:RadioButtonList ID="rblImageSliderRsponsive" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="1" Selected="True">1</asp:ListItem>
+        <asp:ListItem Value="2">2</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblImageSliderShowMeidaTitle" runat="server" />
+      <asp:CheckBox ID="cbImageSliderShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblImageSliderShowMediaDescription" runat="server" />
+      <asp:CheckBox ID="cbImageSliderShowMediaDescription" runat="server" />
+      <dnn:Label ID="lblImageSliderShowLightboxTitle" runat="server" />
+      <asp:CheckBox ID="cbImageSliderShowLightboxTitle" runat="server" />
+      <dnn:Label ID="lblImageSliderShowLightboxDescription" runat="server" />
       <asp:CheckBox ID="cbImageSliderShowLightboxDescription" runat="server" OnCheckedChanged="cbImageSliderShowLightboxDescription_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlImageSliderTipOptions" runat="server">
-        <asp:Label ID="lblImageSliderDisplaySettings" runat="server" Text="Image Slider Display Settings" />
-        <dnn:Label ID="lblImageSliderTemplateSelect" runat="server" />
-        <asp:DropDownList ID="ddlImageSliderTemplateSelect" runat="server" OnSelectedIndexChanged="ddlImageSliderTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
-          <asp:ListItem Value="Basic">Basic</asp:ListItem>
-          <asp:ListItem Value="Default">Default</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblImageSliderTheme" runat="server" />
-        <asp:DropDownList ID="ddlImageSliderTheme" runat="server">
-          <asp:ListItem Value="default">default</asp:ListItem>
-          <asp:ListItem Value="dark">dark</asp:ListItem>
-        </asp:DropDownList>
-        <asp:Label ID="lblImageSliderTemplateInfo" runat="server" />
-        <dnn:Label ID="dnnImageSliderRsponsive" runat="server" />
-        <asp:RadioButtonList ID="rblImageSliderRsponsive" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="1" Selected="True">1</asp:ListItem>
-          <asp:ListItem Value="2">2</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblImageSliderShowMeidaTitle" runat="server" />
-        <asp:CheckBox ID="cbImageSliderShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblImageSliderShowMediaDescription" runat="server" />
-        <asp:CheckBox ID="cbImageSliderShowMediaDescription" runat="server" />
-        <dnn:Label ID="lblImageSliderShowLightboxTitle" runat="server" />
-        <asp:CheckBox ID="cbImageSliderShowLightboxTitle" runat="server" />
-        <dnn:Label ID="lblImageSliderShowLightboxDescription" runat="server" />
+      <asp:Panel ID="pnlImageSliderTipOptions" runat="server" Visible="false">
         <asp:Label ID="lblImageSliderToolTipOptions" runat="server" Text="Image Slider Tool Tip Options" />
         <asp:Label ID="lblImageSliderLightboxShowTooltips" runat="server" Text="Image Slider Lightbox Show Tooltips" />
         <asp:CheckBox ID="cbImageSliderShowToolTips" runat="server" />
@@ -1520,34 +1520,34 @@
       <asp:LinkButton ID="btnImageSliderSaveClose" runat="server" OnClick="btnImageSliderSaveClose_Click" Text="Image Slider Save Close" ValidationGroup="pnlImageSlider" />
     </asp:Panel>
     <asp:Panel ID="pnlImageCarousel" runat="server">
+      <asp:Label ID="lblImageCarouselDisplaySettings" runat="server" Text="Image Carousel Display Settings" />
+      <dnn:Label ID="lblImageCarouselTemplateSelect" runat="server" />
+      <asp:DropDownList ID="ddlICTemplateSelect" runat="server" OnSelectedIndexChanged="ddlICTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
+        <asp:ListItem Value="Default">Default</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblImageCarouselThemeSelect" runat="server" />
+      <asp:DropDownList ID="ddlICThemeSelect" runat="server">
+      </asp:DropDownList>
+      <asp:Label ID="lblImageCarouselTemplateInfo" runat="server" />
+      <dnn:Label ID="lblImageCarouselResponsive" runat="server" />
+      <asp:RadioButtonList ID="rblImageCarouselResponsive" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="1" Selected="True">1</asp:ListItem>
+        <asp:ListItem Value="2">2</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblImageCarouselShowTitle" runat="server" />
+      <asp:CheckBox ID="cbImageCarouselShowTitle" runat="server" />
+      <dnn:Label ID="lblImageCarouselShowDescription" runat="server" />
+      <asp:CheckBox ID="cbImageCarouselShowDescription" runat="server" />
+      <dnn:Label ID="lblImageCarouselShowMediaTitle" runat="server" />
+      <asp:CheckBox ID="cbImageCarouselShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblImageCarouselShowMediaDescription" runat="server" />
+      <asp:CheckBox ID="cbImageCarouselShowMediaDescription" runat="server" />
+      <dnn:Label ID="lblImageCarouselShowLightboxTitle" runat="server" />
+      <asp:CheckBox ID="cbImageCarouselShowLightboxTitle" runat="server" />
+      <dnn:Label ID="lblImageCarouselShowLightBoxDescription" runat="server" />
       <asp:CheckBox ID="cbImageCarouselShowLightboxDescription" runat="server" OnCheckedChanged="cbImageCarouselShowLightboxDescription_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlImageCarouselTipOptions" runat="server">
-        <asp:Label ID="lblImageCarouselDisplaySettings" runat="server" Text="Image Carousel Display Settings" />
-        <dnn:Label ID="lblImageCarouselTemplateSelect" runat="server" />
-        <asp:DropDownList ID="ddlICTemplateSelect" runat="server" OnSelectedIndexChanged="ddlICTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
-          <asp:ListItem Value="Basic">Basic</asp:ListItem>
-          <asp:ListItem Value="Default">Default</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblImageCarouselThemeSelect" runat="server" />
-        <asp:DropDownList ID="ddlICThemeSelect" runat="server">
-        </asp:DropDownList>
-        <asp:Label ID="lblImageCarouselTemplateInfo" runat="server" />
-        <dnn:Label ID="lblImageCarouselResponsive" runat="server" />
-        <asp:RadioButtonList ID="rblImageCarouselResponsive" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="1" Selected="True">1</asp:ListItem>
-          <asp:ListItem Value="2">2</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblImageCarouselShowTitle" runat="server" />
-        <asp:CheckBox ID="cbImageCarouselShowTitle" runat="server" />
-        <dnn:Label ID="lblImageCarouselShowDescription" runat="server" />
-        <asp:CheckBox ID="cbImageCarouselShowDescription" runat="server" />
-        <dnn:Label ID="lblImageCarouselShowMediaTitle" runat="server" />
-        <asp:CheckBox ID="cbImageCarouselShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblImageCarouselShowMediaDescription" runat="server" />
-        <asp:CheckBox ID="cbImageCarouselShowMediaDescription" runat="server" />
-        <dnn:Label ID="lblImageCarouselShowLightboxTitle" runat="server" />
-        <asp:CheckBox ID="cbImageCarouselShowLightboxTitle" runat="server" />
-        <dnn:Label ID="lblImageCarouselShowLightBoxDescription" runat="server" />
+      <asp:Panel ID="pnlImageCarouselTipOptions" runat="server" Visible="false">
         <asp:Label ID="lblImageCarouselToolTipOptions" runat="server" Text="Image Carousel Tool Tip Options" />
         <asp:Label ID="lblImageSliderShowToolTips" runat="server" Text="Image Slider Show Tool Tips" />
         <asp:CheckBox ID="cbImageCarouselShowTooltips" runat="server" />
@@ -1626,37 +1626,37 @@
         <asp:RequiredFieldValidator ID="rfvImageCarouselAutoSlidePause" runat="server" ControlToValidate="tbImageCarouselAutoSlidePause" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
         <asp:CompareValidator ID="cvImageCarouselAutoSlidePause" runat="server" ControlToValidate="tbImageCarouselAutoSlidePause" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
       </asp:Panel>
+      <dnn:Label ID="lblImageCarouselNumberOfImages" runat="server" />
+      <asp:TextBox ID="tbImageCarouselNumberOfImages" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvImageCarouselNumberOfImages" runat="server" ControlToValidate="tbImageCarouselNumberOfImages" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
+      <asp:CompareValidator ID="cvImageCarouselNumberOfImages" runat="server" ControlToValidate="tbImageCarouselNumberOfImages" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
+      <dnn:Label ID="lblImageCarouselNumberOfImagesToSlide" runat="server" />
+      <asp:TextBox ID="tbImageCarouselNumberOfImagesSlide" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvImageCarouselNumberOfImagesToSlide" runat="server" ControlToValidate="tbImageCarouselNumberOfImagesSlide" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
+      <asp:CompareValidator ID="cvImageCarouselNumberOfImagesToSlide" runat="server" ControlToValidate="tbImageCarouselNumberOfImagesSlide" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
+      <dnn:Label ID="lblImageCarouselShowNavigation" runat="server" />
+      <asp:CheckBox ID="cbImageCarouselShowNavigation" runat="server" />
+      <dnn:Label ID="lblImageCarouselShowPaging" runat="server" />
+      <asp:CheckBox ID="cbImageCarouselShowPaging" runat="server" />
+      <dnn:Label ID="lblImageCarouselRandomizeMedia" runat="server" />
+      <asp:CheckBox ID="cbImageCarouselRandomizeMedia" runat="server" OnCheckedChanged="cbImageCarouselRandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="Label8" runat="server" />
+      <asp:DropDownList ID="ddlImageCarouselMediaSort" runat="server">
+        <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
+        <asp:ListItem Value="Title">Title</asp:ListItem>
+        <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
+        <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
+      </asp:DropDownList>
+      <asp:RadioButtonList ID="rblImageCarouselMediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
+        <asp:ListItem Value="Desc">Desc</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblImageCarouselArrowTypes" runat="server" />
+      <asp:DropDownList ID="ddlImageCarouselArrows" runat="server">
+      </asp:DropDownList>
+      <dnn:Label ID="lblImageCarouselEnableFullscreen" runat="server" />
       <asp:CheckBox ID="cbImageCarouselEnableFullscreen" runat="server" OnCheckedChanged="cbImageCarouselEnableFullscreen_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlImageCarouselFullscreenOptions" runat="server">
-        <dnn:Label ID="lblImageCarouselNumberOfImages" runat="server" />
-        <asp:TextBox ID="tbImageCarouselNumberOfImages" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvImageCarouselNumberOfImages" runat="server" ControlToValidate="tbImageCarouselNumberOfImages" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
-        <asp:CompareValidator ID="cvImageCarouselNumberOfImages" runat="server" ControlToValidate="tbImageCarouselNumberOfImages" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
-        <dnn:Label ID="lblImageCarouselNumberOfImagesToSlide" runat="server" />
-        <asp:TextBox ID="tbImageCarouselNumberOfImagesSlide" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvImageCarouselNumberOfImagesToSlide" runat="server" ControlToValidate="tbImageCarouselNumberOfImagesSlide" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
-        <asp:CompareValidator ID="cvImageCarouselNumberOfImagesToSlide" runat="server" ControlToValidate="tbImageCarouselNumberOfImagesSlide" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlImageCarousel" />
-        <dnn:Label ID="lblImageCarouselShowNavigation" runat="server" />
-        <asp:CheckBox ID="cbImageCarouselShowNavigation" runat="server" />
-        <dnn:Label ID="lblImageCarouselShowPaging" runat="server" />
-        <asp:CheckBox ID="cbImageCarouselShowPaging" runat="server" />
-        <dnn:Label ID="lblImageCarouselRandomizeMedia" runat="server" />
-        <asp:CheckBox ID="cbImageCarouselRandomizeMedia" runat="server" OnCheckedChanged="cbImageCarouselRandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="Label8" runat="server" />
-        <asp:DropDownList ID="ddlImageCarouselMediaSort" runat="server">
-          <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
-          <asp:ListItem Value="Title">Title</asp:ListItem>
-          <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
-          <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
-        </asp:DropDownList>
-        <asp:RadioButtonList ID="rblImageCarouselMediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
-          <asp:ListItem Value="Desc">Desc</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblImageCarouselArrowTypes" runat="server" />
-        <asp:DropDownList ID="ddlImageCarouselArrows" runat="server">
-        </asp:DropDownList>
-        <dnn:Label ID="lblImageCarouselEnableFullscreen" runat="server" />
+      <asp:Panel ID="pnlImageCarouselFullscreenOptions" runat="server" Visible="false">
         <dnn:Label ID="lblImageCarouselFullscreenThemeSelect" runat="server" />
         <asp:DropDownList ID="ddlImageCarouselFullScreenThemeSelect" runat="server">
         </asp:DropDownList>
@@ -1670,9 +1670,9 @@
         <dnn:Label ID="lblImageCarouselFullscreenGalleryTitle" runat="server" />
         <asp:TextBox ID="tbImageCarouselFullscreenTitle" runat="server" />
       </asp:Panel>
+      <dnn:Label ID="lblLightBoxShowDownload1" runat="server" />
       <asp:CheckBox ID="cbImageCarouselDownloadLink" runat="server" OnCheckedChanged="cbImageCarouselDownloadLink_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlImageCarouselDownloadOptions" runat="server">
-        <dnn:Label ID="lblLightBoxShowDownload1" runat="server" />
+      <asp:Panel ID="pnlImageCarouselDownloadOptions" runat="server" Visible="false">
         <asp:Label ID="lblLighboxSelectDownloadRoles1" runat="server" Text="Lighbox Select Download Roles1" />
         <asp:GridView ID="gvImageCarouselDownloadRoles" runat="server" OnRowDataBound="gvImageCarouselDownloadRoles_RowDataBound" AutoGenerateColumns="false">
           <Columns><asp:TemplateField HeaderText="RoleName"><ItemTemplate><asp:Label ID="RoleIDLabel" runat="server" Text='<%# Eval("RoleName") %>' /></ItemTemplate></asp:TemplateField>
@@ -1789,7 +1789,7 @@
       <asp:LinkButton ID="btnSlideshowWithThumbnails3SaveClose" runat="server" OnClick="btnSlideshowWithThumbnails3SaveClose_Click" Text="Slideshow With Thumbnails3 Save Close" ValidationGroup="pnlSlideShowThumbnails3" />
     </asp:Panel>
     <asp:Panel ID="pnlAdvancedSlideShow" runat="server">
-      <asp:Panel ID="pnlASSNestedGalleriesOptions" runat="server">
+      <asp:Panel ID="pnlASSNestedGalleriesOptions" runat="server" Visible="false">
         <asp:Panel ID="pnlASSNGGallerySettings" runat="server">
           <asp:Label ID="lblAdvancedSlideShow" runat="server" Text="Advanced Slide Show" />
           <dnn:Label ID="lblLightboxTemplateSelect1" runat="server" />
@@ -1920,25 +1920,25 @@
       <asp:LinkButton ID="btnAdvancedSlideShowSaveClose" runat="server" OnClick="btnAdvancedSlideShowSaveClose_Click" Text="Advanced Slide Show Save Close" ValidationGroup="pnlAdvancedSlideShow" />
     </asp:Panel>
     <asp:Panel ID="pnlVerticalCarousel" runat="server">
+      <asp:Label ID="lblVerticalCarousel" runat="server" Text="Vertical Carousel" />
+      <dnn:Label ID="lblVerticalCarouselTemplateSelect" runat="server" />
+      <asp:DropDownList ID="ddlVerticalTemplateSelect" runat="server" OnSelectedIndexChanged="ddlVerticalTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
+        <asp:ListItem Value="Default">Default</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblVerticalCarouselThemeSelect" runat="server" />
+      <asp:DropDownList ID="ddlVerticalThemeSelect" runat="server">
+      </asp:DropDownList>
+      <asp:Label ID="lblVerticalCarouselTemplateInfo" runat="server" />
+      <dnn:Label ID="lblVerticalCarouselShowMediaTitle" runat="server" />
+      <asp:CheckBox ID="cbVerticalCarouselShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblVerticalCarouselShowMediaDescription" runat="server" />
+      <asp:CheckBox ID="cbVerticalCarouselShowMediaDescription" runat="server" />
+      <dnn:Label ID="lblVerticalCarouselShowLightboxTitle" runat="server" />
+      <asp:CheckBox ID="cbVerticalCarouselShowLightboxTitle" runat="server" />
+      <dnn:Label ID="lblVerticalCarouselShowLightBoxDescription" runat="server" />
       <asp:CheckBox ID="cbVerticalCarouselShowLightboxDescription" runat="server" OnCheckedChanged="cbVerticalCarouselShowLightboxDescription_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlVerticalCarouselTipOptions" runat="server">
-        <asp:Label ID="lblVerticalCarousel" runat="server" Text="Vertical Carousel" />
-        <dnn:Label ID="lblVerticalCarouselTemplateSelect" runat="server" />
-        <asp:DropDownList ID="ddlVerticalTemplateSelect" runat="server" OnSelectedIndexChanged="ddlVerticalTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
-          <asp:ListItem Value="Basic">Basic</asp:ListItem>
-          <asp:ListItem Value="Default">Default</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblVerticalCarouselThemeSelect" runat="server" />
-        <asp:DropDownList ID="ddlVerticalThemeSelect" runat="server">
-        </asp:DropDownList>
-        <asp:Label ID="lblVerticalCarouselTemplateInfo" runat="server" />
-        <dnn:Label ID="lblVerticalCarouselShowMediaTitle" runat="server" />
-        <asp:CheckBox ID="cbVerticalCarouselShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblVerticalCarouselShowMediaDescription" runat="server" />
-        <asp:CheckBox ID="cbVerticalCarouselShowMediaDescription" runat="server" />
-        <dnn:Label ID="lblVerticalCarouselShowLightboxTitle" runat="server" />
-        <asp:CheckBox ID="cbVerticalCarouselShowLightboxTitle" runat="server" />
-        <dnn:Label ID="lblVerticalCarouselShowLightBoxDescription" runat="server" />
+      <asp:Panel ID="pnlVerticalCarouselTipOptions" runat="server" Visible="false">
         <asp:Label ID="lblVerticalCarouselToolTipOptions0" runat="server" Text="Vertical Carousel Tool Tip Options0" />
         <asp:Label ID="lblImageSliderLightboxShowTooltips0" runat="server" Text="Image Slider Lightbox Show Tooltips0" />
         <asp:CheckBox ID="cbVerticalCarouselShowToolTips" runat="server" />
@@ -2061,23 +2061,23 @@
       <asp:LinkButton ID="btnVerticalCaouselSaveClose" runat="server" OnClick="btnVerticalCaouselSaveClose_Click" Text="Vertical Caousel Save Close" ValidationGroup="pnlVerticalCarousel" />
     </asp:Panel>
     <asp:Panel ID="pnlSlideShowDisplay" runat="server">
+      <asp:Label ID="lblSlideShowDisplaySettings" runat="server" Text="Slide Show Display Settings" />
+      <dnn:Label ID="lblSlideShowThemeSelect" runat="server" />
+      <asp:DropDownList ID="ddlSSThemeSelect" runat="server">
+      </asp:DropDownList>
+      <dnn:Label ID="lblSlideShowShowTitle" runat="server" />
+      <asp:CheckBox ID="cbSlideShowShowTitle" runat="server" />
+      <dnn:Label ID="lblSlideShowShowDescription" runat="server" />
+      <asp:CheckBox ID="cbSlideShowShowDescription" runat="server" />
+      <dnn:Label ID="lblSlideShowMediaTitle" runat="server" />
+      <asp:CheckBox ID="cbSlideShowShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblSlideShowShowMediaDescription" runat="server" />
+      <asp:CheckBox ID="cbSlideShowShowMediaDescription" runat="server" />
+      <dnn:Label ID="lblSlideShowShowLightboxTitle" runat="server" />
+      <asp:CheckBox ID="cbSlideShowShowLightboxTitle" runat="server" />
+      <dnn:Label ID="lblSlideShowShowLightboxDescription" runat="server" />
       <asp:CheckBox ID="cbSlideShowShowLightboxDescription" runat="server" OnCheckedChanged="cbSlideShowShowLightboxDescription_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlSlideShowTipOptions" runat="server">
-        <asp:Label ID="lblSlideShowDisplaySettings" runat="server" Text="Slide Show Display Settings" />
-        <dnn:Label ID="lblSlideShowThemeSelect" runat="server" />
-        <asp:DropDownList ID="ddlSSThemeSelect" runat="server">
-        </asp:DropDownList>
-        <dnn:Label ID="lblSlideShowShowTitle" runat="server" />
-        <asp:CheckBox ID="cbSlideShowShowTitle" runat="server" />
-        <dnn:Label ID="lblSlideShowShowDescription" runat="server" />
-        <asp:CheckBox ID="cbSlideShowShowDescription" runat="server" />
-        <dnn:Label ID="lblSlideShowMediaTitle" runat="server" />
-        <asp:CheckBox ID="cbSlideShowShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblSlideShowShowMediaDescription" runat="server" />
-        <asp:CheckBox ID="cbSlideShowShowMediaDescription" runat="server" />
-        <dnn:Label ID="lblSlideShowShowLightboxTitle" runat="server" />
-        <asp:CheckBox ID="cbSlideShowShowLightboxTitle" runat="server" />
-        <dnn:Label ID="lblSlideShowShowLightboxDescription" runat="server" />
+      <asp:Panel ID="pnlSlideShowTipOptions" runat="server" Visible="false">
         <asp:Label ID="lblSlideShowToolTipOptions" runat="server" Text="Slide Show Tool Tip Options" />
         <asp:Label ID="lblSlideShowLightboxShowTooltips" runat="server" Text="Slide Show Lightbox Show Tooltips" />
         <asp:CheckBox ID="cbSSSHowToolTips" runat="server" />
@@ -2175,17 +2175,17 @@
       <asp:LinkButton ID="btnSlideShowSaveClose" runat="server" OnClick="btnSSSave_Click" Text="Slide Show Save Close" ValidationGroup="pnlSlideShowDisplay" />
     </asp:Panel>
     <asp:Panel ID="pnlVideoGallerySettings" runat="server">
+      <asp:Label ID="lblVideoGalleryDisplaySettings" runat="server" Text="Video Gallery Display Settings" />
+      <dnn:Label ID="lblVideoGallerySelectCSS" runat="server" />
+      <asp:DropDownList ID="ddlVGSelectCSS" runat="server">
+      </asp:DropDownList>
+      <dnn:Label ID="lblVideoGalelrySelectPLayer" runat="server" />
       <asp:DropDownList ID="ddlSelectVideoPlayer" runat="server" OnSelectedIndexChanged="ddlSelectVideoPlayer_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
         <asp:ListItem Value="0">0</asp:ListItem>
         <asp:ListItem Value="1">1</asp:ListItem>
         <asp:ListItem Value="2">2</asp:ListItem>
       </asp:DropDownList>
       <asp:Panel ID="pnlFlowPlayerOptions" runat="server">
-        <asp:Label ID="lblVideoGalleryDisplaySettings" runat="server" Text="Video Gallery Display Settings" />
-        <dnn:Label ID="lblVideoGallerySelectCSS" runat="server" />
-        <asp:DropDownList ID="ddlVGSelectCSS" runat="server">
-        </asp:DropDownList>
-        <dnn:Label ID="lblVideoGalelrySelectPLayer" runat="server" />
         <asp:CheckBox ID="cbFlowPlayerLoop" runat="server" />
       </asp:Panel>
       <dnn:Label ID="lblVideoGalleryShowTitle" runat="server" />
@@ -2211,36 +2211,36 @@
           <asp:ListItem Value="dark">dark</asp:ListItem>
         </asp:DropDownList>
       </td></tr></table>
+      <dnn:Label ID="lblVideoGalleryInitialVolume" runat="server" />
+      <asp:TextBox ID="tbVGInitialVolume" runat="server" Text="0.6" />
+      <asp:RequiredFieldValidator ID="rfvSSTNOverOpacity0" runat="server" ControlToValidate="tbVGInitialVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
+      <asp:RangeValidator ID="rvVGTBInitialVolume" runat="server" ControlToValidate="tbVGInitialVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
+      <dnn:Label ID="lblVideoGalleryItemsPerPage" runat="server" />
+      <asp:TextBox ID="tbVGItemsPerPage" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvVGHeight0" runat="server" ControlToValidate="tbVGItemsPerPage" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
+      <asp:CompareValidator ID="cvVGSettings1" runat="server" ControlToValidate="tbVGItemsPerPage" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
+      <dnn:Label ID="lblVideoGalleryColomunPerPage" runat="server" />
+      <asp:TextBox ID="tbVGNumberOfCols" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvVGHeight1" runat="server" ControlToValidate="tbVGNumberOfCols" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
+      <asp:CompareValidator ID="cvVGSettings2" runat="server" ControlToValidate="tbVGNumberOfCols" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
+      <dnn:Label ID="lblVideoGalelryRandomizeMedia" runat="server" />
+      <asp:CheckBox ID="cbVideoGalleryRandomizeMedia" runat="server" OnCheckedChanged="cbVideoGalleryRandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="Label10" runat="server" />
+      <asp:DropDownList ID="ddlVideoGalleryMediaSort" runat="server">
+        <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
+        <asp:ListItem Value="Title">Title</asp:ListItem>
+        <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
+        <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
+      </asp:DropDownList>
+      <asp:RadioButtonList ID="rblVideoGalleryMediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
+        <asp:ListItem Value="Desc">Desc</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblVideoGalleryShowPaging" runat="server" />
+      <asp:CheckBox ID="cbVideoGalleryShowPaging" runat="server" />
+      <dnn:Label ID="lblVideoGalleryShowSocialSharing3" runat="server" />
       <asp:CheckBox ID="cbVideoGalleryShowSocialSharing" runat="server" OnCheckedChanged="cbVideoGalleryShowSocialSharing_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlVideoGallerySocialSharingOptions" runat="server">
-        <dnn:Label ID="lblVideoGalleryInitialVolume" runat="server" />
-        <asp:TextBox ID="tbVGInitialVolume" runat="server" Text="0.6" />
-        <asp:RequiredFieldValidator ID="rfvSSTNOverOpacity0" runat="server" ControlToValidate="tbVGInitialVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
-        <asp:RangeValidator ID="rvVGTBInitialVolume" runat="server" ControlToValidate="tbVGInitialVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
-        <dnn:Label ID="lblVideoGalleryItemsPerPage" runat="server" />
-        <asp:TextBox ID="tbVGItemsPerPage" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvVGHeight0" runat="server" ControlToValidate="tbVGItemsPerPage" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
-        <asp:CompareValidator ID="cvVGSettings1" runat="server" ControlToValidate="tbVGItemsPerPage" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
-        <dnn:Label ID="lblVideoGalleryColomunPerPage" runat="server" />
-        <asp:TextBox ID="tbVGNumberOfCols" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvVGHeight1" runat="server" ControlToValidate="tbVGNumberOfCols" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
-        <asp:CompareValidator ID="cvVGSettings2" runat="server" ControlToValidate="tbVGNumberOfCols" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallerySettings" />
-        <dnn:Label ID="lblVideoGalelryRandomizeMedia" runat="server" />
-        <asp:CheckBox ID="cbVideoGalleryRandomizeMedia" runat="server" OnCheckedChanged="cbVideoGalleryRandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="Label10" runat="server" />
-        <asp:DropDownList ID="ddlVideoGalleryMediaSort" runat="server">
-          <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
-          <asp:ListItem Value="Title">Title</asp:ListItem>
-          <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
-          <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
-        </asp:DropDownList>
-        <asp:RadioButtonList ID="rblVideoGalleryMediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
-          <asp:ListItem Value="Desc">Desc</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblVideoGalleryShowPaging" runat="server" />
-        <asp:CheckBox ID="cbVideoGalleryShowPaging" runat="server" />
-        <dnn:Label ID="lblVideoGalleryShowSocialSharing3" runat="server" />
+      <asp:Panel ID="pnlVideoGallerySocialSharingOptions" runat="server" Visible="false">
         <dnn:Label ID="lblVideoGallerySSOptions1" runat="server" />
         <asp:CheckBox ID="cbVGSSOpenOnButton" runat="server" />
       </asp:Panel>
@@ -2251,22 +2251,22 @@
       <asp:LinkButton ID="btnVideoGallerySaveClose" runat="server" OnClick="btnVGSaveClose_Click" Text="Video Gallery Save Close" ValidationGroup="pnlVideoGallerySettings" />
     </asp:Panel>
     <asp:Panel ID="pnlVideoGallery2Settings" runat="server">
+      <asp:Label ID="lblVideoGalleryDisplay2Settings" runat="server" Text="Video Gallery Display2 Settings" />
+      <dnn:Label ID="lblVideoGallery2TemplateSelect" runat="server" />
+      <asp:DropDownList ID="ddlVideoGallery2TemplateSelect" runat="server" OnSelectedIndexChanged="ddlVideoGallery2TemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+        <asp:ListItem Value="Grid">Grid</asp:ListItem>
+        <asp:ListItem Value="Default">Default</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblVideoGallery2SelectCSS" runat="server" />
+      <asp:DropDownList ID="ddlVG2SelectCSS" runat="server">
+      </asp:DropDownList>
+      <asp:Label ID="lblVG2TemplateInfo" runat="server" />
+      <dnn:Label ID="lblVideoGalelry2UseFlowPlayer" runat="server" />
       <asp:DropDownList ID="ddlVG2SelectPlayer" runat="server" OnSelectedIndexChanged="ddlVG2SelectPlayer_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
         <asp:ListItem Value="0">0</asp:ListItem>
         <asp:ListItem Value="1">1</asp:ListItem>
       </asp:DropDownList>
       <asp:Panel ID="pnlFlowPlayerOptionsVG2" runat="server">
-        <asp:Label ID="lblVideoGalleryDisplay2Settings" runat="server" Text="Video Gallery Display2 Settings" />
-        <dnn:Label ID="lblVideoGallery2TemplateSelect" runat="server" />
-        <asp:DropDownList ID="ddlVideoGallery2TemplateSelect" runat="server" OnSelectedIndexChanged="ddlVideoGallery2TemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
-          <asp:ListItem Value="Grid">Grid</asp:ListItem>
-          <asp:ListItem Value="Default">Default</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblVideoGallery2SelectCSS" runat="server" />
-        <asp:DropDownList ID="ddlVG2SelectCSS" runat="server">
-        </asp:DropDownList>
-        <asp:Label ID="lblVG2TemplateInfo" runat="server" />
-        <dnn:Label ID="lblVideoGalelry2UseFlowPlayer" runat="server" />
         <asp:CheckBox ID="cbFlowLoopVG2" runat="server" />
       </asp:Panel>
       <dnn:Label ID="lblVideoGallery2ShowTitle" runat="server" />
@@ -2296,60 +2296,60 @@
           <asp:ListItem Value="dark">dark</asp:ListItem>
         </asp:DropDownList>
       </td></tr></table>
+      <dnn:Label ID="lblVideoGallery2InitialVolume" runat="server" />
+      <asp:TextBox ID="tbVG2InitialVolume" runat="server" Text="0.6" />
+      <asp:RequiredFieldValidator ID="rfvSSTNOverOpacity1" runat="server" ControlToValidate="tbVG2InitialVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <asp:RangeValidator ID="rvVGTBInitialVolume0" runat="server" ControlToValidate="tbVG2InitialVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <dnn:Label ID="lblVideoGallery2Width" runat="server" />
+      <asp:TextBox ID="tbVG2VideoWidth" runat="server" Text="600" />
+      <asp:RequiredFieldValidator ID="rfvVGWidth0" runat="server" ControlToValidate="tbVG2VideoWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <asp:CompareValidator ID="cvVGSettings3" runat="server" ControlToValidate="tbVG2VideoWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <dnn:Label ID="lblVideoGallery2Height" runat="server" />
+      <asp:TextBox ID="tbVG2VideoHeight" runat="server" Text="400" />
+      <asp:RequiredFieldValidator ID="rfvVGHeight2" runat="server" ControlToValidate="tbVG2VideoHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <asp:CompareValidator ID="cvVGSettings4" runat="server" ControlToValidate="tbVG2VideoHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <dnn:Label ID="lblVideoGallery2ItemsPerPage" runat="server" />
+      <asp:TextBox ID="tbVG2ItemsPerPage" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvVGHeight3" runat="server" ControlToValidate="tbVG2ItemsPerPage" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <asp:CompareValidator ID="cvVGSettings5" runat="server" ControlToValidate="tbVG2ItemsPerPage" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <dnn:Label ID="lblVideoGallery2ColomunPerPage" runat="server" />
+      <asp:TextBox ID="tbVG2NumberOfCols" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvVGHeight4" runat="server" ControlToValidate="tbVG2NumberOfCols" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <asp:CompareValidator ID="cvVGSettings6" runat="server" ControlToValidate="tbVG2NumberOfCols" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <dnn:Label ID="lblVideoGallery2ThumbnailRepeat" runat="server" />
+      <asp:DropDownList ID="ddlVideoGallery2ThumbnailRepeat" runat="server">
+        <asp:ListItem Value="0">0</asp:ListItem>
+        <asp:ListItem Value="1">1</asp:ListItem>
+        <asp:ListItem Value="2">2</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblVideoGalelry2RandomizeMedia" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery2RandomizeMedia" runat="server" OnCheckedChanged="cbVideoGallery2RandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="Label11" runat="server" />
+      <asp:DropDownList ID="ddlVideoGallery2MediaSort" runat="server">
+        <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
+        <asp:ListItem Value="Title">Title</asp:ListItem>
+        <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
+        <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
+      </asp:DropDownList>
+      <asp:RadioButtonList ID="rblVideoGallery2MediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
+        <asp:ListItem Value="Desc">Desc</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblVideoGallery2ShowImages" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery2ShowImages" runat="server" />
+      <dnn:Label ID="lblVideoGallery2ImageWidth" runat="server" />
+      <asp:TextBox ID="tbVG2ImageWidth" runat="server" Text="600" />
+      <asp:RequiredFieldValidator ID="rfvVGWidth2" runat="server" ControlToValidate="tbVG2ImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <asp:CompareValidator ID="cvVGSettings12" runat="server" ControlToValidate="tbVG2ImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <dnn:Label ID="lblVideoGallery2ImageHeight" runat="server" />
+      <asp:TextBox ID="tbVG2ImageHeight" runat="server" Text="400" />
+      <asp:RequiredFieldValidator ID="rfvVGWidth3" runat="server" ControlToValidate="tbVG2ImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <asp:CompareValidator ID="cvVGSettings13" runat="server" ControlToValidate="tbVG2ImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
+      <dnn:Label ID="lblVideoGalleryShowPaging0" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery2ShowPaging" runat="server" />
+      <dnn:Label ID="lblVideoGallery2ShowSocialSharing" runat="server" />
       <asp:CheckBox ID="cbVideoGallery2ShowSocialSharing" runat="server" OnCheckedChanged="cbVideoGallery2ShowSocialSharing_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlVideoGallery2SocialSharingOptions" runat="server">
-        <dnn:Label ID="lblVideoGallery2InitialVolume" runat="server" />
-        <asp:TextBox ID="tbVG2InitialVolume" runat="server" Text="0.6" />
-        <asp:RequiredFieldValidator ID="rfvSSTNOverOpacity1" runat="server" ControlToValidate="tbVG2InitialVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <asp:RangeValidator ID="rvVGTBInitialVolume0" runat="server" ControlToValidate="tbVG2InitialVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <dnn:Label ID="lblVideoGallery2Width" runat="server" />
-        <asp:TextBox ID="tbVG2VideoWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvVGWidth0" runat="server" ControlToValidate="tbVG2VideoWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <asp:CompareValidator ID="cvVGSettings3" runat="server" ControlToValidate="tbVG2VideoWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <dnn:Label ID="lblVideoGallery2Height" runat="server" />
-        <asp:TextBox ID="tbVG2VideoHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvVGHeight2" runat="server" ControlToValidate="tbVG2VideoHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <asp:CompareValidator ID="cvVGSettings4" runat="server" ControlToValidate="tbVG2VideoHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <dnn:Label ID="lblVideoGallery2ItemsPerPage" runat="server" />
-        <asp:TextBox ID="tbVG2ItemsPerPage" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvVGHeight3" runat="server" ControlToValidate="tbVG2ItemsPerPage" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <asp:CompareValidator ID="cvVGSettings5" runat="server" ControlToValidate="tbVG2ItemsPerPage" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <dnn:Label ID="lblVideoGallery2ColomunPerPage" runat="server" />
-        <asp:TextBox ID="tbVG2NumberOfCols" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvVGHeight4" runat="server" ControlToValidate="tbVG2NumberOfCols" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <asp:CompareValidator ID="cvVGSettings6" runat="server" ControlToValidate="tbVG2NumberOfCols" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <dnn:Label ID="lblVideoGallery2ThumbnailRepeat" runat="server" />
-        <asp:DropDownList ID="ddlVideoGallery2ThumbnailRepeat" runat="server">
-          <asp:ListItem Value="0">0</asp:ListItem>
-          <asp:ListItem Value="1">1</asp:ListItem>
-          <asp:ListItem Value="2">2</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblVideoGalelry2RandomizeMedia" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery2RandomizeMedia" runat="server" OnCheckedChanged="cbVideoGallery2RandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="Label11" runat="server" />
-        <asp:DropDownList ID="ddlVideoGallery2MediaSort" runat="server">
-          <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
-          <asp:ListItem Value="Title">Title</asp:ListItem>
-          <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
-          <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
-        </asp:DropDownList>
-        <asp:RadioButtonList ID="rblVideoGallery2MediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
-          <asp:ListItem Value="Desc">Desc</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblVideoGallery2ShowImages" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery2ShowImages" runat="server" />
-        <dnn:Label ID="lblVideoGallery2ImageWidth" runat="server" />
-        <asp:TextBox ID="tbVG2ImageWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvVGWidth2" runat="server" ControlToValidate="tbVG2ImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <asp:CompareValidator ID="cvVGSettings12" runat="server" ControlToValidate="tbVG2ImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <dnn:Label ID="lblVideoGallery2ImageHeight" runat="server" />
-        <asp:TextBox ID="tbVG2ImageHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvVGWidth3" runat="server" ControlToValidate="tbVG2ImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <asp:CompareValidator ID="cvVGSettings13" runat="server" ControlToValidate="tbVG2ImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery2Settings" />
-        <dnn:Label ID="lblVideoGalleryShowPaging0" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery2ShowPaging" runat="server" />
-        <dnn:Label ID="lblVideoGallery2ShowSocialSharing" runat="server" />
+      <asp:Panel ID="pnlVideoGallery2SocialSharingOptions" runat="server" Visible="false">
         <dnn:Label ID="lblVG2Opn" runat="server" />
         <asp:CheckBox ID="cbVG2SSOpenOnButton" runat="server" />
       </asp:Panel>
@@ -2360,106 +2360,106 @@
       <asp:LinkButton ID="btnVideoGallery2SaveClose" runat="server" OnClick="btnVideoGallery2SaveClose_Click" Text="Video Gallery2 Save Close" ValidationGroup="pnlVideoGallery2Settings" />
     </asp:Panel>
     <asp:Panel ID="pnlVideoGallery3Settings" runat="server">
+      <asp:Label ID="lblVideoGalleryDisplay3Settings" runat="server" Text="Video Gallery Display3 Settings" />
+      <dnn:Label ID="lblVideoGallery3TemplateSelect" runat="server" />
+      <asp:DropDownList ID="ddlVideoGallery3TemplateSelect" runat="server" OnSelectedIndexChanged="ddlVideoGallery3TemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
+        <asp:ListItem Value="Default">Default</asp:ListItem>
+      </asp:DropDownList>
+      <asp:Label ID="lblVG3TemplateInfo" runat="server" />
+      <dnn:Label ID="lblVideoGallery3SelectCSS" runat="server" />
+      <asp:DropDownList ID="ddlVG3SelectCSS" runat="server">
+      </asp:DropDownList>
+      <dnn:Label ID="lblVideoGalelry3UseFlowPlayer" runat="server" />
       <asp:DropDownList ID="ddlVG3SelectPlayer" runat="server" OnSelectedIndexChanged="ddlVG3SelectPlayer_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
         <asp:ListItem Value="0">0</asp:ListItem>
         <asp:ListItem Value="1">1</asp:ListItem>
       </asp:DropDownList>
       <asp:Panel ID="pnlFlowPlayerOptionsVG3" runat="server">
-        <asp:Label ID="lblVideoGalleryDisplay3Settings" runat="server" Text="Video Gallery Display3 Settings" />
-        <dnn:Label ID="lblVideoGallery3TemplateSelect" runat="server" />
-        <asp:DropDownList ID="ddlVideoGallery3TemplateSelect" runat="server" OnSelectedIndexChanged="ddlVideoGallery3TemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
-          <asp:ListItem Value="Basic">Basic</asp:ListItem>
-          <asp:ListItem Value="Default">Default</asp:ListItem>
-        </asp:DropDownList>
-        <asp:Label ID="lblVG3TemplateInfo" runat="server" />
-        <dnn:Label ID="lblVideoGallery3SelectCSS" runat="server" />
-        <asp:DropDownList ID="ddlVG3SelectCSS" runat="server">
-        </asp:DropDownList>
-        <dnn:Label ID="lblVideoGalelry3UseFlowPlayer" runat="server" />
         <asp:CheckBox ID="cbFlowLoopVG3" runat="server" />
       </asp:Panel>
+      <dnn:Label ID="lblVideoGallery3ShowTitle" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3ShowTitle" runat="server" />
+      <dnn:Label ID="lblVideoGallery3ShowDescription" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3ShowDescription" runat="server" />
+      <dnn:Label ID="lblVideoGallery3ShowMediaTitle" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3ShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblVideoGallery3ShowMediaDescription" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3ShowMediaDescription" runat="server" />
+      <dnn:Label ID="lblVideoGallery3ShowMediaTitleThumbnail" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3ShowMediaTitleThumbnail" runat="server" />
+      <dnn:Label ID="lblVideoGallery3ShowMediaDescriptionThumbnail" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3ShowMediaDescriptionThumbnail" runat="server" />
+      <dnn:Label ID="lblVideoGallery3ShowMediaDescriptionInVideo" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3ShowMediaDescriptionInVideo" runat="server" />
+      <dnn:Label ID="lblVideoGallery3UseThumbnailAsStartPhoto" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3UseThumbnailAsStartPhoto" runat="server" />
+      <dnn:Label ID="lblVideoGallery3PlayOnLoad" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3PlayOnLoad" runat="server" />
+      <dnn:Label ID="lblVideoGallery3AllowFullscreen" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3AllowFullscreen" runat="server" />
+      <dnn:Label ID="lblVideoGallery3PaggingVisible" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3ShowPagging" runat="server" />
+      <dnn:Label ID="lblVideoGallery3SelectSkin" runat="server" />
+      <asp:DropDownList ID="ddlVG3SelectTheme" runat="server">
+        <asp:ListItem Value="default">default</asp:ListItem>
+        <asp:ListItem Value="dark">dark</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblVideoGallery3InitialVolume" runat="server" />
+      <asp:TextBox ID="tbVG3InitialVolume" runat="server" Text="0.6" />
+      <asp:RequiredFieldValidator ID="rfvSSTNOverOpacity2" runat="server" ControlToValidate="tbVG3InitialVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <asp:RangeValidator ID="rvVGTBInitialVolume1" runat="server" ControlToValidate="tbVG3InitialVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <dnn:Label ID="lblVideoGallery3Width" runat="server" />
+      <asp:TextBox ID="tbVG3VideoWidth" runat="server" Text="600" />
+      <asp:RequiredFieldValidator ID="rfvVGWidth1" runat="server" ControlToValidate="tbVG3VideoWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <asp:CompareValidator ID="cvVGSettings7" runat="server" ControlToValidate="tbVG3VideoWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <dnn:Label ID="lblVideoGallery3Height" runat="server" />
+      <asp:TextBox ID="tbVG3VideoHeight" runat="server" Text="400" />
+      <asp:RequiredFieldValidator ID="rfvVGHeight5" runat="server" ControlToValidate="tbVG3VideoHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <asp:CompareValidator ID="cvVGSettings8" runat="server" ControlToValidate="tbVG3VideoHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <dnn:Label ID="lblVideoGallery3ItemstoShow" runat="server" />
+      <asp:TextBox ID="tbVG3ItemsPerPage" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvVGHeight6" runat="server" ControlToValidate="tbVG3ItemsPerPage" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <asp:CompareValidator ID="cvVGSettings9" runat="server" ControlToValidate="tbVG3ItemsPerPage" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <dnn:Label ID="lblVideoGallery3ItemsToScroll" runat="server" />
+      <asp:TextBox ID="tbVG3NumberOfCols" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvVGHeight7" runat="server" ControlToValidate="tbVG3NumberOfCols" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <asp:CompareValidator ID="cvVGSettings10" runat="server" ControlToValidate="tbVG3NumberOfCols" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <dnn:Label ID="lblVideoGallery3AutoSlide" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3AutoSlide" runat="server" />
+      <dnn:Label ID="lblVideoGallery3AutoSlidePause" runat="server" />
+      <asp:TextBox ID="tbVG3AutoSlidePause" runat="server" Text="1" />
+      <asp:RequiredFieldValidator ID="rfvVGHeight8" runat="server" ControlToValidate="tbVG3AutoSlidePause" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <asp:CompareValidator ID="cvVGSettings11" runat="server" ControlToValidate="tbVG3AutoSlidePause" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <dnn:Label ID="lblVideoGalelry3RandomizeMedia" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3RandomizeMedia" runat="server" OnCheckedChanged="cbVideoGallery3RandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="Label12" runat="server" />
+      <asp:DropDownList ID="ddlVideoGallery3MediaSort" runat="server">
+        <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
+        <asp:ListItem Value="Title">Title</asp:ListItem>
+        <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
+        <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
+      </asp:DropDownList>
+      <asp:RadioButtonList ID="rblVideoGallery3MediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
+        <asp:ListItem Value="Desc">Desc</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblVideoGallery2ShowImages0" runat="server" />
+      <asp:CheckBox ID="cbVideoGallery3ShowImages" runat="server" />
+      <dnn:Label ID="lblVideoGallery2ImageWidth0" runat="server" />
+      <asp:TextBox ID="tbVG3ImageWidth" runat="server" Text="600" />
+      <asp:RequiredFieldValidator ID="rfvVGWidth4" runat="server" ControlToValidate="tbVG3ImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <asp:CompareValidator ID="cvVGSettings14" runat="server" ControlToValidate="tbVG3ImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <dnn:Label ID="lblVideoGallery2ImageHeight0" runat="server" />
+      <asp:TextBox ID="tbVG3ImageHeight" runat="server" Text="400" />
+      <asp:RequiredFieldValidator ID="rfvVGWidth5" runat="server" ControlToValidate="tbVG3ImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <asp:CompareValidator ID="cvVGSettings15" runat="server" ControlToValidate="tbVG3ImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
+      <dnn:Label ID="lblVideoGallery2Arrows" runat="server" />
+      <asp:DropDownList ID="ddlVG3Arrows" runat="server">
+      </asp:DropDownList>
+      <dnn:Label ID="lblVideoGallery2ShowSocialSharing2" runat="server" />
       <asp:CheckBox ID="cbVideoGallery3ShowSocialSharing" runat="server" OnCheckedChanged="cbVideoGallery3ShowSocialSharing_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlVideoGallery3SocialSharingOptions" runat="server">
-        <dnn:Label ID="lblVideoGallery3ShowTitle" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3ShowTitle" runat="server" />
-        <dnn:Label ID="lblVideoGallery3ShowDescription" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3ShowDescription" runat="server" />
-        <dnn:Label ID="lblVideoGallery3ShowMediaTitle" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3ShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblVideoGallery3ShowMediaDescription" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3ShowMediaDescription" runat="server" />
-        <dnn:Label ID="lblVideoGallery3ShowMediaTitleThumbnail" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3ShowMediaTitleThumbnail" runat="server" />
-        <dnn:Label ID="lblVideoGallery3ShowMediaDescriptionThumbnail" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3ShowMediaDescriptionThumbnail" runat="server" />
-        <dnn:Label ID="lblVideoGallery3ShowMediaDescriptionInVideo" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3ShowMediaDescriptionInVideo" runat="server" />
-        <dnn:Label ID="lblVideoGallery3UseThumbnailAsStartPhoto" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3UseThumbnailAsStartPhoto" runat="server" />
-        <dnn:Label ID="lblVideoGallery3PlayOnLoad" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3PlayOnLoad" runat="server" />
-        <dnn:Label ID="lblVideoGallery3AllowFullscreen" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3AllowFullscreen" runat="server" />
-        <dnn:Label ID="lblVideoGallery3PaggingVisible" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3ShowPagging" runat="server" />
-        <dnn:Label ID="lblVideoGallery3SelectSkin" runat="server" />
-        <asp:DropDownList ID="ddlVG3SelectTheme" runat="server">
-          <asp:ListItem Value="default">default</asp:ListItem>
-          <asp:ListItem Value="dark">dark</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblVideoGallery3InitialVolume" runat="server" />
-        <asp:TextBox ID="tbVG3InitialVolume" runat="server" Text="0.6" />
-        <asp:RequiredFieldValidator ID="rfvSSTNOverOpacity2" runat="server" ControlToValidate="tbVG3InitialVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <asp:RangeValidator ID="rvVGTBInitialVolume1" runat="server" ControlToValidate="tbVG3InitialVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <dnn:Label ID="lblVideoGallery3Width" runat="server" />
-        <asp:TextBox ID="tbVG3VideoWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvVGWidth1" runat="server" ControlToValidate="tbVG3VideoWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <asp:CompareValidator ID="cvVGSettings7" runat="server" ControlToValidate="tbVG3VideoWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <dnn:Label ID="lblVideoGallery3Height" runat="server" />
-        <asp:TextBox ID="tbVG3VideoHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvVGHeight5" runat="server" ControlToValidate="tbVG3VideoHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <asp:CompareValidator ID="cvVGSettings8" runat="server" ControlToValidate="tbVG3VideoHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <dnn:Label ID="lblVideoGallery3ItemstoShow" runat="server" />
-        <asp:TextBox ID="tbVG3ItemsPerPage" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvVGHeight6" runat="server" ControlToValidate="tbVG3ItemsPerPage" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <asp:CompareValidator ID="cvVGSettings9" runat="server" ControlToValidate="tbVG3ItemsPerPage" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <dnn:Label ID="lblVideoGallery3ItemsToScroll" runat="server" />
-        <asp:TextBox ID="tbVG3NumberOfCols" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvVGHeight7" runat="server" ControlToValidate="tbVG3NumberOfCols" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <asp:CompareValidator ID="cvVGSettings10" runat="server" ControlToValidate="tbVG3NumberOfCols" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <dnn:Label ID="lblVideoGallery3AutoSlide" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3AutoSlide" runat="server" />
-        <dnn:Label ID="lblVideoGallery3AutoSlidePause" runat="server" />
-        <asp:TextBox ID="tbVG3AutoSlidePause" runat="server" Text="1" />
-        <asp:RequiredFieldValidator ID="rfvVGHeight8" runat="server" ControlToValidate="tbVG3AutoSlidePause" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <asp:CompareValidator ID="cvVGSettings11" runat="server" ControlToValidate="tbVG3AutoSlidePause" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <dnn:Label ID="lblVideoGalelry3RandomizeMedia" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3RandomizeMedia" runat="server" OnCheckedChanged="cbVideoGallery3RandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="Label12" runat="server" />
-        <asp:DropDownList ID="ddlVideoGallery3MediaSort" runat="server">
-          <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
-          <asp:ListItem Value="Title">Title</asp:ListItem>
-          <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
-          <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
-        </asp:DropDownList>
-        <asp:RadioButtonList ID="rblVideoGallery3MediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
-          <asp:ListItem Value="Desc">Desc</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblVideoGallery2ShowImages0" runat="server" />
-        <asp:CheckBox ID="cbVideoGallery3ShowImages" runat="server" />
-        <dnn:Label ID="lblVideoGallery2ImageWidth0" runat="server" />
-        <asp:TextBox ID="tbVG3ImageWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvVGWidth4" runat="server" ControlToValidate="tbVG3ImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <asp:CompareValidator ID="cvVGSettings14" runat="server" ControlToValidate="tbVG3ImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <dnn:Label ID="lblVideoGallery2ImageHeight0" runat="server" />
-        <asp:TextBox ID="tbVG3ImageHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvVGWidth5" runat="server" ControlToValidate="tbVG3ImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <asp:CompareValidator ID="cvVGSettings15" runat="server" ControlToValidate="tbVG3ImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlVideoGallery3Settings" />
-        <dnn:Label ID="lblVideoGallery2Arrows" runat="server" />
-        <asp:DropDownList ID="ddlVG3Arrows" runat="server">
-        </asp:DropDownList>
-        <dnn:Label ID="lblVideoGallery2ShowSocialSharing2" runat="server" />
+      <asp:Panel ID="pnlVideoGallery3SocialSharingOptions" runat="server" Visible="false">
         <dnn:Label ID="lblVideoGallery2SSOptions0" runat="server" />
         <asp:CheckBox ID="cbVG3SSOpenOnButton" runat="server" />
       </asp:Panel>
@@ -2470,24 +2470,24 @@
       <asp:LinkButton ID="btnVideoGallery3SaveClose" runat="server" OnClick="btnVideoGallery3SaveClose_Click" Text="Video Gallery3 Save Close" ValidationGroup="pnlVideoGallery3Settings" />
     </asp:Panel>
     <asp:Panel ID="pnlSSthumbs" runat="server">
+      <asp:Label ID="lblSlideShowThumbnailsDisplaySettings" runat="server" Text="Slide Show Thumbnails Display Settings" />
+      <dnn:Label ID="lblSSthumbnailsTemplateSelect" runat="server" />
+      <asp:DropDownList ID="ddlSSThumbnailsTemplateSelect" runat="server" OnSelectedIndexChanged="ddlSSThumbnailsTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
+        <asp:ListItem Value="Default">Default</asp:ListItem>
+      </asp:DropDownList>
+      <asp:Label ID="lblSSthumbnailsTemplateInfo" runat="server" />
+      <dnn:Label ID="lblSlideShowThumbnailsShowTitle" runat="server" />
+      <asp:CheckBox ID="cbSlideShowThumbnailsShowTitle" runat="server" />
+      <dnn:Label ID="lblSlideShowThumbnailsShowDescription" runat="server" />
+      <asp:CheckBox ID="cbSlideShowThumbnailsShowDescription" runat="server" />
+      <dnn:Label ID="lblSlideShowThumbnailsShowMediaTitle" runat="server" />
+      <asp:CheckBox ID="cbSlideShowThumbnailsShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblSlideShowThumbnailsShowMediaDescription" runat="server" />
+      <asp:CheckBox ID="cbSlideShowThumbnailsShowMediaDescription" runat="server" />
+      <dnn:Label ID="lblSlideShowThumbnailsShowLightboxDescription" runat="server" />
       <asp:CheckBox ID="cbSlideShowThumbnailsShowLightBoxDescription" runat="server" OnCheckedChanged="cbSlideShowThumbnailsShowLightBoxDescription_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlSlideShowTNTipOptions" runat="server">
-        <asp:Label ID="lblSlideShowThumbnailsDisplaySettings" runat="server" Text="Slide Show Thumbnails Display Settings" />
-        <dnn:Label ID="lblSSthumbnailsTemplateSelect" runat="server" />
-        <asp:DropDownList ID="ddlSSThumbnailsTemplateSelect" runat="server">
-          <asp:ListItem Value="Basic">Basic</asp:ListItem>
-          <asp:ListItem Value="Default">Default</asp:ListItem>
-        </asp:DropDownList>
-        <asp:Label ID="lblSSthumbnailsTemplateInfo" runat="server" />
-        <dnn:Label ID="lblSlideShowThumbnailsShowTitle" runat="server" />
-        <asp:CheckBox ID="cbSlideShowThumbnailsShowTitle" runat="server" />
-        <dnn:Label ID="lblSlideShowThumbnailsShowDescription" runat="server" />
-        <asp:CheckBox ID="cbSlideShowThumbnailsShowDescription" runat="server" />
-        <dnn:Label ID="lblSlideShowThumbnailsShowMediaTitle" runat="server" />
-        <asp:CheckBox ID="cbSlideShowThumbnailsShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblSlideShowThumbnailsShowMediaDescription" runat="server" />
-        <asp:CheckBox ID="cbSlideShowThumbnailsShowMediaDescription" runat="server" />
-        <dnn:Label ID="lblSlideShowThumbnailsShowLightboxDescription" runat="server" />
+      <asp:Panel ID="pnlSlideShowTNTipOptions" runat="server" Visible="false">
         <asp:Label ID="lblSlideShowTNToolTipOptions" runat="server" Text="Slide Show TNTool Tip Options" />
         <asp:Label ID="lblSlideShowLightboxShowTooltips0" runat="server" Text="Slide Show Lightbox Show Tooltips0" />
         <asp:CheckBox ID="cbSSTNShowToolTips" runat="server" />
@@ -2647,7 +2647,7 @@
     <asp:Panel ID="pnlSSthumbs2" runat="server">
       <asp:Label ID="lblSlideshowWithThumbnails2" runat="server" Text="Slideshow With Thumbnails2" />
       <dnn:Label ID="lblSSthumbnails2TemplateSelect" runat="server" />
-      <asp:DropDownList ID="ddlSSThumbnails2TemplateSelect" runat="server">
+      <asp:DropDownList ID="ddlSSThumbnails2TemplateSelect" runat="server" OnSelectedIndexChanged="ddlSSThumbnails2TemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
         <asp:ListItem Value="Basic">Basic</asp:ListItem>
         <asp:ListItem Value="Default">Default</asp:ListItem>
       </asp:DropDownList>
@@ -2715,59 +2715,59 @@
         <asp:ListItem Value="Desc">Desc</asp:ListItem>
       </asp:RadioButtonList>
       <asp:Label ID="lblSlideShowThumbnails2Status" runat="server" />
-      <asp:LinkButton ID="btnSlideShowThumbnails2Save" runat="server" Text="Slide Show Thumbnails2 Save" ValidationGroup="pnlSSthumbs2" />
-      <asp:LinkButton ID="btnSlideShowThumbnails2SaveClose" runat="server" Text="Slide Show Thumbnails2 Save Close" ValidationGroup="pnlSSthumbs2" />
+      <asp:LinkButton ID="btnSlideShowThumbnails2Save" runat="server" OnClick="btnSlideShowThumbnails2Save_Click" Text="Slide Show Thumbnails2 Save" ValidationGroup="pnlSSthumbs2" />
+      <asp:LinkButton ID="btnSlideShowThumbnails2SaveClose" runat="server" OnClick="btnSlideShowThumbnails2SaveClose_Click" Text="Slide Show Thumbnails2 Save Close" ValidationGroup="pnlSSthumbs2" />
     </asp:Panel>
     <asp:Panel ID="pnlAudioGallerySettings" runat="server">
+      <asp:Label ID="lblAudioGalleryDisplaySettins" runat="server" Text="Audio Gallery Display Settins" />
+      <dnn:Label ID="lblAudioGalleryThemeSelect" runat="server" />
+      <asp:DropDownList ID="ddlAGThemeSelect" runat="server">
+      </asp:DropDownList>
+      <dnn:Label ID="lblAudioGalleryShowTitle" runat="server" />
+      <asp:CheckBox ID="cbAudioGalleryShowTitle" runat="server" />
+      <dnn:Label ID="lblAudioGalleryShowDescription" runat="server" />
+      <asp:CheckBox ID="cbAudioGalleryShowDescrition" runat="server" />
+      <dnn:Label ID="lblAudioGalleryShowMediaTitle" runat="server" />
+      <asp:CheckBox ID="cbAudioGalleryShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblAudioGalleryShowMediaDescription" runat="server" />
+      <asp:CheckBox ID="cbAudioGalleryShowMediaDescrition" runat="server" />
+      <dnn:Label ID="lblAudioGalleryPlayOnLoad" runat="server" />
+      <asp:CheckBox ID="cbAudioGalleryPlayOnLoad" runat="server" />
+      <dnn:Label ID="lblAudioGalleryItemsPrePage" runat="server" />
+      <asp:TextBox ID="tbAGSNumberOfItems" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvAudioGalleryItemsPerPage" runat="server" ControlToValidate="tbAGSNumberOfItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
+      <asp:CompareValidator ID="cvAudioGalleryItemsPerPage" runat="server" ControlToValidate="tbAGSNumberOfItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
+      <dnn:Label ID="lblAudioGalleryColumns" runat="server" />
+      <asp:TextBox ID="tbAGSNumberOfColumns" runat="server" Text="3" />
+      <asp:RequiredFieldValidator ID="rfvAudioGalleryColumns" runat="server" ControlToValidate="tbAGSNumberOfColumns" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
+      <asp:CompareValidator ID="cvAudioGalleryColumns" runat="server" ControlToValidate="tbAGSNumberOfColumns" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
+      <dnn:Label ID="lblAudioGalleryPlayerWidth" runat="server" />
+      <asp:TextBox ID="tbAGSPlayerWidth" runat="server" Text="600" />
+      <asp:RequiredFieldValidator ID="rfvAudioGalleryPlayerWidth" runat="server" ControlToValidate="tbAGSPlayerWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
+      <asp:RangeValidator ID="rvAudioGalleryPlayerWidth" runat="server" ControlToValidate="tbAGSPlayerWidth" Type="Integer" MinimumValue="0" MaximumValue="10000" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
+      <asp:CompareValidator ID="cvAudioGalleryPlayerWidth" runat="server" ControlToValidate="tbAGSPlayerWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
+      <dnn:Label ID="lblAudioGalleryVolume" runat="server" />
+      <asp:TextBox ID="tbAudioGalleryPlayerVolume" runat="server" Text="0.6" />
+      <asp:RequiredFieldValidator ID="rfvAudioGalleryPlayerVolume" runat="server" ControlToValidate="tbAudioGalleryPlayerVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
+      <asp:RangeValidator ID="rvAudioGalleryVolume" runat="server" ControlToValidate="tbAudioGalleryPlayerVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
+      <dnn:Label ID="lblAudioGalleryRandomizeMedia" runat="server" />
+      <asp:CheckBox ID="cbAudioGalleryRandomizeMedia" runat="server" OnCheckedChanged="cbAudioGalleryRandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="Label13" runat="server" />
+      <asp:DropDownList ID="ddlAudioGalleryMediaSort" runat="server">
+        <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
+        <asp:ListItem Value="Title">Title</asp:ListItem>
+        <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
+        <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
+      </asp:DropDownList>
+      <asp:RadioButtonList ID="rblAudioGalleryMediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
+        <asp:ListItem Value="Desc">Desc</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblAudioShowDownloadLink" runat="server" />
+      <asp:CheckBox ID="cbAudioShowDownloadLink" runat="server" />
+      <dnn:Label ID="lblAudioGalleryShowSocialSharing" runat="server" />
       <asp:CheckBox ID="cbAudioGalleryShowSocialSharing" runat="server" OnCheckedChanged="cbAudioGalleryShowSocialSharing_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlAudioGallerySocialSharingOptions" runat="server">
-        <asp:Label ID="lblAudioGalleryDisplaySettins" runat="server" Text="Audio Gallery Display Settins" />
-        <dnn:Label ID="lblAudioGalleryThemeSelect" runat="server" />
-        <asp:DropDownList ID="ddlAGThemeSelect" runat="server">
-        </asp:DropDownList>
-        <dnn:Label ID="lblAudioGalleryShowTitle" runat="server" />
-        <asp:CheckBox ID="cbAudioGalleryShowTitle" runat="server" />
-        <dnn:Label ID="lblAudioGalleryShowDescription" runat="server" />
-        <asp:CheckBox ID="cbAudioGalleryShowDescrition" runat="server" />
-        <dnn:Label ID="lblAudioGalleryShowMediaTitle" runat="server" />
-        <asp:CheckBox ID="cbAudioGalleryShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblAudioGalleryShowMediaDescription" runat="server" />
-        <asp:CheckBox ID="cbAudioGalleryShowMediaDescrition" runat="server" />
-        <dnn:Label ID="lblAudioGalleryPlayOnLoad" runat="server" />
-        <asp:CheckBox ID="cbAudioGalleryPlayOnLoad" runat="server" />
-        <dnn:Label ID="lblAudioGalleryItemsPrePage" runat="server" />
-        <asp:TextBox ID="tbAGSNumberOfItems" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvAudioGalleryItemsPerPage" runat="server" ControlToValidate="tbAGSNumberOfItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
-        <asp:CompareValidator ID="cvAudioGalleryItemsPerPage" runat="server" ControlToValidate="tbAGSNumberOfItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
-        <dnn:Label ID="lblAudioGalleryColumns" runat="server" />
-        <asp:TextBox ID="tbAGSNumberOfColumns" runat="server" Text="3" />
-        <asp:RequiredFieldValidator ID="rfvAudioGalleryColumns" runat="server" ControlToValidate="tbAGSNumberOfColumns" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
-        <asp:CompareValidator ID="cvAudioGalleryColumns" runat="server" ControlToValidate="tbAGSNumberOfColumns" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
-        <dnn:Label ID="lblAudioGalleryPlayerWidth" runat="server" />
-        <asp:TextBox ID="tbAGSPlayerWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvAudioGalleryPlayerWidth" runat="server" ControlToValidate="tbAGSPlayerWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
-        <asp:RangeValidator ID="rvAudioGalleryPlayerWidth" runat="server" ControlToValidate="tbAGSPlayerWidth" Type="Integer" MinimumValue="0" MaximumValue="10000" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
-        <asp:CompareValidator ID="cvAudioGalleryPlayerWidth" runat="server" ControlToValidate="tbAGSPlayerWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
-        <dnn:Label ID="lblAudioGalleryVolume" runat="server" />
-        <asp:TextBox ID="tbAudioGalleryPlayerVolume" runat="server" Text="0.6" />
-        <asp:RequiredFieldValidator ID="rfvAudioGalleryPlayerVolume" runat="server" ControlToValidate="tbAudioGalleryPlayerVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
-        <asp:RangeValidator ID="rvAudioGalleryVolume" runat="server" ControlToValidate="tbAudioGalleryPlayerVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallerySettings" />
-        <dnn:Label ID="lblAudioGalleryRandomizeMedia" runat="server" />
-        <asp:CheckBox ID="cbAudioGalleryRandomizeMedia" runat="server" OnCheckedChanged="cbAudioGalleryRandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="Label13" runat="server" />
-        <asp:DropDownList ID="ddlAudioGalleryMediaSort" runat="server">
-          <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
-          <asp:ListItem Value="Title">Title</asp:ListItem>
-          <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
-          <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
-        </asp:DropDownList>
-        <asp:RadioButtonList ID="rblAudioGalleryMediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
-          <asp:ListItem Value="Desc">Desc</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblAudioShowDownloadLink" runat="server" />
-        <asp:CheckBox ID="cbAudioShowDownloadLink" runat="server" />
-        <dnn:Label ID="lblAudioGalleryShowSocialSharing" runat="server" />
+      <asp:Panel ID="pnlAudioGallerySocialSharingOptions" runat="server" Visible="false">
         <dnn:Label ID="lblVideoGallery2SSOptions1" runat="server" />
         <asp:CheckBox ID="cbAGSSOpenOnButton" runat="server" />
       </asp:Panel>
@@ -2778,40 +2778,40 @@
       <asp:LinkButton ID="btnAudioGallerySaveClose" runat="server" OnClick="btnAudioGallerySaveClose_Click" Text="Audio Gallery Save Close" ValidationGroup="pnlAudioGallerySettings" />
     </asp:Panel>
     <asp:Panel ID="pnlStremingGallerySettings" runat="server">
+      <asp:Label ID="lblStremingGalleryDisplaySettins" runat="server" Text="Streming Gallery Display Settins" />
+      <dnn:Label ID="lblStreamingTemplateSelect" runat="server" />
+      <asp:DropDownList ID="ddlSTreamingTemplateSelect" runat="server">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
+        <asp:ListItem Value="Default">Default</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblAudioGalleryThemeSelect0" runat="server" />
+      <asp:DropDownList ID="ddlStreamingThemeSelect" runat="server">
+      </asp:DropDownList>
+      <dnn:Label ID="lblStreamingServerURL" runat="server" />
+      <asp:TextBox ID="tbStreanigVideoRTMPurl" runat="server" />
+      <asp:RequiredFieldValidator ID="rfvAudioGalleryItemsPerPage1" runat="server" ControlToValidate="tbStreanigVideoRTMPurl" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
+      <dnn:Label ID="lblStreamingServerVideo" runat="server" />
+      <asp:TextBox ID="tbStreanigVideoURL" runat="server" />
+      <asp:RequiredFieldValidator ID="rfvAudioGalleryItemsPerPage2" runat="server" ControlToValidate="tbStreanigVideoURL" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
+      <dnn:Label ID="lblVideoStreamingEnterTitle" runat="server" />
+      <asp:TextBox ID="tbRTMPTitle" runat="server" />
+      <dnn:Label ID="lblStreamingEnterDescription" runat="server" />
+      <asp:TextBox ID="tbRTMPtDescription" runat="server" />
+      <dnn:Label ID="lblStreamingShowTitle" runat="server" />
+      <asp:CheckBox ID="cbStreamingShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblStremingShowDescription" runat="server" />
+      <asp:CheckBox ID="cbStreamingShowMediaDescrition" runat="server" />
+      <dnn:Label ID="lblStreamigVideoWidth" runat="server" />
+      <asp:TextBox ID="tbStreamingWith" runat="server" Text="1" />
+      <asp:RequiredFieldValidator ID="rfvAudioGalleryItemsPerPage0" runat="server" ControlToValidate="tbStreamingWith" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
+      <asp:CompareValidator ID="cvAudioGalleryItemsPerPage0" runat="server" ControlToValidate="tbStreamingWith" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
+      <dnn:Label ID="lblStreamingHeight" runat="server" />
+      <asp:TextBox ID="tbStreamingHeight" runat="server" Text="400" />
+      <asp:RequiredFieldValidator ID="rfvAudioGalleryColumns0" runat="server" ControlToValidate="tbStreamingHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
+      <asp:CompareValidator ID="cvAudioGalleryColumns0" runat="server" ControlToValidate="tbStreamingHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
+      <dnn:Label ID="lblStremingShowSocialSharing" runat="server" />
       <asp:CheckBox ID="cbStreamingShowSocialSharing" runat="server" OnCheckedChanged="cbStreamingShowSocialSharing_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlStreamigSocialSharingOptions" runat="server">
-        <asp:Label ID="lblStremingGalleryDisplaySettins" runat="server" Text="Streming Gallery Display Settins" />
-        <dnn:Label ID="lblStreamingTemplateSelect" runat="server" />
-        <asp:DropDownList ID="ddlSTreamingTemplateSelect" runat="server">
-          <asp:ListItem Value="Basic">Basic</asp:ListItem>
-          <asp:ListItem Value="Default">Default</asp:ListItem>
-        </asp:DropDownList>
-        <dnn:Label ID="lblAudioGalleryThemeSelect0" runat="server" />
-        <asp:DropDownList ID="ddlStreamingThemeSelect" runat="server">
-        </asp:DropDownList>
-        <dnn:Label ID="lblStreamingServerURL" runat="server" />
-        <asp:TextBox ID="tbStreanigVideoRTMPurl" runat="server" />
-        <asp:RequiredFieldValidator ID="rfvAudioGalleryItemsPerPage1" runat="server" ControlToValidate="tbStreanigVideoRTMPurl" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
-        <dnn:Label ID="lblStreamingServerVideo" runat="server" />
-        <asp:TextBox ID="tbStreanigVideoURL" runat="server" />
-        <asp:RequiredFieldValidator ID="rfvAudioGalleryItemsPerPage2" runat="server" ControlToValidate="tbStreanigVideoURL" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
-        <dnn:Label ID="lblVideoStreamingEnterTitle" runat="server" />
-        <asp:TextBox ID="tbRTMPTitle" runat="server" />
-        <dnn:Label ID="lblStreamingEnterDescription" runat="server" />
-        <asp:TextBox ID="tbRTMPtDescription" runat="server" />
-        <dnn:Label ID="lblStreamingShowTitle" runat="server" />
-        <asp:CheckBox ID="cbStreamingShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblStremingShowDescription" runat="server" />
-        <asp:CheckBox ID="cbStreamingShowMediaDescrition" runat="server" />
-        <dnn:Label ID="lblStreamigVideoWidth" runat="server" />
-        <asp:TextBox ID="tbStreamingWith" runat="server" Text="1" />
-        <asp:RequiredFieldValidator ID="rfvAudioGalleryItemsPerPage0" runat="server" ControlToValidate="tbStreamingWith" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
-        <asp:CompareValidator ID="cvAudioGalleryItemsPerPage0" runat="server" ControlToValidate="tbStreamingWith" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
-        <dnn:Label ID="lblStreamingHeight" runat="server" />
-        <asp:TextBox ID="tbStreamingHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvAudioGalleryColumns0" runat="server" ControlToValidate="tbStreamingHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
-        <asp:CompareValidator ID="cvAudioGalleryColumns0" runat="server" ControlToValidate="tbStreamingHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlStremingGallerySettings" />
-        <dnn:Label ID="lblStremingShowSocialSharing" runat="server" />
+      <asp:Panel ID="pnlStreamigSocialSharingOptions" runat="server" Visible="false">
         <dnn:Label ID="lblVideoGallery2SSOptions3" runat="server" />
         <asp:CheckBox ID="cbStreamigSSOpenOnButton" runat="server" />
       </asp:Panel>
@@ -2820,73 +2820,73 @@
       <asp:LinkButton ID="btnStreamingGallerySaveClose" runat="server" OnClick="btnStreamingGallerySaveClose_Click" Text="Streaming Gallery Save Close" ValidationGroup="pnlStremingGallerySettings" />
     </asp:Panel>
     <asp:Panel ID="pnlAudioGallery2Settings" runat="server">
+      <asp:Label ID="lblAudioGallery2DisplaySettins" runat="server" Text="Audio Gallery2 Display Settins" />
+      <dnn:Label ID="lblAudioGallery2TemplateSelect" runat="server" />
+      <asp:DropDownList ID="ddlAudioGallery2TemplateSelect" runat="server" OnSelectedIndexChanged="ddlAudioGallery2TemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
+        <asp:ListItem Value="Default">Default</asp:ListItem>
+      </asp:DropDownList>
+      <asp:Label ID="lblAudioGallery2TemplateInfo" runat="server" />
+      <dnn:Label ID="lblAudioGallery2ThemeSelect" runat="server" />
+      <asp:DropDownList ID="ddlAG2ThemeSelect" runat="server">
+      </asp:DropDownList>
+      <dnn:Label ID="lblAudioGallery2ShowTitle" runat="server" />
+      <asp:CheckBox ID="cbAudioGallery2ShowTitle" runat="server" />
+      <dnn:Label ID="lblAudioGallery2ShowDescription" runat="server" />
+      <asp:CheckBox ID="cbAudioGallery2ShowDescrition" runat="server" />
+      <dnn:Label ID="lblAudioGallery2ShowMediaTitle" runat="server" />
+      <asp:CheckBox ID="cbAudioGallery2ShowMediaTitle" runat="server" />
+      <dnn:Label ID="lblAudioGallery2ShowMediaDescription" runat="server" />
+      <asp:CheckBox ID="cbAudioGallery2ShowMediaDescrition" runat="server" />
+      <dnn:Label ID="lblAudioGallery2ShowMediaTitleThumnbail" runat="server" />
+      <asp:CheckBox ID="cbAudioGallery2ShowMediaTitleThumbnail" runat="server" />
+      <dnn:Label ID="lblAudioGallery2ShowMediaDescriptionThumbnail" runat="server" />
+      <asp:CheckBox ID="cbAudioGallery2ShowMediaDescritionThumbnail" runat="server" />
+      <dnn:Label ID="lblAudioGallery2PlayOnLoad" runat="server" />
+      <asp:CheckBox ID="cbAudioGallery2PlayOnLoad" runat="server" />
+      <dnn:Label ID="lblAudioGallery2ItemsPrePage" runat="server" />
+      <asp:TextBox ID="tbAG2SNumberOfItems" runat="server" Text="9" />
+      <asp:RequiredFieldValidator ID="rfvAudioGallery2ItemsPerPage" runat="server" ControlToValidate="tbAG2SNumberOfItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <asp:CompareValidator ID="cvAudioGallery2ItemsPerPage" runat="server" ControlToValidate="tbAG2SNumberOfItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <dnn:Label ID="lblAudioGallery2Columns" runat="server" />
+      <asp:TextBox ID="tbAG2SNumberOfColumns" runat="server" Text="3" />
+      <asp:RequiredFieldValidator ID="rfvAudioGallery2Columns" runat="server" ControlToValidate="tbAG2SNumberOfColumns" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <asp:CompareValidator ID="cvAudioGallery2Columns" runat="server" ControlToValidate="tbAG2SNumberOfColumns" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <dnn:Label ID="lblAudioGallery2PlayerWidth" runat="server" />
+      <asp:TextBox ID="tbAG2SPlayerWidth" runat="server" Text="600" />
+      <asp:RequiredFieldValidator ID="rfvAudioGallery2PlayerWidth" runat="server" ControlToValidate="tbAG2SPlayerWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <asp:RangeValidator ID="rvAudioGallery2PlayerWidth" runat="server" ControlToValidate="tbAG2SPlayerWidth" Type="Integer" MinimumValue="0" MaximumValue="10000" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <asp:CompareValidator ID="cvAudioGallery2PlayerWidth" runat="server" ControlToValidate="tbAG2SPlayerWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <dnn:Label ID="lblAudioGallery2Volume" runat="server" />
+      <asp:TextBox ID="tbAudioGallery2PlayerVolume" runat="server" Text="0.6" />
+      <asp:RequiredFieldValidator ID="rfvAudioGallery2PlayerVolume" runat="server" ControlToValidate="tbAudioGallery2PlayerVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <asp:RangeValidator ID="rvAudioGallery2Volume" runat="server" ControlToValidate="tbAudioGallery2PlayerVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <dnn:Label ID="lblAudioGallery2ThumbWidth" runat="server" />
+      <asp:TextBox ID="tbAG2SThumbWidth" runat="server" Text="600" />
+      <asp:RequiredFieldValidator ID="rfvAudioGallery2ThumbsWidth" runat="server" ControlToValidate="tbAG2SThumbWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <asp:CompareValidator ID="cvAudioGallery2ThumbsWidth" runat="server" ControlToValidate="tbAG2SThumbWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <dnn:Label ID="lblAudioGallery2ThumbHeight" runat="server" />
+      <asp:TextBox ID="tbAG2SThumbHeight" runat="server" Text="400" />
+      <asp:RequiredFieldValidator ID="rfvAudioGallery2ThumbsHeight" runat="server" ControlToValidate="tbAG2SThumbHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <asp:CompareValidator ID="cvAudioGallery2ThumbsHeight" runat="server" ControlToValidate="tbAG2SThumbHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
+      <dnn:Label ID="lblAudioGallery2RandomizeMedia" runat="server" />
+      <asp:CheckBox ID="cbAudioGallery2RandomizeMedia" runat="server" OnCheckedChanged="cbAudioGallery2RandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      <dnn:Label ID="Label14" runat="server" />
+      <asp:DropDownList ID="ddlAudioGallery2MediaSort" runat="server">
+        <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
+        <asp:ListItem Value="Title">Title</asp:ListItem>
+        <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
+        <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
+      </asp:DropDownList>
+      <asp:RadioButtonList ID="rblAudioGallery2MediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
+        <asp:ListItem Value="Desc">Desc</asp:ListItem>
+      </asp:RadioButtonList>
+      <dnn:Label ID="lblAudio2ShowDownloadLink" runat="server" />
+      <asp:CheckBox ID="cbAudio2ShowDownloadLink" runat="server" />
+      <dnn:Label ID="lblAudioGalleryShowSocialSharing5" runat="server" />
       <asp:CheckBox ID="cbAudioGallery2ShowSocialSharing" runat="server" OnCheckedChanged="cbAudioGallery2ShowSocialSharing_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlAudioGallery2SocialSharingOptions" runat="server">
-        <asp:Label ID="lblAudioGallery2DisplaySettins" runat="server" Text="Audio Gallery2 Display Settins" />
-        <dnn:Label ID="lblAudioGallery2TemplateSelect" runat="server" />
-        <asp:DropDownList ID="ddlAudioGallery2TemplateSelect" runat="server" OnSelectedIndexChanged="ddlAudioGallery2TemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
-          <asp:ListItem Value="Basic">Basic</asp:ListItem>
-          <asp:ListItem Value="Default">Default</asp:ListItem>
-        </asp:DropDownList>
-        <asp:Label ID="lblAudioGallery2TemplateInfo" runat="server" />
-        <dnn:Label ID="lblAudioGallery2ThemeSelect" runat="server" />
-        <asp:DropDownList ID="ddlAG2ThemeSelect" runat="server">
-        </asp:DropDownList>
-        <dnn:Label ID="lblAudioGallery2ShowTitle" runat="server" />
-        <asp:CheckBox ID="cbAudioGallery2ShowTitle" runat="server" />
-        <dnn:Label ID="lblAudioGallery2ShowDescription" runat="server" />
-        <asp:CheckBox ID="cbAudioGallery2ShowDescrition" runat="server" />
-        <dnn:Label ID="lblAudioGallery2ShowMediaTitle" runat="server" />
-        <asp:CheckBox ID="cbAudioGallery2ShowMediaTitle" runat="server" />
-        <dnn:Label ID="lblAudioGallery2ShowMediaDescription" runat="server" />
-        <asp:CheckBox ID="cbAudioGallery2ShowMediaDescrition" runat="server" />
-        <dnn:Label ID="lblAudioGallery2ShowMediaTitleThumnbail" runat="server" />
-        <asp:CheckBox ID="cbAudioGallery2ShowMediaTitleThumbnail" runat="server" />
-        <dnn:Label ID="lblAudioGallery2ShowMediaDescriptionThumbnail" runat="server" />
-        <asp:CheckBox ID="cbAudioGallery2ShowMediaDescritionThumbnail" runat="server" />
-        <dnn:Label ID="lblAudioGallery2PlayOnLoad" runat="server" />
-        <asp:CheckBox ID="cbAudioGallery2PlayOnLoad" runat="server" />
-        <dnn:Label ID="lblAudioGallery2ItemsPrePage" runat="server" />
-        <asp:TextBox ID="tbAG2SNumberOfItems" runat="server" Text="9" />
-        <asp:RequiredFieldValidator ID="rfvAudioGallery2ItemsPerPage" runat="server" ControlToValidate="tbAG2SNumberOfItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <asp:CompareValidator ID="cvAudioGallery2ItemsPerPage" runat="server" ControlToValidate="tbAG2SNumberOfItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <dnn:Label ID="lblAudioGallery2Columns" runat="server" />
-        <asp:TextBox ID="tbAG2SNumberOfColumns" runat="server" Text="3" />
-        <asp:RequiredFieldValidator ID="rfvAudioGallery2Columns" runat="server" ControlToValidate="tbAG2SNumberOfColumns" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <asp:CompareValidator ID="cvAudioGallery2Columns" runat="server" ControlToValidate="tbAG2SNumberOfColumns" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <dnn:Label ID="lblAudioGallery2PlayerWidth" runat="server" />
-        <asp:TextBox ID="tbAG2SPlayerWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvAudioGallery2PlayerWidth" runat="server" ControlToValidate="tbAG2SPlayerWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <asp:RangeValidator ID="rvAudioGallery2PlayerWidth" runat="server" ControlToValidate="tbAG2SPlayerWidth" Type="Integer" MinimumValue="0" MaximumValue="10000" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <asp:CompareValidator ID="cvAudioGallery2PlayerWidth" runat="server" ControlToValidate="tbAG2SPlayerWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <dnn:Label ID="lblAudioGallery2Volume" runat="server" />
-        <asp:TextBox ID="tbAudioGallery2PlayerVolume" runat="server" Text="0.6" />
-        <asp:RequiredFieldValidator ID="rfvAudioGallery2PlayerVolume" runat="server" ControlToValidate="tbAudioGallery2PlayerVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <asp:RangeValidator ID="rvAudioGallery2Volume" runat="server" ControlToValidate="tbAudioGallery2PlayerVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <dnn:Label ID="lblAudioGallery2ThumbWidth" runat="server" />
-        <asp:TextBox ID="tbAG2SThumbWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvAudioGallery2ThumbsWidth" runat="server" ControlToValidate="tbAG2SThumbWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <asp:CompareValidator ID="cvAudioGallery2ThumbsWidth" runat="server" ControlToValidate="tbAG2SThumbWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <dnn:Label ID="lblAudioGallery2ThumbHeight" runat="server" />
-        <asp:TextBox ID="tbAG2SThumbHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvAudioGallery2ThumbsHeight" runat="server" ControlToValidate="tbAG2SThumbHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <asp:CompareValidator ID="cvAudioGallery2ThumbsHeight" runat="server" ControlToValidate="tbAG2SThumbHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlAudioGallery2Settings" />
-        <dnn:Label ID="lblAudioGallery2RandomizeMedia" runat="server" />
-        <asp:CheckBox ID="cbAudioGallery2RandomizeMedia" runat="server" OnCheckedChanged="cbAudioGallery2RandomizeMedia_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-        <dnn:Label ID="Label14" runat="server" />
-        <asp:DropDownList ID="ddlAudioGallery2MediaSort" runat="server">
-          <asp:ListItem Value="SortOrderIndex">SortOrderIndex</asp:ListItem>
-          <asp:ListItem Value="Title">Title</asp:ListItem>
-          <asp:ListItem Value="DateCreated">DateCreated</asp:ListItem>
-          <asp:ListItem Value="DateModified">DateModified</asp:ListItem>
-        </asp:DropDownList>
-        <asp:RadioButtonList ID="rblAudioGallery2MediaSortType" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          <asp:ListItem Value="Asc" Selected="True">Asc</asp:ListItem>
-          <asp:ListItem Value="Desc">Desc</asp:ListItem>
-        </asp:RadioButtonList>
-        <dnn:Label ID="lblAudio2ShowDownloadLink" runat="server" />
-        <asp:CheckBox ID="cbAudio2ShowDownloadLink" runat="server" />
-        <dnn:Label ID="lblAudioGalleryShowSocialSharing5" runat="server" />
+      <asp:Panel ID="pnlAudioGallery2SocialSharingOptions" runat="server" Visible="false">
         <dnn:Label ID="lblVideoGallery2SSOptions2" runat="server" />
         <asp:CheckBox ID="cbAG2SSOpenOnButton" runat="server" />
       </asp:Panel>
@@ -2936,9 +2936,9 @@
       <asp:Label ID="lblFlashTabStatus" runat="server" />
     </asp:Panel>
     <asp:Panel ID="pnlLoadSaveSettings" runat="server">
+      <asp:Label ID="lblSaveLoadSettingsToFile" runat="server" Text="Save Load Settings To File" />
       <asp:CheckBox ID="cbSaveLoadSettingsToFile" runat="server" OnCheckedChanged="cbSettingsToFile_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-      <asp:Panel ID="pnlSaveLoadSettings" runat="server">
-        <asp:Label ID="lblSaveLoadSettingsToFile" runat="server" Text="Save Load Settings To File" />
+      <asp:Panel ID="pnlSaveLoadSettings" runat="server" Visible="false">
         <dnn:Label ID="lblSaveSettingstoFile" runat="server" />
         <asp:Label ID="lblExportSettingsMessage" runat="server" />
         <asp:TextBox ID="tbSettingsFile" runat="server" />

@@ -36,7 +36,7 @@ namespace LanraVex.Modules.LanraVexGallery
         {
             // The audio gallery save records its display type here and does not delete earlier
             // module settings first.
-            DataAcess.InsertUpdateGallerySettings(this.ModuleId, "Image Slider");
+            DataAcess.InsertUpdateGallerySettings(this.ModuleId, "AudioGallery");
             // JPEG quality and portal sharing are shared options read from the same controls in
             // every save method.
             this.myappSettings.JpegQuality = this.tbJpegQuality.Text;

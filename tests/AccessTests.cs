@@ -21,7 +21,7 @@ namespace LanraVexGallery.Tests
             var host = new Browser(1).Get("Default.aspx?mid=5");
             Assert.Contains("<option value=\"1\">Nature</option>", host.Html);
             Assert.Contains(">round</option>", host.Html);
-            Assert.Contains("Photographers", host.Text("gvLightboxDownloadRoles"));
+            Assert.Contains("Photographers", host.Post("cbEnableUserUpload", "cbEnableUserUpload", "on").Text("gvUploadRoles"));
             Assert.NotNull(new Browser(3).Get("Default.aspx?mid=5").Tag("btnChameleonGallerySave"));
         }
 

@@ -45,8 +45,8 @@ namespace LanraVexGallery.Tests
             Assert.NotNull(line);
             Sql("INSERT INTO Categories (CategoryId, PortalId, ParentId, CategoryName) VALUES (1, 0, 0, 'Nature'), (2, 0, 1, 'Birds'), " +
                 "(3, 0, 1, 'Trees'), (4, 0, 0, 'City'), (5, 0, 4, 'Streets')");
-            Sql("INSERT INTO Media (MediaId, CategoryId, PortalId, Title, FileName, FolderPath, Description) VALUES " +
-                "(1, 2, 0, 'Robin', 'robin.png', 'Gallery/2/', 'A robin'), (2, 2, 0, 'Owl', 'owl.png', 'Gallery/2/', 'An owl')");
+            Sql("INSERT INTO Media (MediaId, CategoryId, PortalId, Title, FileName, FolderPath, Description, Location) VALUES " +
+                "(1, 2, 0, 'Robin', 'robin.png', 'Gallery/2/', 'A robin', 'media/1'), (2, 2, 0, 'Owl', 'owl.png', 'Gallery/2/', 'An owl', 'media/2')");
             Image(Path.Combine(Folder, "Portals/0/Gallery/2/robin.png"), 80, 60);
             Image(Path.Combine(Folder, "Portals/0/Gallery/2/owl.png"), 60, 80);
         }

@@ -1,0 +1,92 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace LanraVexGallery.Tests
+{
+    /// <summary>Jobs 5 and 6: each display type's save writes its settings, viewer, upload roles and thumbnails.</summary>
+    [Collection("site")]
+    public class SaveTests
+    {
+        private readonly Site site;
+
+        public SaveTests(Site site)
+        {
+            this.site = site;
+            site.Reset();
+            site.Sql("INSERT INTO UploadSettings (ModuleId, RoleName, Permission) VALUES (5, 'Old role', 'Old')");
+        }
+
+        private Browser Chosen()
+        {
+            return new Browser(1).Get("Default.aspx?mid=5").Post("ddlMainCatSelect", "ddlMainCatSelect", "1");
+        }
+
+        [Theory]
+        [InlineData("btnSlideShowSaveSettings", "", "lblSlideShowSstatus", "The slideshow settings have been saved.", "5_.Sett", "SlideShow", "slideshow")]
+        [InlineData("btnLightBoxGallerySave", "thumbnailgallery", "lblLightBoxGalleryStatus", "The gallery settings have been saved.", "516612.config", "LanraVexGalleryPluginBasic", "lightbox")]
+        [InlineData("btnVideoGallerySaveSettings", "", "lblVideoGalleryStatus", "Saved successfully.", "516612.xml", "VideoGallery", null)]
+        [InlineData("btnSlideShowThumbnailsSave", "", "lblSlideShowThumbnailsStatus", "Saved successfully.", "516612.xml", "SlideShowThumbnailsBasic", "slideshowthumbnails")]
+        [InlineData("btnSlideShowThumbnails2Save", "", "lblSlideShowThumbnails2Status", "The settings have been saved.", "5.xml.xml", "{TemplateName:'SlideShowThumbnails2", "slideshowthumbnails2")]
+        [InlineData("btnSlideshowWithThumbnails3SaveSettings", "", "lblSlideshowWithThumbnails3Sstatus", "The settings have been saved.", "5.xml.xml", "{TemplateName:'SlideshowWithThumbnails3", "slideshowthumbnails3")]
+        [InlineData("btnVerticalCarouselSaveSettings", "", "lblVerticalCarouselSstatus", "The settings have been saved.", "5.xml.xml", "{TemplateName:'VerticalCarousel", "carousel")]
+        [InlineData("btnImageCarouselSaveSettings", "", "lblImageCarouselSstatus", "The settings have been saved.", "5.xmlset.xml", "Image Carousel Basic", "carousel")]
+        [InlineData("btnImageSliderSaveSettings", "", "lblImageSliderStatus", "The settings have been saved.", "5.xmlset.xml", "Image Slider Basic", "imageslider")]
+        [InlineData("btnAudioGallerySave", "", "lblAudioGalleryStatus", "The audio gallery settings have been saved.", "516612set.xml", "AudioGallery", null)]
+        [InlineData("btnAudioGallery2Save", "", "lblAudioGallery2Status", "The settings have been saved.", "5-AudioGallery2/settings.xml", "Audio Gallery 2 Type: Basic", "audiogallery2")]
+        [InlineData("btnVideoGallery2SaveSettings", "", "lblVideoGallery2Status", "The settings have been saved.", "5-VideoGallery2/settings.xml", "Video Gallery 2 Type: Grid", "videogallery")]
+        [InlineData("btnVideoGallery3SaveSettings", "", "lblVideoGallery3Status", "The settings have been saved.", "5-VideoGallery3/settings.xml", "Video Gallery 3 Type: Basic", "videogallery")]
+        [InlineData("btnPortfolioGallerySaveSettings", "", "lblPortfolioGalleryStatus", "The portfolio settings have been saved.", "5-PortfolioGallery.config", "Portfolio - Basic", "portfolio")]
+        [InlineData("btnAdvancedSlideShowSaveSettings", "AdvancedSlideShow", "lblASSGalleryStatus", "The settings have been saved.", "5-AdvancedSlideShowGallery.settings", "Gallery_Basic", "advancedslideshow")]
+        [InlineData("btnChameleonGallerySave", "1", "lblChameleonGalleryStatus", "The Chameleon gallery settings have been saved.", "516612settings.xml", "TemplateSelect|Basic", "chameleon")]
+        [InlineData("btnStreamingGallerySave", "", "lblStreamingVideoStatus", "", "57970", "23116", null)]
+        public void EachDisplayTypeSavesItsSettings(string button, string displayType, string status, string message, string file, string viewer, string thumbnails)
+        {
+            var page = Chosen().Post(button, "ddlGallerySelect", "2", "rblDisplaySelect", displayType);
+            Assert.DoesNotContain("dnnFormError", page.Html);
+            Assert.Equal(message, page.Text(status));
+            Assert.Contains("<GalleryID>2</GalleryID>", File.ReadAllText(Path.Combine(site.Module, file)));
+            Assert.StartsWith(viewer, (string)site.Scalar("SELECT ViewerControl FROM GallerySettings WHERE ModuleId = 5"));
+            Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM UploadSettings WHERE RoleName = 'Old role'"));
+            string built = Path.Combine(site.Folder, "Portals/0/LanraVex/Gallery/ImageGalleries/5", thumbnails ?? "none");
+            Assert.Equal(thumbnails == null ? 0 : 2, Directory.Exists(built) ? Directory.GetFiles(built, "*.jpg", SearchOption.AllDirectories).Select(Path.GetFileName).Distinct().Count() : 0);
+        }
+
+        [Fact]
+        public void FlashSavesItsSettingsAndPlaylistAndShowsTheEmbedCode()
+        {
+            var page = Chosen().Post("", "ddlGallerySelect", "2", "cbFlashTabGenerateLinkCode", "on", "btnFlashTabSaveSettings", "Flash Tab Save Settings");
+            Assert.Equal("Saved successfully.", page.Text("lblFlashTabStatus"));
+            Assert.Contains("<Panel ContentID=\"media/1\" FolderID=\"Gallery/2/\" ContentFilename=\"robin.png\"><![CDATA[A robin]]></Panel>", File.ReadAllText(Path.Combine(site.Module, "5.xml")));
+            Assert.Contains("/DesktopModules/LanraVexGallery/5.xml", page.Value("tbFlashGenereteLink"));
+            Assert.Equal("18126", site.Scalar("SELECT ViewerControl FROM GallerySettings WHERE ModuleId = 5"));
+        }
+
+        [Fact]
+        public void ASaveWithoutAGalleryIsRefused()
+        {
+            var page = new Browser(1).Get("Default.aspx?mid=5").Post("btnSlideShowSaveSettings");
+            Assert.Contains("Select Main Gallery", page.Text("lblSelectMainGallery"));
+            Assert.False(File.Exists(Path.Combine(site.Module, "5_.Sett")));
+        }
+
+        [Fact]
+        public void NestedGalleriesOnWithNoneChosenAreRefused()
+        {
+            var page = Chosen().Post("cbLightboxGalleryDisplayNestedGalleries", "ddlGallerySelect", "2", "cbLightboxGalleryDisplayNestedGalleries", "on");
+            page.Post("btnLightBoxGallerySave");
+            Assert.NotNull(page.Text("lblLightboxGalleryNoNestedGalleryError"));
+            Assert.False(File.Exists(Path.Combine(site.Module, "516612.config")));
+            page.Post("btnLightBoxGallerySave", "cblLightboxGalleryNestedGallerySelection$0", "2");
+            Assert.True(File.Exists(Path.Combine(site.Module, "516612.config")));
+        }
+
+        [Fact]
+        public void SaveAndCloseGoesBackToThePage()
+        {
+            var page = Chosen().Post("btnImageSliderSaveClose", "ddlGallerySelect", "2");
+            Assert.EndsWith("/Default.aspx?tabid=1", page.Url);
+            Assert.True(File.Exists(Path.Combine(site.Module, "5.xmlset.xml")));
+        }
+    }
+}
