@@ -1,0 +1,59 @@
+using System.IO;
+using Xunit;
+
+namespace LanraVexGallery.Tests
+{
+    /// <summary>The Chameleon settings: shown again when the screen reopens, and a responsive save through its preset.</summary>
+    [Collection("site")]
+    public class ChameleonTests
+    {
+        private readonly Site site;
+
+        public ChameleonTests(Site site)
+        {
+            this.site = site;
+            site.Reset();
+        }
+
+        private Browser Chosen()
+        {
+            return new Browser(1).Get("Default.aspx?mid=5").Post("ddlMainCatSelect", "ddlMainCatSelect", "1");
+        }
+
+        [Fact]
+        public void TheScreenOpenedAgainShowsTheSavedValues()
+        {
+            Chosen().Post("btnChameleonGallerySave", "ddlGallerySelect", "2", "tbChameleonGalleryMainPanelWidth", "640",
+                "tbChameleonGalleryNGImageWidth", "120", "tbChameleonGalleryNGImageHeight", "90", "ddlChameleonGalleryMediaSort", "Title",
+                "rblChameleonGalleryMediaSortType", "Desc", "cbChameleonGalleryEnableWebpImages", "on", "tbChameleonGalleryWebpImageQuality", "70");
+            var reopened = new Browser(1).Get("Default.aspx?mid=5");
+            Assert.DoesNotContain("dnnFormError", reopened.Html);
+            Assert.Equal("640", reopened.Value("tbChameleonGalleryMainPanelWidth"));
+            Assert.Equal("120", reopened.Value("tbChameleonGalleryNGImageWidth"));
+            Assert.Equal("90", reopened.Value("tbChameleonGalleryNGImageHeight"));
+            Assert.Equal("Title", reopened.Selected("ddlChameleonGalleryMediaSort"));
+            Assert.Contains("checked=", reopened.Tag("rblChameleonGalleryMediaSortType_1"));
+            Assert.Contains("checked=", reopened.Tag("cbChameleonGalleryEnableWebpImages"));
+            Assert.Equal("70", reopened.Value("tbChameleonGalleryWebpImageQuality"));
+            Assert.Contains("checked=", reopened.Tag("rblChameleonLayoutTypeSelect_0"));
+        }
+
+        [Fact]
+        public void AResponsiveSaveTakesTheLayoutFromItsPresetAndReopensInPercent()
+        {
+            string preset = File.ReadAllText(Path.Combine(site.Module, "Presets/Default.Sett"))
+                .Replace("<CaptionWidth>600</CaptionWidth>", "<CaptionWidth>123</CaptionWidth>")
+                .Replace("<ThumbPanelXResponsive>true</ThumbPanelXResponsive>", "<ThumbPanelXResponsive>False</ThumbPanelXResponsive>");
+            File.WriteAllText(Path.Combine(site.Module, "5preset.Sett"), preset);
+            Chosen().Post("btnChameleonGallerySave", "ddlGallerySelect", "2", "rblChameleonLayoutTypeSelect", "2",
+                "tbChameleonGalleryMainPanelWidth", "80", "hfChameleonPreset", "/DesktopModules/LanraVexGallery/5preset.Sett");
+            string saved = File.ReadAllText(Path.Combine(site.Module, "516612settings.xml"));
+            Assert.Contains("<CaptionWidth>123</CaptionWidth>", saved);
+            Assert.Contains("<ThumbPanelXResponsive>false</ThumbPanelXResponsive>", saved);
+            Assert.Contains("<SSImageWidth>0,8</SSImageWidth>", saved);
+            var reopened = new Browser(1).Get("Default.aspx?mid=5");
+            Assert.Equal("80", reopened.Value("tbChameleonGalleryMainPanelWidth"));
+            Assert.Equal("/DesktopModules/LanraVexGallery/5preset.Sett", reopened.Value("hfChameleonPreset"));
+        }
+    }
+}
