@@ -47,8 +47,8 @@ namespace LanraVex.Modules.LanraVexGallery
             myappSettings.TGColumns = tbASSNumberOfColumns.Text;
             myappSettings.SSImageHeight = tbASSNGImageHeight.Text;
             myappSettings.SSImageWidth = tbASSNGImageWidth.Text;
-            myappSettings.TGImageHeight = tbASSImageWidth.Text;
-            myappSettings.TGImageWidth = tbASSImageHeight.Text;
+            myappSettings.TGImageHeight = tbASSImageHeight.Text;
+            myappSettings.TGImageWidth = tbASSImageWidth.Text;
             myappSettings.TGItemsPerPage = tbASSItems.Text;
             myappSettings.TGCSSFile = ddlASSThemeSelect.SelectedItem.Text.ToString();
             // Checkbox options are stored as "True"/"False" strings, because every settings

@@ -301,14 +301,14 @@
       <table><tr ID="trChamcNestedWidth" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryNGThumbWidth" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryNGImageWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageHeight3" runat="server" ControlToValidate="tbChameleonGalleryNGImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightboxGalleryNestedImageHeight3" runat="server" ControlToValidate="tbChameleonGalleryNGImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageHeight3" runat="server" ControlToValidate="tbChameleonGalleryNGImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightboxGalleryNestedImageHeight3" runat="server" ControlToValidate="tbChameleonGalleryNGImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamcNestedHeight" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryNGThumbHeight" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryNGImageHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth5" runat="server" ControlToValidate="tbChameleonGalleryNGImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageWidth3" runat="server" ControlToValidate="tbChameleonGalleryNGImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth5" runat="server" ControlToValidate="tbChameleonGalleryNGImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageWidth3" runat="server" ControlToValidate="tbChameleonGalleryNGImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamcNestedThumbPosition" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryNGThumbPosition" runat="server" />
@@ -332,20 +332,20 @@
       <table><tr ID="trChamcNestedGalContainer" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryNGContainer" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryCategoryWitdh" runat="server" Text="1" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth6" runat="server" ControlToValidate="tbChameleonGalleryCategoryWitdh" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight5" runat="server" ControlToValidate="tbChameleonGalleryCategoryWitdh" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth6" runat="server" ControlToValidate="tbChameleonGalleryCategoryWitdh" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight5" runat="server" ControlToValidate="tbChameleonGalleryCategoryWitdh" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamcNestedGalContainerHeight" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryNGContainerHeight" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryCategoryHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth7" runat="server" ControlToValidate="tbChameleonGalleryCategoryHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight6" runat="server" ControlToValidate="tbChameleonGalleryCategoryHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth7" runat="server" ControlToValidate="tbChameleonGalleryCategoryHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight6" runat="server" ControlToValidate="tbChameleonGalleryCategoryHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamcNestedGalContainerPosition" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryNGContainerPosition" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryCategoryPriority" runat="server" Text="1" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth8" runat="server" ControlToValidate="tbChameleonGalleryCategoryPriority" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight7" runat="server" ControlToValidate="tbChameleonGalleryCategoryPriority" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth8" runat="server" ControlToValidate="tbChameleonGalleryCategoryPriority" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight7" runat="server" ControlToValidate="tbChameleonGalleryCategoryPriority" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamcNestedGalContainerExpand" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryNGContainerExpand" runat="server" />
@@ -372,15 +372,15 @@
       <dnn:Label ID="lblChameleonGalleryMainPanelWidth" runat="server" />
       <asp:TextBox ID="tbChameleonGalleryMainPanelWidth" runat="server" Text="600" />
       <asp:Label ID="lblChamMainPanelWidthType" runat="server" Text="Cham Main Panel Width Type" />
-      <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedImageWidth2" runat="server" ControlToValidate="tbChameleonGalleryMainPanelWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-      <asp:CompareValidator ID="cvLightboxGalleryNestedImageWidth2" runat="server" ControlToValidate="tbChameleonGalleryMainPanelWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-      <asp:RangeValidator ID="rvChameleonWidthPerct" runat="server" ControlToValidate="tbChameleonGalleryMainPanelWidth" Type="Integer" MinimumValue="1" MaximumValue="100" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+      <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedImageWidth2" runat="server" ControlToValidate="tbChameleonGalleryMainPanelWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+      <asp:CompareValidator ID="cvLightboxGalleryNestedImageWidth2" runat="server" ControlToValidate="tbChameleonGalleryMainPanelWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+      <asp:RangeValidator ID="rvChameleonWidthPerct" runat="server" ControlToValidate="tbChameleonGalleryMainPanelWidth" Type="Integer" MinimumValue="1" MaximumValue="100" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       <dnn:Label ID="lblChameleonGalleryMainPanelHeight" runat="server" />
       <asp:TextBox ID="tbChameleonGalleryMainPanelHeight" runat="server" Text="400" />
       <asp:Label ID="lblChamMainPanelHeightType" runat="server" Text="Cham Main Panel Height Type" />
-      <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedImageHeight2" runat="server" ControlToValidate="tbChameleonGalleryMainPanelHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-      <asp:CompareValidator ID="cvLightboxGalleryNestedImageHeight2" runat="server" ControlToValidate="tbChameleonGalleryMainPanelHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-      <asp:RangeValidator ID="rvChameleonHeightPerct" runat="server" ControlToValidate="tbChameleonGalleryMainPanelHeight" Type="Integer" MinimumValue="1" MaximumValue="100" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+      <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedImageHeight2" runat="server" ControlToValidate="tbChameleonGalleryMainPanelHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+      <asp:CompareValidator ID="cvLightboxGalleryNestedImageHeight2" runat="server" ControlToValidate="tbChameleonGalleryMainPanelHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+      <asp:RangeValidator ID="rvChameleonHeightPerct" runat="server" ControlToValidate="tbChameleonGalleryMainPanelHeight" Type="Integer" MinimumValue="1" MaximumValue="100" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       <asp:DropDownList ID="ddlChameleonGalleryHeightType" runat="server" OnSelectedIndexChanged="ddlChameleonGalleryHeightType_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
         <asp:ListItem Value="1">Main panel height</asp:ListItem>
         <asp:ListItem Value="Thumbnail position height">Thumbnail position height</asp:ListItem>
@@ -388,36 +388,36 @@
       <table><tr ID="trChameleonResponsiveMainImageWidth" runat="server"><td>
         <dnn:Label ID="lblChameleonResponsiveMainImageWidth" runat="server" />
         <asp:TextBox ID="tbxChameleonResponsiveMainImageWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvtbxChameleonResponsiveMainImageWidth" runat="server" ControlToValidate="tbxChameleonResponsiveMainImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvChameleonResponsiveMainImageWidth" runat="server" ControlToValidate="tbxChameleonResponsiveMainImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvtbxChameleonResponsiveMainImageWidth" runat="server" ControlToValidate="tbxChameleonResponsiveMainImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvChameleonResponsiveMainImageWidth" runat="server" ControlToValidate="tbxChameleonResponsiveMainImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChameleonResponsiveMainImageHeight" runat="server"><td>
         <dnn:Label ID="lblChameleonResponsiveMainImageHeight" runat="server" />
         <asp:TextBox ID="tbxChameleonResponsiveMainImageHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvtbxChameleonResponsiveMainImageHeight" runat="server" ControlToValidate="tbxChameleonResponsiveMainImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvChameleonResponsiveMainImageHeight" runat="server" ControlToValidate="tbxChameleonResponsiveMainImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvtbxChameleonResponsiveMainImageHeight" runat="server" ControlToValidate="tbxChameleonResponsiveMainImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvChameleonResponsiveMainImageHeight" runat="server" ControlToValidate="tbxChameleonResponsiveMainImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <dnn:Label ID="lblChameleonGalleryEnableWebpImages" runat="server" />
       <asp:CheckBox ID="cbChameleonGalleryEnableWebpImages" runat="server" />
       <dnn:Label ID="lblChameleonGalleryWebpImageQuality" runat="server" />
       <asp:TextBox ID="tbChameleonGalleryWebpImageQuality" runat="server" Text="85" />
-      <asp:RequiredFieldValidator ID="rfvWebpImageQuality" runat="server" ControlToValidate="tbChameleonGalleryWebpImageQuality" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-      <asp:CompareValidator ID="cvWebpImageQuality" runat="server" ControlToValidate="tbChameleonGalleryWebpImageQuality" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-      <asp:RangeValidator ID="rvtbChameleonGalleryWebpImageQuality" runat="server" ControlToValidate="tbChameleonGalleryWebpImageQuality" Type="Integer" MinimumValue="1" MaximumValue="100" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+      <asp:RequiredFieldValidator ID="rfvWebpImageQuality" runat="server" ControlToValidate="tbChameleonGalleryWebpImageQuality" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+      <asp:CompareValidator ID="cvWebpImageQuality" runat="server" ControlToValidate="tbChameleonGalleryWebpImageQuality" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+      <asp:RangeValidator ID="rvtbChameleonGalleryWebpImageQuality" runat="server" ControlToValidate="tbChameleonGalleryWebpImageQuality" Type="Integer" MinimumValue="1" MaximumValue="100" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       <table><tr><td ID="trChamThumbMain" runat="server">
         <asp:Label ID="lblChameleonGalleryThumbnailsPanel" runat="server" Text="Chameleon Gallery Thumbnails Panel" />
       </td></tr></table>
       <table><tr ID="trChamThumbWidth" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryThumbWidth" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryImageWidth" runat="server" Text="600" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth2" runat="server" ControlToValidate="tbChameleonGalleryImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageWidth2" runat="server" ControlToValidate="tbChameleonGalleryImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth2" runat="server" ControlToValidate="tbChameleonGalleryImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageWidth2" runat="server" ControlToValidate="tbChameleonGalleryImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamThumbHeight" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryThumbHeight" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryImageHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageHeight2" runat="server" ControlToValidate="tbChameleonGalleryImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight2" runat="server" ControlToValidate="tbChameleonGalleryImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageHeight2" runat="server" ControlToValidate="tbChameleonGalleryImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight2" runat="server" ControlToValidate="tbChameleonGalleryImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamThumbPosition" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryThumbPosition" runat="server" />
@@ -441,14 +441,14 @@
       <table><tr ID="trChamThumbStrinpSize" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryThumbStripSize" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryThumbStripWitdh" runat="server" Text="1" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth3" runat="server" ControlToValidate="tbChameleonGalleryThumbStripWitdh" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight3" runat="server" ControlToValidate="tbChameleonGalleryThumbStripWitdh" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth3" runat="server" ControlToValidate="tbChameleonGalleryThumbStripWitdh" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight3" runat="server" ControlToValidate="tbChameleonGalleryThumbStripWitdh" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamThumbStrinpHeight" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryThumbStripHeight" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryThumbStripHeight" runat="server" Text="400" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth4" runat="server" ControlToValidate="tbChameleonGalleryThumbStripHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight4" runat="server" ControlToValidate="tbChameleonGalleryThumbStripHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth4" runat="server" ControlToValidate="tbChameleonGalleryThumbStripHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight4" runat="server" ControlToValidate="tbChameleonGalleryThumbStripHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamThumbShowTitle" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryThumbShowTitle" runat="server" />
@@ -457,8 +457,8 @@
       <table><tr ID="trChamThumbPorition3" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryThumbnailPosition" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryThumbPriority" runat="server" Text="1" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth9" runat="server" ControlToValidate="tbChameleonGalleryThumbPriority" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight8" runat="server" ControlToValidate="tbChameleonGalleryThumbPriority" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth9" runat="server" ControlToValidate="tbChameleonGalleryThumbPriority" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight8" runat="server" ControlToValidate="tbChameleonGalleryThumbPriority" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamThumbExpand" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryThumbnailsExpand" runat="server" />
@@ -490,8 +490,8 @@
       <table><tr ID="trChamGalleryPosition" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryNGContainer3" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryGalleryCaptionPriority" runat="server" Text="1" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth10" runat="server" ControlToValidate="tbChameleonGalleryGalleryCaptionPriority" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight9" runat="server" ControlToValidate="tbChameleonGalleryGalleryCaptionPriority" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth10" runat="server" ControlToValidate="tbChameleonGalleryGalleryCaptionPriority" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight9" runat="server" ControlToValidate="tbChameleonGalleryGalleryCaptionPriority" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamGalleryExpand" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryNGContainer7" runat="server" />
@@ -523,8 +523,8 @@
       <table><tr ID="trChamcTitleDescPosition3" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryTitleDescriptionPosition" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryCaptionPriority" runat="server" Text="1" />
-        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth11" runat="server" ControlToValidate="tbChameleonGalleryCaptionPriority" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight10" runat="server" ControlToValidate="tbChameleonGalleryCaptionPriority" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvLightBoxGalleryImageWidth11" runat="server" ControlToValidate="tbChameleonGalleryCaptionPriority" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:CompareValidator ID="cvLightBoxGalleryImageHeight10" runat="server" ControlToValidate="tbChameleonGalleryCaptionPriority" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <table><tr ID="trChamcTitleDescExpand" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryTitleDescriptionExpand" runat="server" />
@@ -556,15 +556,15 @@
       </asp:DropDownList>
       <dnn:Label ID="lblChameleonGalleryTransitionSpeed0" runat="server" />
       <asp:TextBox ID="tbChameleonGalleryIntervalSpeed" runat="server" Text="3000" />
-      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns24" runat="server" ControlToValidate="tbChameleonGalleryIntervalSpeed" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-      <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns24" runat="server" ControlToValidate="tbChameleonGalleryIntervalSpeed" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns24" runat="server" ControlToValidate="tbChameleonGalleryIntervalSpeed" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+      <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns24" runat="server" ControlToValidate="tbChameleonGalleryIntervalSpeed" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       <asp:Label ID="lblChameleonGalleryAutoPLAy" runat="server" Text="Chameleon Gallery Auto PLAy" />
       <dnn:Label ID="lblChameleonGalleryDisplayPlayButton" runat="server" />
       <asp:CheckBox ID="cbChameleonGalleryAutoPlay" runat="server" />
       <dnn:Label ID="lblChameleonGalleryAutoPlayInterval" runat="server" />
       <asp:TextBox ID="tbChameleonGalleryAutoPlayInterval" runat="server" Text="3000" />
-      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns25" runat="server" ControlToValidate="tbChameleonGalleryAutoPlayInterval" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-      <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns25" runat="server" ControlToValidate="tbChameleonGalleryAutoPlayInterval" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+      <asp:RequiredFieldValidator ID="rfvLightBoxGalleryNumberOfColumns25" runat="server" ControlToValidate="tbChameleonGalleryAutoPlayInterval" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+      <asp:CompareValidator ID="cvLightBoxGalleryNumberOfColumns25" runat="server" ControlToValidate="tbChameleonGalleryAutoPlayInterval" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       <asp:Label ID="lblChameleonGalleryVideoOptions" runat="server" Text="Chameleon Gallery Video Options" />
       <dnn:Label ID="lblChameleonGalleryVideoPlayPlace" runat="server" />
       <asp:RadioButtonList ID="rblChameleonGalleryVideoPlayPlace" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
@@ -594,8 +594,8 @@
         <asp:CheckBox ID="cbChameleonGalleryPlayOnLoad" runat="server" />
         <dnn:Label ID="lblChameleonGalleryInitialVolume" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryInitialVolume" runat="server" Text="0.6" />
-        <asp:RequiredFieldValidator ID="rfvChameleonGalleryInitialVolume" runat="server" ControlToValidate="tbChameleonGalleryInitialVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:RangeValidator ID="rvChameleonGalleryInitialVolume" runat="server" ControlToValidate="tbChameleonGalleryInitialVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RequiredFieldValidator ID="rfvChameleonGalleryInitialVolume" runat="server" ControlToValidate="tbChameleonGalleryInitialVolume" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:RangeValidator ID="rvChameleonGalleryInitialVolume" runat="server" ControlToValidate="tbChameleonGalleryInitialVolume" Type="Double" MinimumValue="0" MaximumValue="1" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
         <asp:Label ID="lblChameleonGalleryAudioOptions" runat="server" Text="Chameleon Gallery Audio Options" />
         <dnn:Label ID="lblChameleonGalleryAudioDisplay" runat="server" />
         <asp:RadioButtonList ID="rblChameleonGalleryAudioPlayPlace" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
@@ -661,8 +661,8 @@
       <table><tr ID="trChameleonGalleryFillColor" runat="server"><td>
         <dnn:Label ID="lblChameleonGalleryFillColor" runat="server" />
         <asp:TextBox ID="tbChameleonGalleryFillColor" runat="server" Text="#ffffff" />
-        <asp:RegularExpressionValidator ID="revChameleonGalleryFillColor" runat="server" ControlToValidate="tbChameleonGalleryFillColor" ValidationExpression="^#?[0-9a-fA-F]{3,6}$" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
-        <asp:RequiredFieldValidator ID="rfvChameleonGalleryFillColor" runat="server" ControlToValidate="tbChameleonGalleryFillColor" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlChameleonGallery" />
+        <asp:RegularExpressionValidator ID="revChameleonGalleryFillColor" runat="server" ControlToValidate="tbChameleonGalleryFillColor" ValidationExpression="^#?[0-9a-fA-F]{3,6}$" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
+        <asp:RequiredFieldValidator ID="rfvChameleonGalleryFillColor" runat="server" ControlToValidate="tbChameleonGalleryFillColor" ErrorMessage="*" Display="Dynamic" ValidationGroup="Chameleon" />
       </td></tr></table>
       <dnn:Label ID="lblChamaleonAlignTopLeft" runat="server" />
       <asp:DropDownList ID="ddlChameleonGalleryAlignimageinmainpanel" runat="server">
@@ -681,8 +681,8 @@
         <asp:ListItem Value="Desc">Desc</asp:ListItem>
       </asp:RadioButtonList>
       <asp:Label ID="lblChameleonGalleryStatus" runat="server" />
-      <asp:LinkButton ID="btnChameleonGallerySave" runat="server" OnClick="btnChameleonGallerySave_Click" Text="Chameleon Gallery Save" ValidationGroup="pnlChameleonGallery" />
-      <asp:LinkButton ID="btnChameleonGallerySaveClose" runat="server" OnClick="btnChameleonGallerySaveClose_Click" Text="Chameleon Gallery Save Close" ValidationGroup="pnlChameleonGallery" />
+      <asp:LinkButton ID="btnChameleonGallerySave" runat="server" OnClick="btnChameleonGallerySave_Click" Text="Chameleon Gallery Save" ValidationGroup="Chameleon" />
+      <asp:LinkButton ID="btnChameleonGallerySaveClose" runat="server" OnClick="btnChameleonGallerySaveClose_Click" Text="Chameleon Gallery Save Close" ValidationGroup="Chameleon" />
     </asp:Panel>
     <asp:Panel ID="pnlPortfolioPro" runat="server">
       <asp:Label ID="lblPortfolioPro" runat="server" Text="Portfolio Pro" />

@@ -188,7 +188,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
 
             myappSettings.MediaSorting = ddlVerticalCarouselMediaSort.SelectedValue;
-            myappSettings.MediaSortingAscType = rblASSMediaSortType.SelectedValue;
+            myappSettings.MediaSortingAscType = rblVerticalCarouselMediasortType.SelectedValue;
 
             myappSettings.AllowFullscren = cbVeticalCarouselVPAllowFullscreen.Checked.ToString();
             myappSettings.VGSkin = ddlVerticalCarouselVPTheme.SelectedValue;

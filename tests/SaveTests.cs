@@ -82,6 +82,15 @@ namespace LanraVexGallery.Tests
         }
 
         [Fact]
+        public void SavesTakeTheirOwnPanelsSizesAndSortOrder()
+        {
+            Chosen().Post("btnAdvancedSlideShowSaveSettings", "ddlGallerySelect", "2", "tbASSImageWidth", "300", "tbASSImageHeight", "200");
+            Assert.True(Directory.Exists(Path.Combine(site.Folder, "Portals/0/LanraVex/Gallery/ImageGalleries/5/advancedslideshow/300x200")));
+            Chosen().Post("btnVerticalCarouselSaveSettings", "ddlGallerySelect", "2", "rblVerticalCarouselMediasortType", "Desc");
+            Assert.Contains("<MediaSortingAscType>Desc</MediaSortingAscType>", File.ReadAllText(Path.Combine(site.Module, "5.xml.xml")));
+        }
+
+        [Fact]
         public void SaveAndCloseGoesBackToThePage()
         {
             var page = Chosen().Post("btnImageSliderSaveClose", "ddlGallerySelect", "2");
