@@ -15,15 +15,10 @@ namespace LanraVexGallery.Tests
             site.Reset();
         }
 
-        private Browser Chosen()
-        {
-            return new Browser(1).Get("Default.aspx?mid=5").Post("ddlMainCatSelect", "ddlMainCatSelect", "1");
-        }
-
         [Fact]
         public void TheScreenOpenedAgainShowsTheSavedValues()
         {
-            Chosen().Post("btnChameleonGallerySave", "ddlGallerySelect", "2", "tbChameleonGalleryMainPanelWidth", "640",
+            Browser.Chosen().Post("btnChameleonGallerySave", "ddlGallerySelect", "2", "tbChameleonGalleryMainPanelWidth", "640",
                 "tbChameleonGalleryNGImageWidth", "120", "tbChameleonGalleryNGImageHeight", "90", "ddlChameleonGalleryMediaSort", "Title",
                 "rblChameleonGalleryMediaSortType", "Desc", "cbChameleonGalleryEnableWebpImages", "on", "tbChameleonGalleryWebpImageQuality", "70");
             var reopened = new Browser(1).Get("Default.aspx?mid=5");
@@ -45,7 +40,7 @@ namespace LanraVexGallery.Tests
                 .Replace("<CaptionWidth>600</CaptionWidth>", "<CaptionWidth>123</CaptionWidth>")
                 .Replace("<ThumbPanelXResponsive>true</ThumbPanelXResponsive>", "<ThumbPanelXResponsive>False</ThumbPanelXResponsive>");
             File.WriteAllText(Path.Combine(site.Module, "5preset.Sett"), preset);
-            Chosen().Post("btnChameleonGallerySave", "ddlGallerySelect", "2", "rblChameleonLayoutTypeSelect", "2",
+            Browser.Chosen().Post("btnChameleonGallerySave", "ddlGallerySelect", "2", "rblChameleonLayoutTypeSelect", "2",
                 "tbChameleonGalleryMainPanelWidth", "80", "hfChameleonPreset", "/DesktopModules/LanraVexGallery/5preset.Sett");
             string saved = File.ReadAllText(Path.Combine(site.Module, "516612settings.xml"));
             Assert.Contains("<CaptionWidth>123</CaptionWidth>", saved);

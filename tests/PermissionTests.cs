@@ -15,15 +15,10 @@ namespace LanraVexGallery.Tests
             site.Reset();
         }
 
-        private Browser Chosen()
-        {
-            return new Browser(1).Get("Default.aspx?mid=5").Post("ddlMainCatSelect", "ddlMainCatSelect", "1");
-        }
-
         [Fact]
         public void UploadRolesAreSavedAndShownAgainForEveryRole()
         {
-            var page = Chosen().Post("cbEnableUserUpload", "cbEnableUserUpload", "on");
+            var page = Browser.Chosen().Post("cbEnableUserUpload", "cbEnableUserUpload", "on");
             page.Post("btnImageCarouselSaveSettings", "ddlGallerySelect", "2", "gvUploadRoles$ctl05$CanUpload", "on", "gvUploadRoles$ctl03$CanEdit", "on");
             Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM UploadSettings WHERE ModuleId = 5 AND RoleName = 'Photographers' AND Permission = 'CanUpload'"));
             var reopened = new Browser(1).Get("Default.aspx?mid=5").Post("cbEnableUserUpload", "cbEnableUserUpload", "on");
@@ -35,7 +30,7 @@ namespace LanraVexGallery.Tests
         [Fact]
         public void DownloadRolesAreSavedWithTheLightboxSettings()
         {
-            var page = Chosen().Post("cbLightBoxShowDownloadLink", "cbLightBoxShowDownloadLink", "on");
+            var page = Browser.Chosen().Post("cbLightBoxShowDownloadLink", "cbLightBoxShowDownloadLink", "on");
             page.Post("btnLightBoxGallerySave", "ddlGallerySelect", "2", "gvLightboxDownloadRoles$ctl04$cbSelectLightBoxDownloadRole", "on");
             Assert.Contains("<DownloadRoles>Administrators; Gallery Managers; </DownloadRoles>", File.ReadAllText(Path.Combine(site.Module, "516612.config")));
         }
@@ -44,7 +39,7 @@ namespace LanraVexGallery.Tests
         public void TheSocialMediaBoxAndItsRoleAndUserPermissionsAreSavedAndShownAgain()
         {
             site.Sql("INSERT INTO UserPermissions VALUES (4, 5, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0)");
-            var page = Chosen().Post("rblSelectLightBoxType", "rblSelectLightBoxType", "SocialMediaBox");
+            var page = Browser.Chosen().Post("rblSelectLightBoxType", "rblSelectLightBoxType", "SocialMediaBox");
             page.Post("btnLightBoxGallerySave", "ddlGallerySelect", "2", "cbSmbShowThumbnails", "on", "rblSmbAvatarProvider", "1",
                 "gvRolePermisionSettings$ctl05$cbComment", "on", "gvUserPermisionSettings$ctl02$cbLike", "on");
             Assert.Equal(1L, site.Scalar("SELECT CanLike FROM UserPermissions WHERE UserId = 4 AND ModuleId = 5"));
@@ -60,7 +55,7 @@ namespace LanraVexGallery.Tests
         [Fact]
         public void TheLiteBoxIsSavedAndShownAgain()
         {
-            var page = Chosen().Post("btnChameleonGallerySave", "ddlGallerySelect", "2", "rblSelectLightBoxType", "smblite", "rblSmbLitewrapperResizeDuration", "2", "cbSmbLiteShowTwitter", "on");
+            var page = Browser.Chosen().Post("btnChameleonGallerySave", "ddlGallerySelect", "2", "rblSelectLightBoxType", "smblite", "rblSmbLitewrapperResizeDuration", "2", "cbSmbLiteShowTwitter", "on");
             Assert.Equal(2L, site.Scalar("SELECT WrapperResizeDuration FROM SmbLiteSettings WHERE ModuleID = 5"));
             var reopened = new Browser(1).Get("Default.aspx?mid=5");
             Assert.Contains("checked=", reopened.Tag("rblSelectLightBoxType_2"));

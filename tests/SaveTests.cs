@@ -17,11 +17,6 @@ namespace LanraVexGallery.Tests
             site.Sql("INSERT INTO UploadSettings (ModuleId, RoleName, Permission) VALUES (5, 'Old role', 'Old')");
         }
 
-        private Browser Chosen()
-        {
-            return new Browser(1).Get("Default.aspx?mid=5").Post("ddlMainCatSelect", "ddlMainCatSelect", "1");
-        }
-
         [Theory]
         [InlineData("btnSlideShowSaveSettings", "", "lblSlideShowSstatus", "The slideshow settings have been saved.", "5_.Sett", "SlideShow", "slideshow")]
         [InlineData("btnLightBoxGallerySave", "thumbnailgallery", "lblLightBoxGalleryStatus", "The gallery settings have been saved.", "516612.config", "LanraVexGalleryPluginBasic", "lightbox")]
@@ -42,7 +37,7 @@ namespace LanraVexGallery.Tests
         [InlineData("btnStreamingGallerySave", "", "lblStreamingVideoStatus", "", "57970", "23116", null)]
         public void EachDisplayTypeSavesItsSettings(string button, string displayType, string status, string message, string file, string viewer, string thumbnails)
         {
-            var page = Chosen().Post(button, "ddlGallerySelect", "2", "rblDisplaySelect", displayType);
+            var page = Browser.Chosen().Post(button, "ddlGallerySelect", "2", "rblDisplaySelect", displayType);
             Assert.DoesNotContain("dnnFormError", page.Html);
             Assert.Equal(message, page.Text(status));
             Assert.Contains("<GalleryID>2</GalleryID>", File.ReadAllText(Path.Combine(site.Module, file)));
@@ -55,7 +50,7 @@ namespace LanraVexGallery.Tests
         [Fact]
         public void FlashSavesItsSettingsAndPlaylistAndShowsTheEmbedCode()
         {
-            var page = Chosen().Post("", "ddlGallerySelect", "2", "cbFlashTabGenerateLinkCode", "on", "btnFlashTabSaveSettings", "Flash Tab Save Settings");
+            var page = Browser.Chosen().Post("", "ddlGallerySelect", "2", "cbFlashTabGenerateLinkCode", "on", "btnFlashTabSaveSettings", "Flash Tab Save Settings");
             Assert.Equal("Saved successfully.", page.Text("lblFlashTabStatus"));
             Assert.Contains("<Panel ContentID=\"media/1\" FolderID=\"Gallery/2/\" ContentFilename=\"robin.png\"><![CDATA[A robin]]></Panel>", File.ReadAllText(Path.Combine(site.Module, "5.xml")));
             Assert.Contains("/DesktopModules/LanraVexGallery/5.xml", page.Value("tbFlashGenereteLink"));
@@ -73,7 +68,7 @@ namespace LanraVexGallery.Tests
         [Fact]
         public void NestedGalleriesOnWithNoneChosenAreRefused()
         {
-            var page = Chosen().Post("cbLightboxGalleryDisplayNestedGalleries", "ddlGallerySelect", "2", "cbLightboxGalleryDisplayNestedGalleries", "on");
+            var page = Browser.Chosen().Post("cbLightboxGalleryDisplayNestedGalleries", "ddlGallerySelect", "2", "cbLightboxGalleryDisplayNestedGalleries", "on");
             page.Post("btnLightBoxGallerySave");
             Assert.NotNull(page.Text("lblLightboxGalleryNoNestedGalleryError"));
             Assert.False(File.Exists(Path.Combine(site.Module, "516612.config")));
@@ -84,16 +79,16 @@ namespace LanraVexGallery.Tests
         [Fact]
         public void SavesTakeTheirOwnPanelsSizesAndSortOrder()
         {
-            Chosen().Post("btnAdvancedSlideShowSaveSettings", "ddlGallerySelect", "2", "tbASSImageWidth", "300", "tbASSImageHeight", "200");
+            Browser.Chosen().Post("btnAdvancedSlideShowSaveSettings", "ddlGallerySelect", "2", "tbASSImageWidth", "300", "tbASSImageHeight", "200");
             Assert.True(Directory.Exists(Path.Combine(site.Folder, "Portals/0/LanraVex/Gallery/ImageGalleries/5/advancedslideshow/300x200")));
-            Chosen().Post("btnVerticalCarouselSaveSettings", "ddlGallerySelect", "2", "rblVerticalCarouselMediasortType", "Desc");
+            Browser.Chosen().Post("btnVerticalCarouselSaveSettings", "ddlGallerySelect", "2", "rblVerticalCarouselMediasortType", "Desc");
             Assert.Contains("<MediaSortingAscType>Desc</MediaSortingAscType>", File.ReadAllText(Path.Combine(site.Module, "5.xml.xml")));
         }
 
         [Fact]
         public void SaveAndCloseGoesBackToThePage()
         {
-            var page = Chosen().Post("btnImageSliderSaveClose", "ddlGallerySelect", "2");
+            var page = Browser.Chosen().Post("btnImageSliderSaveClose", "ddlGallerySelect", "2");
             Assert.EndsWith("/Default.aspx?tabid=1", page.Url);
             Assert.True(File.Exists(Path.Combine(site.Module, "5.xmlset.xml")));
         }

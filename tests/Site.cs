@@ -79,19 +79,15 @@ namespace LanraVexGallery.Tests
 
         public int Sql(string sql, params object[] values)
         {
-            using (var db = new SqliteConnection("Data Source=" + Path.Combine(Folder, "App_Data/LanraVexGallery.db")))
-            {
-                db.Open();
-                var command = new SqliteCommand(sql, db);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                return command.ExecuteNonQuery();
-            }
+            return (int)Run(sql, values, command => command.ExecuteNonQuery());
         }
 
         public object Scalar(string sql, params object[] values)
+        {
+            return Run(sql, values, command => command.ExecuteScalar());
+        }
+
+        private object Run(string sql, object[] values, Func<SqliteCommand, object> run)
         {
             using (var db = new SqliteConnection("Data Source=" + Path.Combine(Folder, "App_Data/LanraVexGallery.db")))
             {
@@ -101,7 +97,7 @@ namespace LanraVexGallery.Tests
                 {
                     command.Parameters.AddWithValue("@p" + i, values[i]);
                 }
-                return command.ExecuteScalar();
+                return run(command);
             }
         }
 
@@ -135,6 +131,12 @@ namespace LanraVexGallery.Tests
             {
                 Get("Login.aspx?uid=" + userId);
             }
+        }
+
+        /// <summary>Opens module 5 with the main gallery "Nature" chosen.</summary>
+        public static Browser Chosen()
+        {
+            return new Browser(1).Get("Default.aspx?mid=5").Post("ddlMainCatSelect", "ddlMainCatSelect", "1");
         }
 
         public Browser Get(string path)
