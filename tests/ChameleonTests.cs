@@ -1,4 +1,7 @@
 using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using LanraVex.Modules.LanraVexGallery;
 using Xunit;
 
 namespace LanraVexGallery.Tests
@@ -36,10 +39,17 @@ namespace LanraVexGallery.Tests
         [Fact]
         public void AResponsiveSaveTakesTheLayoutFromItsPresetAndReopensInPercent()
         {
-            string preset = File.ReadAllText(Path.Combine(site.Module, "Presets/Default.Sett"))
-                .Replace("<CaptionWidth>600</CaptionWidth>", "<CaptionWidth>123</CaptionWidth>")
-                .Replace("<ThumbPanelXResponsive>true</ThumbPanelXResponsive>", "<ThumbPanelXResponsive>False</ThumbPanelXResponsive>");
-            File.WriteAllText(Path.Combine(site.Module, "5preset.Sett"), preset);
+            var preset = new SSSettings();
+            foreach (var property in typeof(SSSettings).GetProperties().Where(p => p.PropertyType == typeof(string)))
+            {
+                property.SetValue(preset, "10");
+            }
+            preset.CaptionWidth = "123";
+            preset.ThumbPanelXResponsive = "False";
+            using (var file = File.CreateText(Path.Combine(site.Module, "5preset.Sett")))
+            {
+                new XmlSerializer(typeof(SSSettings)).Serialize(file, preset);
+            }
             Browser.Chosen().Post("btnChameleonGallerySave", "ddlGallerySelect", "2", "rblChameleonLayoutTypeSelect", "2",
                 "tbChameleonGalleryMainPanelWidth", "80", "hfChameleonPreset", "/DesktopModules/LanraVexGallery/5preset.Sett");
             string saved = File.ReadAllText(Path.Combine(site.Module, "516612settings.xml"));
