@@ -176,7 +176,7 @@ namespace LanraVex.Modules.LanraVexGallery
             myappSettings.AudioPlayOnLoad = cbTGAPPlayOnLoad.Checked.ToString();
             myappSettings.InfoButton = cbTGVPShowDescription.Checked.ToString();
             myappSettings.LightboxDescription = cbTGShowLightboxDescription.Checked.ToString();
-            myappSettings.DisplayNestedGalleries = cbLightboxGalleryDisplayNestedGalleries.Checked.ToString();
+            myappSettings.DisplayNestedGalleries = cbLightboxGalleryDisplayNestedGalleries.Checked.ToString().ToLower();
 
             myappSettings.SSTNProportionally = cbLightboxGalleryNestedShowBreadcrumbs.Checked.ToString();
             myappSettings.NestedCategory = ddlMainCatSelect.SelectedValue.ToString();

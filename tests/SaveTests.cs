@@ -86,6 +86,16 @@ namespace LanraVexGallery.Tests
         }
 
         [Fact]
+        public void ALightboxSaveWithoutNestedGalleriesRebuildsItsThumbnails()
+        {
+            Browser.Chosen().Post("btnLightBoxGallerySave", "ddlGallerySelect", "2");
+            string thumbnail = Path.Combine(site.Folder, "Portals/0/LanraVex/Gallery/ImageGalleries/5/lightbox/600x400/1.jpg");
+            File.WriteAllText(thumbnail, "stale");
+            Browser.Chosen().Post("btnLightBoxGallerySave", "ddlGallerySelect", "2");
+            Assert.NotEqual("stale", File.ReadAllText(thumbnail));
+        }
+
+        [Fact]
         public void SaveAndCloseGoesBackToThePage()
         {
             var page = Browser.Chosen().Post("btnImageSliderSaveClose", "ddlGallerySelect", "2");
