@@ -73,8 +73,8 @@ namespace LanraVex.Modules.LanraVexGallery
         /// records the portal it sits in, as the host's module table would.</summary>
         public static string SelectSettingViewerControl(int portalId, int moduleId)
         {
-            Execute("INSERT OR IGNORE INTO GallerySettings (ModuleId, PortalId) VALUES (@p0, @p1)", moduleId, portalId);
-            Execute("UPDATE GallerySettings SET PortalId = @p1 WHERE ModuleId = @p0 AND PortalId = -1", moduleId, portalId);
+            Execute("INSERT INTO GallerySettings (ModuleId, PortalId) VALUES (@p0, @p1) " +
+                    "ON CONFLICT(ModuleId) DO UPDATE SET PortalId = @p1 WHERE PortalId = -1", moduleId, portalId);
             return Convert.ToString(Scalar("SELECT ViewerControl FROM GallerySettings WHERE ModuleId = @p0", moduleId));
         }
 
