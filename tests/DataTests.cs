@@ -24,7 +24,7 @@ namespace LanraVexGallery.Tests
             {
                 db.Open();
                 new SqliteCommand(schema + "INSERT INTO Categories (CategoryId, PortalId, ParentId, CategoryName, SortOrderIndex, DateModified) VALUES " +
-                    "(1, 0, 0, 'Nature', 0, '2026-01-01'), (2, 0, 1, 'Birds', 2, '2026-03-01'), (3, 0, 1, 'Trees', 1, '2026-02-01'), (4, 0, 1, 'Apes', 3, '2026-01-01');" +
+                    "(1, 0, 0, 'Nature', 0, '2026-01-01'), (2, 0, 1, 'Birds', 2, '2026-03-01'), (3, 0, 1, 'Trees', 1, '2026-02-01'), (4, 0, 1, 'Apes', 3, '2026-01-01'), (5, 0, 2, 'Robins', 0, '2026-04-01');" +
                     "INSERT INTO Media (MediaId, CategoryId, PortalId, FileName, FolderPath) VALUES (1, 2, 0, 'wide.png', 'g/'), (2, 2, 0, 'tall.png', 'g/');", db).ExecuteNonQuery();
             }
             Site.Image(Path.Combine(Folder, "g/wide.png"), 80, 60);
@@ -80,6 +80,14 @@ namespace LanraVexGallery.Tests
             Assert.Equal("Trees,Birds,Apes", names(DataAcess.GetCatGalleriesWithSorting(1, "1; DROP TABLE Categories", "Asc")));
             Assert.Equal(1, DataAcess.SelectCategoryId(0, 3));
             Assert.Equal(-1, DataAcess.SelectCategoryId(1, 3));
+        }
+
+        [Fact]
+        public void TheLastModifiedGalleriesLeaveNestedGalleriesOut()
+        {
+            DataAcess.SelectSettingViewerControl(0, 73);
+            DataTable galleries = DataAcess.GetLastModifiedGalleries(73).Tables[0];
+            Assert.Equal("Birds,Trees,Apes", string.Join(",", galleries.Rows.Cast<DataRow>().Select(r => r["CategoryName"])));
         }
 
         [Fact]

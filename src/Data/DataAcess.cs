@@ -141,11 +141,11 @@ namespace LanraVex.Modules.LanraVexGallery
             return Query("SELECT " + GalleryColumns + " FROM Categories WHERE CategoryId = @p0", galleryId);
         }
 
-        /// <summary>The ten galleries of the module's portal changed last.</summary>
+        /// <summary>The ten galleries of the main galleries of the module's portal changed last.</summary>
         public static DataSet GetLastModifiedGalleries(int moduleId)
         {
-            return Query("SELECT " + GalleryColumns + " FROM Categories WHERE ParentId <> 0 AND PortalId = " +
-                "(SELECT PortalId FROM GallerySettings WHERE ModuleId = @p0) ORDER BY DateModified DESC, CategoryId DESC LIMIT 10", moduleId);
+            return Query("SELECT " + GalleryColumns + " FROM Categories WHERE ParentId IN (SELECT CategoryId FROM Categories WHERE ParentId = 0 " +
+                "AND PortalId = (SELECT PortalId FROM GallerySettings WHERE ModuleId = @p0)) ORDER BY DateModified DESC, CategoryId DESC LIMIT 10", moduleId);
         }
 
         /// <summary>The images and videos of a gallery, in its order.</summary>
