@@ -16,8 +16,9 @@ if [ "${NO_BUILD:-0}" != 1 ]; then
   dotnet build "$ROOT/src/LanraVexGallery.csproj" -c "$CONFIGURATION" -nologo -v quiet
 fi
 
-mkdir -p "$SITE/bin" "$MODULE" "$SITE/App_Data" "$SITE/Portals/0" "$SITE/Portals/1" "$RUN/temp"
+mkdir -p "$SITE/bin" "$MODULE" "$SITE/App_Data" "$SITE/Portals/0" "$SITE/Portals/1" "$SITE/controls" "$RUN/temp"
 cp "$ROOT/example/web.config" "$ROOT/example/Default.aspx" "$ROOT/example/Login.aspx" "$SITE/"
+cp "$ROOT/example/controls/LabelControl.ascx" "$SITE/controls/"
 [ -f "$SITE/App_Data/host.xml" ] || cp "$ROOT/example/App_Data/host.xml" "$SITE/App_Data/"
 (cd "$ROOT/src" && find . -type f ! -name '*.cs' ! -name '*.csproj' ! -path './bin/*' ! -path './obj/*' -exec cp --parents {} "$MODULE/" \;)
 cp "$ROOT/src/bin/$CONFIGURATION/net48/LanraVexGallery.dll" "$ROOT/src/bin/$CONFIGURATION/net48/DotNetNuke.dll" "$SITE/bin/"

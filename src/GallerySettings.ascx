@@ -1,5 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="LanraVex.Modules.LanraVexGallery.GallerySettings" %>
-<%@ Register TagPrefix="dnn" Namespace="DotNetNuke.UI.UserControls" Assembly="DotNetNuke" %>
+<%@ Register TagPrefix="dnn" TagName="Label" Src="~/controls/LabelControl.ascx" %>
 <%@ Register TagPrefix="lvx" Namespace="LanraVex.Modules.LanraVexGallery" Assembly="LanraVexGallery" %>
 <div ID="mainGallerySettings" runat="server">
   <asp:ObjectDataSource ID="odsGallery" runat="server" OnSelecting="odsCatGalleries_Selecting" TypeName="LanraVex.Modules.LanraVexGallery.DataAcess" SelectMethod="GetCatGalleries"><SelectParameters><asp:ControlParameter Name="categoryId" ControlID="ddlMainCatSelect" PropertyName="SelectedValue" Type="Int32" DefaultValue="-1" /></SelectParameters></asp:ObjectDataSource>

@@ -13,6 +13,8 @@ namespace LanraVexGallery.Tests
             Assert.Equal(HttpStatusCode.OK, host.Status);
             Assert.NotNull(host.Tag("rblDisplaySelect"));
             Assert.DoesNotContain("dnnFormError", host.Html);
+            Assert.Equal("Select Display Type", host.Text("lblSelectDisplayType"));
+            Assert.DoesNotContain("<dnn:", host.Html);
         }
     }
 }

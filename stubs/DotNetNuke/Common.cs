@@ -2,7 +2,7 @@
 // the module only imports (a namespace exists in an assembly only through a type in it).
 using System.Linq;
 using System.Web;
-using System.Web.UI.WebControls;
+using System.Web.UI;
 using DotNetNuke.Entities.Modules;
 using DotNetNuke.Services.Localization;
 
@@ -26,17 +26,17 @@ namespace DotNetNuke.Common
 
 namespace DotNetNuke.UI.UserControls
 {
-    /// <summary>A field label: its text is the resource "ID.Text" of the module control it sits in.</summary>
-    public class LabelControl : Label
+    /// <summary>A field label, the host's ~/controls/LabelControl.ascx: its text is the resource "ID.Text"
+    /// of the module control it sits in.</summary>
+    public class LabelControl : UserControl
     {
-        protected override void OnPreRender(System.EventArgs e)
+        protected override void Render(HtmlTextWriter writer)
         {
-            base.OnPreRender(e);
             PortalModuleBase module = NamingContainer as PortalModuleBase;
-            if (string.IsNullOrEmpty(Text) && module != null)
-            {
-                Text = Localization.GetString(ID + ".Text", module.LocalResourceFile) ?? ID;
-            }
+            writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
+            writer.RenderBeginTag(HtmlTextWriterTag.Label);
+            writer.WriteEncodedText(module == null ? ID : Localization.GetString(ID + ".Text", module.LocalResourceFile) ?? ID);
+            writer.RenderEndTag();
         }
     }
 }

@@ -22,9 +22,14 @@ namespace DotNetNuke.Services.Localization
                 return null;
             }
             string name = key.Contains(".") ? key : key + ".Text";
-            return XElement.Load(path).Elements("data")
-                .Where(d => (string)d.Attribute("name") == name)
-                .Select(d => (string)d.Element("value")).FirstOrDefault();
+            // Read once and kept until the file changes, as the host caches its resources.
+            var values = HttpRuntime.Cache[path] as ILookup<string, string>;
+            if (values == null)
+            {
+                values = XElement.Load(path).Elements("data").ToLookup(d => (string)d.Attribute("name"), d => (string)d.Element("value"));
+                HttpRuntime.Cache.Insert(path, values, new System.Web.Caching.CacheDependency(path));
+            }
+            return values[name].FirstOrDefault();
         }
     }
 }
