@@ -14,11 +14,12 @@ namespace LanraVex.Modules.LanraVexGallery
         /// <summary>
         /// On the first load for a permitted user, fills the lists, grids and presets, then shows what the
         /// saves wrote for this module: the Chameleon settings file, and the lightbox choice of the
-        /// settings file saved last.
+        /// settings file saved last. The gallery options keep no view state while a settings sub-control
+        /// is shown, so they are filled the same way when a postback brings them back empty.
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (IsPostBack || !mainGallerySettings.Visible)
+            if (IsPostBack && (!pnlGalleryOptions.Visible || ddlMainCatSelect.Items.Count > 0) || !mainGallerySettings.Visible)
             {
                 return;
             }

@@ -8,7 +8,7 @@
   <asp:Label ID="lblGallerySettingsTitle" runat="server" Text="Gallery Settings Title" />
   <asp:Label ID="lblGallerySettingsTitleAdjust" runat="server" Text="Gallery Settings Title Adjust" />
   <dnn:Label ID="lblSelectDisplayType" runat="server" />
-  <lvx:EdsRadioButtonList ID="rblDisplaySelect" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+  <lvx:EdsRadioButtonList ID="rblDisplaySelect" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" RepeatLayout="Flow">
     <asp:ListItem Value="Gallery">Gravity gallery</asp:ListItem>
     <asp:ListItem Value="Cascading">Gravity grid</asp:ListItem>
     <asp:ListItem Value="Carousel">Gravity wall</asp:ListItem>

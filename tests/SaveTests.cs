@@ -37,7 +37,12 @@ namespace LanraVexGallery.Tests
         [InlineData("btnStreamingGallerySave", "", "lblStreamingVideoStatus", "", "57970", "23116", null)]
         public void EachDisplayTypeSavesItsSettings(string button, string displayType, string status, string message, string file, string viewer, string thumbnails)
         {
-            var page = Browser.Chosen().Post(button, "ddlGallerySelect", "2", "rblDisplaySelect", displayType);
+            var page = Browser.Chosen();
+            if (displayType.Length > 0)
+            {
+                page.Display(displayType);
+            }
+            page.Post(button, "ddlGallerySelect", "2");
             Assert.DoesNotContain("dnnFormError", page.Html);
             Assert.Equal(message, page.Text(status));
             Assert.Contains("<GalleryID>2</GalleryID>", File.ReadAllText(Path.Combine(site.Module, file)));

@@ -159,6 +159,14 @@ namespace LanraVexGallery.Tests
             return Read(client.PostAsync(Url, new StringContent(body, System.Text.Encoding.UTF8, "application/x-www-form-urlencoded")).Result);
         }
 
+        /// <summary>Clicks a display type: its radio button posts the page back, as the page's script does.</summary>
+        public Browser Display(string type)
+        {
+            Match radio = Regex.Match(Html, "name=\"ctr5\\$rblDisplaySelect\" value=\"" + type + "\" onclick=\"[^\"]*__doPostBack\\(\\\\&#39;([^\\\\]+)");
+            Assert.True(radio.Success, "the display type " + type + " does not post back");
+            return Post("", "__EVENTTARGET", radio.Groups[1].Value, "rblDisplaySelect", type);
+        }
+
         /// <summary>What a browser posts for the form as shown: inputs, checked boxes, selected options.</summary>
         public Dictionary<string, string> Fields()
         {

@@ -39,10 +39,20 @@ namespace LanraVexGallery.Tests
             site.Reset("gravityviewer:Cube");
             var page = new Browser(1).Get("Default.aspx?mid=5").Post();
             Assert.Contains("data-empty-gallery=\"False\"", page.Html);
-            page.Post("", "rblDisplaySelect", "SocialMedia");
+            page.Display("SocialMedia");
             Assert.Contains("class=\"GalleryLiteSettingsMVC\" data-empty-gallery=\"True\"", page.Html);
-            page.Post("", "rblDisplaySelect", "CarouselSettings");
+            page.Display("CarouselSettings");
             Assert.Contains("class=\"GalleryCarouselSettingsMVC\"", page.Html);
+        }
+
+        [Fact]
+        public void AModuleWithNoViewerGetsTheGalleryOptionsFilledWhenAnOwnDisplayTypeIsChosen()
+        {
+            site.Reset("");
+            var page = new Browser(1).Get("Default.aspx?mid=5").Display("slideshow");
+            Assert.Contains("Nature", page.Text("ddlMainCatSelect"));
+            page.Post("ddlMainCatSelect", "ddlMainCatSelect", "1").Post("btnSlideShowSaveSettings", "ddlGallerySelect", "2");
+            Assert.Equal("The slideshow settings have been saved.", page.Text("lblSlideShowSstatus"));
         }
     }
 }
