@@ -1132,54 +1132,54 @@
       <asp:LinkButton ID="btnASSGallerySaveClose" runat="server" OnClick="btnTGSaveClose_Click" Text="ASSGallery Save Close" ValidationGroup="pnlTableGallery" />
     </asp:Panel>
     <asp:Panel ID="pnlPortfolioGalery" runat="server">
+      <asp:Panel ID="pnlPortfolioGallerySettings" runat="server">
+        <asp:Label ID="lblPortfolioGalleryDisplaySettings" runat="server" Text="Portfolio Gallery Display Settings" />
+        <dnn:Label ID="lblLightboxTemplateSelect0" runat="server" />
+        <asp:DropDownList ID="ddlPortfolioTemplateSelect" runat="server" OnSelectedIndexChanged="ddlPortfolioTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
+          <asp:ListItem Value="Basic">Basic</asp:ListItem>
+          <asp:ListItem Value="Default">Default</asp:ListItem>
+        </asp:DropDownList>
+        <dnn:Label ID="lblLightBoxGalleryThemeSelect0" runat="server" />
+        <asp:DropDownList ID="ddlPortThemeSelect" runat="server">
+        </asp:DropDownList>
+        <asp:Label ID="lblPortfolioTemplateInfo" runat="server" />
+        <dnn:Label ID="lblPortfolioResponsive" runat="server" />
+        <asp:RadioButtonList ID="rblPortfolioResponsive" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
+          <asp:ListItem Value="1" Selected="True">1</asp:ListItem>
+          <asp:ListItem Value="2">2</asp:ListItem>
+        </asp:RadioButtonList>
+        <dnn:Label ID="lblLightboxGalleryDispplayNestedGalleries0" runat="server" />
+        <asp:CheckBox ID="cbPortfolioGalleryDisplayNestedGalleries" runat="server" OnCheckedChanged="cbPortfolioGalleryDisplayNestedGalleries_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+      </asp:Panel>
       <asp:Panel ID="pnlPortfolioNestedGalleriesOptions" runat="server" Visible="false">
-        <asp:Panel ID="pnlPortfolioGallerySettings" runat="server">
-          <asp:Label ID="lblPortfolioGalleryDisplaySettings" runat="server" Text="Portfolio Gallery Display Settings" />
-          <dnn:Label ID="lblLightboxTemplateSelect0" runat="server" />
-          <asp:DropDownList ID="ddlPortfolioTemplateSelect" runat="server" OnSelectedIndexChanged="ddlPortfolioTemplateSelect_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false">
-            <asp:ListItem Value="Basic">Basic</asp:ListItem>
-            <asp:ListItem Value="Default">Default</asp:ListItem>
-          </asp:DropDownList>
-          <dnn:Label ID="lblLightBoxGalleryThemeSelect0" runat="server" />
-          <asp:DropDownList ID="ddlPortThemeSelect" runat="server">
-          </asp:DropDownList>
-          <asp:Label ID="lblPortfolioTemplateInfo" runat="server" />
-          <dnn:Label ID="lblPortfolioResponsive" runat="server" />
-          <asp:RadioButtonList ID="rblPortfolioResponsive" runat="server" RepeatDirection="Horizontal" RepeatLayout="Flow">
-            <asp:ListItem Value="1" Selected="True">1</asp:ListItem>
-            <asp:ListItem Value="2">2</asp:ListItem>
-          </asp:RadioButtonList>
-          <dnn:Label ID="lblLightboxGalleryDispplayNestedGalleries0" runat="server" />
-          <asp:CheckBox ID="cbPortfolioGalleryDisplayNestedGalleries" runat="server" OnCheckedChanged="cbPortfolioGalleryDisplayNestedGalleries_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-          <asp:Label ID="lblLightboxGalleryNestedGallerySettings0" runat="server" Text="Lightbox Gallery Nested Gallery Settings0" />
-          <asp:Label ID="lblPortfolioGalleryNestedGallerySelection" runat="server" Text="Portfolio Gallery Nested Gallery Selection" />
-          <asp:CheckBoxList ID="cblPortfolioGalleryNestedGallerySelection" runat="server" OnDataBound="cblPortfolioGalleryNestedGallerySelection_DataBound" OnSelectedIndexChanged="cblPortfolioGalleryNestedGallerySelection_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false" DataSourceID="odsGallery" DataTextField="CategoryName" DataValueField="CategoryId" RepeatDirection="Horizontal" RepeatLayout="Flow">
-          </asp:CheckBoxList>
-          <asp:Label ID="lblPortfolioGalleryNoNestedGalleryError" runat="server" Text="Portfolio Gallery No Nested Gallery Error" Visible="false" />
-          <asp:CheckBox ID="cbPortfolioShowAllButton" runat="server" />
-          <asp:CheckBox ID="cbPortfolioGalleryNestedShowAllGalleries" runat="server" OnCheckedChanged="cbPortfolioGalleryNestedShowAllGalleries_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
-          <asp:CheckBox ID="cbPortfolioGalleryNestedShowGalleryDescription" runat="server" />
-          <asp:TextBox ID="tbPortfolioImageWidth" runat="server" Text="600" />
-          <asp:Label ID="lblLightboxGalleryNestedImageWidth0" runat="server" Text="Lightbox Gallery Nested Image Width0" />
-          <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedImageWidth0" runat="server" ControlToValidate="tbPortfolioImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-          <asp:CompareValidator ID="cvLightboxGalleryNestedImageWidth0" runat="server" ControlToValidate="tbPortfolioImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-          <asp:TextBox ID="tbPortfolioImageHeight" runat="server" Text="400" />
-          <asp:Label ID="lblLightboxGalleryImageHeight0" runat="server" Text="Lightbox Gallery Image Height0" />
-          <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedImageHeight0" runat="server" ControlToValidate="tbPortfolioImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-          <asp:CompareValidator ID="cvLightboxGalleryNestedImageHeight0" runat="server" ControlToValidate="tbPortfolioImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-          <asp:TextBox ID="tbPortfolioColumns" runat="server" Text="3" />
-          <asp:Label ID="lblLightboxGalleryNestedNumberOfColumns0" runat="server" Text="Lightbox Gallery Nested Number Of Columns0" />
-          <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedNumberOfColumns1" runat="server" ControlToValidate="tbPortfolioColumns" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-          <asp:CompareValidator ID="cvLightboxGalleryNestedNumberOfColumns1" runat="server" ControlToValidate="tbPortfolioColumns" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-          <asp:TextBox ID="tbPortfolioItems" runat="server" Text="9" />
-          <asp:Label ID="lblLightboxGalleryNestedNumberOfItems0" runat="server" Text="Lightbox Gallery Nested Number Of Items0" />
-          <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedNumberOfColumns2" runat="server" ControlToValidate="tbPortfolioItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-          <asp:CompareValidator ID="cvLightboxGalleryNestedNumberOfColumns2" runat="server" ControlToValidate="tbPortfolioItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
-          <asp:CheckBox ID="cbPortfolioGalleryNestedProportionalyResize" runat="server" />
-          <asp:CheckBox ID="cbPortfolioGalleryNestedResizeCrop" runat="server" />
-          <asp:CheckBox ID="cbPortfolioGalleryNestedShowBreadcrumbs" runat="server" />
-          <asp:CheckBox ID="cbPortfolioGalleryNestedShowGalleryInfo" runat="server" />
-        </asp:Panel>
+        <asp:Label ID="lblLightboxGalleryNestedGallerySettings0" runat="server" Text="Lightbox Gallery Nested Gallery Settings0" />
+        <asp:Label ID="lblPortfolioGalleryNestedGallerySelection" runat="server" Text="Portfolio Gallery Nested Gallery Selection" />
+        <asp:CheckBoxList ID="cblPortfolioGalleryNestedGallerySelection" runat="server" OnDataBound="cblPortfolioGalleryNestedGallerySelection_DataBound" OnSelectedIndexChanged="cblPortfolioGalleryNestedGallerySelection_SelectedIndexChanged" AutoPostBack="true" CausesValidation="false" DataSourceID="odsGallery" DataTextField="CategoryName" DataValueField="CategoryId" RepeatDirection="Horizontal" RepeatLayout="Flow">
+        </asp:CheckBoxList>
+        <asp:Label ID="lblPortfolioGalleryNoNestedGalleryError" runat="server" Text="Portfolio Gallery No Nested Gallery Error" Visible="false" />
+        <asp:CheckBox ID="cbPortfolioShowAllButton" runat="server" />
+        <asp:CheckBox ID="cbPortfolioGalleryNestedShowAllGalleries" runat="server" OnCheckedChanged="cbPortfolioGalleryNestedShowAllGalleries_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
+        <asp:CheckBox ID="cbPortfolioGalleryNestedShowGalleryDescription" runat="server" />
+        <asp:TextBox ID="tbPortfolioImageWidth" runat="server" Text="600" />
+        <asp:Label ID="lblLightboxGalleryNestedImageWidth0" runat="server" Text="Lightbox Gallery Nested Image Width0" />
+        <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedImageWidth0" runat="server" ControlToValidate="tbPortfolioImageWidth" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+        <asp:CompareValidator ID="cvLightboxGalleryNestedImageWidth0" runat="server" ControlToValidate="tbPortfolioImageWidth" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+        <asp:TextBox ID="tbPortfolioImageHeight" runat="server" Text="400" />
+        <asp:Label ID="lblLightboxGalleryImageHeight0" runat="server" Text="Lightbox Gallery Image Height0" />
+        <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedImageHeight0" runat="server" ControlToValidate="tbPortfolioImageHeight" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+        <asp:CompareValidator ID="cvLightboxGalleryNestedImageHeight0" runat="server" ControlToValidate="tbPortfolioImageHeight" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+        <asp:TextBox ID="tbPortfolioColumns" runat="server" Text="3" />
+        <asp:Label ID="lblLightboxGalleryNestedNumberOfColumns0" runat="server" Text="Lightbox Gallery Nested Number Of Columns0" />
+        <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedNumberOfColumns1" runat="server" ControlToValidate="tbPortfolioColumns" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+        <asp:CompareValidator ID="cvLightboxGalleryNestedNumberOfColumns1" runat="server" ControlToValidate="tbPortfolioColumns" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+        <asp:TextBox ID="tbPortfolioItems" runat="server" Text="9" />
+        <asp:Label ID="lblLightboxGalleryNestedNumberOfItems0" runat="server" Text="Lightbox Gallery Nested Number Of Items0" />
+        <asp:RequiredFieldValidator ID="rfvLightboxGalleryNestedNumberOfColumns2" runat="server" ControlToValidate="tbPortfolioItems" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+        <asp:CompareValidator ID="cvLightboxGalleryNestedNumberOfColumns2" runat="server" ControlToValidate="tbPortfolioItems" Operator="DataTypeCheck" Type="Integer" ErrorMessage="*" Display="Dynamic" ValidationGroup="pnlPortfolioGalery" />
+        <asp:CheckBox ID="cbPortfolioGalleryNestedProportionalyResize" runat="server" />
+        <asp:CheckBox ID="cbPortfolioGalleryNestedResizeCrop" runat="server" />
+        <asp:CheckBox ID="cbPortfolioGalleryNestedShowBreadcrumbs" runat="server" />
+        <asp:CheckBox ID="cbPortfolioGalleryNestedShowGalleryInfo" runat="server" />
       </asp:Panel>
       <dnn:Label ID="lblPortfolioGalleryShowMediaTitle" runat="server" />
       <asp:CheckBox ID="cbPortfolioGalleryShowMediaTitle" runat="server" />
@@ -1789,22 +1789,22 @@
       <asp:LinkButton ID="btnSlideshowWithThumbnails3SaveClose" runat="server" OnClick="btnSlideshowWithThumbnails3SaveClose_Click" Text="Slideshow With Thumbnails3 Save Close" ValidationGroup="pnlSlideShowThumbnails3" />
     </asp:Panel>
     <asp:Panel ID="pnlAdvancedSlideShow" runat="server">
+      <asp:Label ID="lblAdvancedSlideShow" runat="server" Text="Advanced Slide Show" />
+      <dnn:Label ID="lblLightboxTemplateSelect1" runat="server" />
+      <asp:DropDownList ID="ddlASSTemplateSelect" runat="server">
+        <asp:ListItem Value="Basic">Basic</asp:ListItem>
+        <asp:ListItem Value="Default">Default</asp:ListItem>
+      </asp:DropDownList>
+      <dnn:Label ID="lblLightBoxGalleryThemeSelect1" runat="server" />
+      <asp:DropDownList ID="ddlASSThemeSelect" runat="server">
+        <asp:ListItem Value="default">default</asp:ListItem>
+        <asp:ListItem Value="dark">dark</asp:ListItem>
+      </asp:DropDownList>
+      <asp:Label ID="lblASSTemplateInfo" runat="server" />
+      <dnn:Label ID="lblLightboxGalleryDispplayNestedGalleries1" runat="server" />
+      <asp:CheckBox ID="cbASSDisplayNestedGalleries" runat="server" OnCheckedChanged="cbASSDisplayNestedGalleries_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
       <asp:Panel ID="pnlASSNestedGalleriesOptions" runat="server" Visible="false">
         <asp:Panel ID="pnlASSNGGallerySettings" runat="server">
-          <asp:Label ID="lblAdvancedSlideShow" runat="server" Text="Advanced Slide Show" />
-          <dnn:Label ID="lblLightboxTemplateSelect1" runat="server" />
-          <asp:DropDownList ID="ddlASSTemplateSelect" runat="server">
-            <asp:ListItem Value="Basic">Basic</asp:ListItem>
-            <asp:ListItem Value="Default">Default</asp:ListItem>
-          </asp:DropDownList>
-          <dnn:Label ID="lblLightBoxGalleryThemeSelect1" runat="server" />
-          <asp:DropDownList ID="ddlASSThemeSelect" runat="server">
-            <asp:ListItem Value="default">default</asp:ListItem>
-            <asp:ListItem Value="dark">dark</asp:ListItem>
-          </asp:DropDownList>
-          <asp:Label ID="lblASSTemplateInfo" runat="server" />
-          <dnn:Label ID="lblLightboxGalleryDispplayNestedGalleries1" runat="server" />
-          <asp:CheckBox ID="cbASSDisplayNestedGalleries" runat="server" OnCheckedChanged="cbASSDisplayNestedGalleries_CheckedChanged" AutoPostBack="true" CausesValidation="false" />
           <asp:Label ID="lblLightboxGalleryNestedGallerySettings1" runat="server" Text="Lightbox Gallery Nested Gallery Settings1" />
           <asp:Label ID="lblLightboxGalleryNestedGallerySelection0" runat="server" Text="Lightbox Gallery Nested Gallery Selection0" />
           <asp:CheckBoxList ID="cblASSNestedGallerySelection" runat="server" DataSourceID="odsGallery" DataTextField="CategoryName" DataValueField="CategoryId" RepeatDirection="Horizontal" RepeatLayout="Flow">

@@ -81,6 +81,21 @@ namespace LanraVexGallery.Tests
             Assert.True(File.Exists(Path.Combine(site.Module, "516612.config")));
         }
 
+        [Theory]
+        [InlineData("cbPortfolioGalleryDisplayNestedGalleries", "cblPortfolioGalleryNestedGallerySelection", "btnPortfolioGallerySaveSettings", "lblPortfolioGalleryNoNestedGalleryError", "5-PortfolioGallery.config")]
+        [InlineData("cbASSDisplayNestedGalleries", "cblASSNestedGallerySelection", "btnAdvancedSlideShowSaveSettings", "lblASSNoNestedGalleryError", "5-AdvancedSlideShowGallery.settings")]
+        public void TheNestedGalleryBoxShowsItsChoiceAndNoneChosenIsRefused(string box, string list, string button, string error, string file)
+        {
+            var page = Browser.Chosen().Post(box, "ddlGallerySelect", "2", box, "on");
+            Assert.NotNull(page.Tag(list + "_1"));
+            page.Post(button);
+            Assert.NotNull(page.Text(error));
+            Assert.False(File.Exists(Path.Combine(site.Module, file)));
+            page.Post(button, list + "$1", "3");
+            Assert.Contains(";3;", File.ReadAllText(Path.Combine(site.Module, file)));
+            Assert.Null(page.Post(box, box, null).Tag(list + "_1"));
+        }
+
         [Fact]
         public void SavesTakeTheirOwnPanelsSizesAndSortOrder()
         {
