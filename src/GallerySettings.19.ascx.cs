@@ -430,10 +430,6 @@ namespace LanraVex.Modules.LanraVexGallery
 
                 DisableCommunityMode();
 
-                // Settings are deleted before validation runs. When validation then fails, the
-                // module is left with its settings removed and nothing saved in their place.
-                GravityGalleryController.DeleteSettings(this.ModuleId);
-
                 lblPortfolioGalleryStatus.Text = "";
                 this.lblPortfolioGalleryNoNestedGalleryError.Visible = false;
                 bool correctSettings = true;
@@ -473,6 +469,9 @@ namespace LanraVex.Modules.LanraVexGallery
               
                 if(correctSettings)
                 {
+                    // Stored settings are deleted only once validation has passed, so a refused
+                    // save leaves them as they were.
+                    GravityGalleryController.DeleteSettings(this.ModuleId);
                     this.SavePortfolioSettings(ModuleId.ToString() + "-PortfolioGallery");
                 }
                 else
@@ -969,10 +968,6 @@ namespace LanraVex.Modules.LanraVexGallery
 
                 DisableCommunityMode();
 
-                // As in the portfolio save, existing settings are removed before the
-                // nested-gallery check, so a failed check leaves nothing stored.
-                GravityGalleryController.DeleteSettings(this.ModuleId);
-
                 lblASSGalleryStatus.Text = "";
                 this.lblASSNoNestedGalleryError.Visible = false;
                 bool correctSettings = true;
@@ -1011,6 +1006,9 @@ namespace LanraVex.Modules.LanraVexGallery
 
                 if (correctSettings)
                 {
+                    // As in the portfolio save, existing settings are removed only after the
+                    // nested-gallery check has passed.
+                    GravityGalleryController.DeleteSettings(this.ModuleId);
                     this.SaveSettings(ModuleId.ToString() + "-AdvancedSlideShowGallery");
                     lblASSGalleryStatus.Text = Localization.GetString("SettingsSaved.Text", LocalResourceFile);
                     this.lblASSGalleryStatus.CssClass = "successMessage";

@@ -47,9 +47,6 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblSelectMainGallery.Visible = false;
                     }
                     DisableCommunityMode();
-                    // Old settings for this module are deleted before the new ones are written, so
-                    // a save always replaces them and never merges with them.
-                    GravityGalleryController.DeleteSettings(this.ModuleId);
                     lblLightBoxGalleryStatus.Text = "";
                     lblLightboxGalleryNoNestedGalleryError.Visible = false;
                     Boolean                        ErrorState = true;
@@ -85,6 +82,10 @@ namespace LanraVex.Modules.LanraVexGallery
 
                     if (ErrorState == true)
                     {
+                        // Old settings for this module are deleted before the new ones are written,
+                        // so a save always replaces them and never merges with them. A refused save
+                        // leaves them as they were.
+                        GravityGalleryController.DeleteSettings(this.ModuleId);
                         SaveGallerySettings(this.ModuleId.ToString() + StringTable.StringResolver.GetString(16612));
                     }
                     else

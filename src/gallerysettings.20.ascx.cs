@@ -489,10 +489,6 @@ namespace LanraVex.Modules.LanraVexGallery{
                     else
                     {
                         lblSelectMainGallery.Visible = false;
-                            // Stored settings are deleted before the nested check runs. If the
-                            // check then fails, the old settings are already gone and nothing new
-                            // is written.
-                            GravityGalleryController.DeleteSettings(ModuleId);
                             lblChameleonGalleryStatus.Text = "";
                             lblChameleonGalleryNoNestedGalleryError.Visible = false;
 
@@ -534,6 +530,9 @@ namespace LanraVex.Modules.LanraVexGallery{
                             // so each module instance keeps its own file.
                             if (DoProceed)
                             {
+                                // Stored settings are deleted only after the nested check has
+                                // passed, so a refused save leaves them in place.
+                                GravityGalleryController.DeleteSettings(ModuleId);
                                 //Save Settings
                                 SaveSettings3(ModuleId.ToString() + StringTable.StringResolver.Get(16612));
                             }

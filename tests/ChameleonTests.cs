@@ -37,6 +37,18 @@ namespace LanraVexGallery.Tests
         }
 
         [Fact]
+        public void ASaveRefusedForNoNestedGalleryKeepsTheStoredSettings()
+        {
+            site.Sql("INSERT INTO GravitySettings (ModuleId, GravityMode) VALUES (5, 2)");
+            var page = Browser.Chosen().Post("cbChameleonGalleryDisplayNestedGalleries", "ddlGallerySelect", "2", "cbChameleonGalleryDisplayNestedGalleries", "on");
+            page.Post("cbChameleonGalleryNestedShowAllGalleries", "cbChameleonGalleryNestedShowAllGalleries", "on");
+            page.Post("cbChameleonGalleryNestedShowAllGalleries", "cbChameleonGalleryNestedShowAllGalleries", null);
+            page.Post("btnChameleonGallerySave", "cblChameleonGalleryNestedGallerySelection$0", null, "cblChameleonGalleryNestedGallerySelection$1", null);
+            Assert.NotNull(page.Text("lblChameleonGalleryNoNestedGalleryError"));
+            Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM GravitySettings WHERE ModuleId = 5"));
+        }
+
+        [Fact]
         public void AResponsiveSaveTakesTheLayoutFromItsPresetAndReopensInPercent()
         {
             var preset = new SSSettings();

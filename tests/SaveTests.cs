@@ -73,10 +73,12 @@ namespace LanraVexGallery.Tests
         [Fact]
         public void NestedGalleriesOnWithNoneChosenAreRefused()
         {
+            site.Sql("INSERT INTO GravitySettings (ModuleId, GravityMode) VALUES (5, 2)");
             var page = Browser.Chosen().Post("cbLightboxGalleryDisplayNestedGalleries", "ddlGallerySelect", "2", "cbLightboxGalleryDisplayNestedGalleries", "on");
             page.Post("btnLightBoxGallerySave");
             Assert.NotNull(page.Text("lblLightboxGalleryNoNestedGalleryError"));
             Assert.False(File.Exists(Path.Combine(site.Module, "516612.config")));
+            Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM GravitySettings WHERE ModuleId = 5"));
             page.Post("btnLightBoxGallerySave", "cblLightboxGalleryNestedGallerySelection$0", "2");
             Assert.True(File.Exists(Path.Combine(site.Module, "516612.config")));
         }
@@ -86,11 +88,13 @@ namespace LanraVexGallery.Tests
         [InlineData("cbASSDisplayNestedGalleries", "cblASSNestedGallerySelection", "btnAdvancedSlideShowSaveSettings", "lblASSNoNestedGalleryError", "5-AdvancedSlideShowGallery.settings")]
         public void TheNestedGalleryBoxShowsItsChoiceAndNoneChosenIsRefused(string box, string list, string button, string error, string file)
         {
+            site.Sql("INSERT INTO GravitySettings (ModuleId, GravityMode) VALUES (5, 2)");
             var page = Browser.Chosen().Post(box, "ddlGallerySelect", "2", box, "on");
             Assert.NotNull(page.Tag(list + "_1"));
             page.Post(button);
             Assert.NotNull(page.Text(error));
             Assert.False(File.Exists(Path.Combine(site.Module, file)));
+            Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM GravitySettings WHERE ModuleId = 5"));
             page.Post(button, list + "$1", "3");
             Assert.Contains(";3;", File.ReadAllText(Path.Combine(site.Module, file)));
             Assert.Null(page.Post(box, box, null).Tag(list + "_1"));
