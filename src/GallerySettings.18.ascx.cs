@@ -182,14 +182,19 @@ namespace LanraVex.Modules.LanraVexGallery
             {
                 // Failures are passed to the platform's module exception handling instead of
                 // reaching the page.
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
         protected void btnImageSliderSaveClose_Click(object sender, EventArgs e)
         {
-            // Runs the same save, including its gallery check, and then goes back to the current
-            // page.
+            // Runs the same save, including its gallery check, and goes back to the current page
+            // only when the save went through.
             btnImageSliderSaveSettings_Click(sender, e);
+            if (lblSelectMainGallery.Visible || saveFailed)
+            {
+                return;
+            }
             HttpResponse response = Response;
             int index = PortalSettings.ActiveTab.TabID;
             string page = "";
@@ -332,6 +337,7 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             catch (Exception exc) //Module failed to load
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
@@ -339,6 +345,10 @@ namespace LanraVex.Modules.LanraVexGallery
         {
             // Saves and then returns to the current tab.
             btnImageCarouselSaveSettings_Click(sender, e);
+            if (lblSelectMainGallery.Visible || saveFailed)
+            {
+                return;
+            }
             HttpResponse response = Response;
             int index = PortalSettings.ActiveTab.TabID;
             string page = "";
@@ -542,12 +552,17 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             catch (Exception exc) //Module failed to load
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
         protected void btnSlideShowThumbnails2SaveClose_Click(object sender, EventArgs e) // SlideShowThumbnails
         {
             btnSlideShowThumbnails2Save_Click(sender, e);
+            if (lblSelectMainGallery.Visible || saveFailed)
+            {
+                return;
+            }
             HttpResponse response = Response;
             int index = PortalSettings.ActiveTab.TabID;
             string page = "";
@@ -582,12 +597,17 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             catch (Exception exc) //Module failed to load
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
         protected void btnVerticalCaouselSaveClose_Click(object sender, EventArgs e)
         {
             btnVerticalCarouselSaveSettings_Click(sender, e);
+            if (lblSelectMainGallery.Visible || saveFailed)
+            {
+                return;
+            }
             HttpResponse response = Response;
             int index = PortalSettings.ActiveTab.TabID;
             string page = "";
@@ -685,6 +705,7 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             catch (Exception exc) //Module failed to load
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
@@ -692,6 +713,10 @@ namespace LanraVex.Modules.LanraVexGallery
         {
             // Saves and then returns to the current tab.
             btnSlideshowWithThumbnails3SaveSettings_Click(sender, e);
+            if (lblSelectMainGallery.Visible || saveFailed)
+            {
+                return;
+            }
             HttpResponse response = Response;
             int index = PortalSettings.ActiveTab.TabID;
             string page = "";

@@ -52,6 +52,7 @@ namespace LanraVex.Modules.LanraVexGallery
             }
 			catch (Exception exc)
 			{
+				saveFailed = true;
 				Exceptions.ProcessModuleLoadException(this, exc);
 			}
         }
@@ -59,10 +60,13 @@ namespace LanraVex.Modules.LanraVexGallery
         // save and close
         protected void btnVideoGallery2SaveClose_Click(object sender, EventArgs e)
         {
-            // The save handler returns without saving when no main gallery is selected, but this
-            // method still redirects afterwards. The validation label set by the save handler is
-            // then never seen.
+            // The save handler returns without saving when no main gallery is selected. The page
+            // then stays, as it does when the save fails, so the label or error is seen.
             this.btnVideoGallery2SaveSettings_Click(sender, e);
+            if (lblSelectMainGallery.Visible || saveFailed)
+            {
+                return;
+            }
      
             var Response = this.Response;
             // Casts ActiveTab to ContentItem to read TabID. An empty control key and a single
@@ -188,6 +192,7 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             catch (Exception exc)
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
@@ -195,9 +200,13 @@ namespace LanraVex.Modules.LanraVexGallery
         // save and close
         protected void btnAudioGallery2SaveClose_Click(object sender, EventArgs e)
         {
-            // The redirect below runs whether or not the save handler returned early on a missing
-            // main gallery or caught an exception.
+            // The redirect below runs only when the save handler neither returned early on a
+            // missing main gallery nor caught an exception.
             this.btnAudioGallery2Save_Click(sender, e);
+            if (lblSelectMainGallery.Visible || saveFailed)
+            {
+                return;
+            }
      
             var Response = this.Response;
             var tabId = ((DotNetNuke.Entities.Content.ContentItem)PortalSettings.ActiveTab).TabID;
@@ -270,15 +279,20 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             catch (Exception exc)
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
 
         protected void btnVideoGallery3SaveClose_Click(object sender, EventArgs e)
         {
-            // The redirect below runs even when the save handler returned early or caught an
-            // exception. The status label it set is lost when the page leaves.
+            // The redirect below runs only when the save handler neither returned early nor caught
+            // an exception. The status label it set is lost when the page leaves.
             this.btnVideoGallery3SaveSettings_Click(sender, e);
+            if (lblSelectMainGallery.Visible || saveFailed)
+            {
+                return;
+            }
            
             var Response = this.Response;
             var tabId = ((DotNetNuke.Entities.Content.ContentItem)PortalSettings.ActiveTab).TabID;
@@ -483,6 +497,7 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             catch (Exception exc)
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
@@ -547,9 +562,13 @@ namespace LanraVex.Modules.LanraVexGallery
             if(correctSettings)
             {
                 // The save handler calls DeleteSettings and saves in its own try/catch, and any
-                // exception there is handled inside it. The redirect below still runs even if the
-                // save failed or returned early because no main gallery was selected.
+                // exception there is handled inside it. The page stays when the save failed or
+                // returned early because no main gallery was selected.
                 btnPortfolioGallerySaveSettings_Click(sender, e);
+                if (lblSelectMainGallery.Visible || saveFailed)
+                {
+                    return;
+                }
           
                 var Response = this.Response;
                 var tabId = ((DotNetNuke.Entities.Content.ContentItem)PortalSettings.ActiveTab).TabID;
@@ -1021,6 +1040,7 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             catch (Exception exc)
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }

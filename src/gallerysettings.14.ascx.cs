@@ -51,6 +51,7 @@ namespace LanraVex.Modules.LanraVexGallery
             }
             catch (Exception exc)           //Module failed to load
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }

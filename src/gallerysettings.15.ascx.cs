@@ -98,6 +98,7 @@ namespace LanraVex.Modules.LanraVexGallery
                }
                 catch (Exception exc)
                 {
+                    saveFailed = true;
                     Exceptions.ProcessModuleLoadException(this, exc);
                 }
             }
@@ -174,6 +175,7 @@ namespace LanraVex.Modules.LanraVexGallery
            }
            catch (Exception exc)
            {
+               saveFailed = true;
                Exceptions.ProcessModuleLoadException(this, exc);
            }
        }
@@ -203,6 +205,7 @@ namespace LanraVex.Modules.LanraVexGallery
                }
                catch (Exception exc)
                {
+                   saveFailed = true;
                    Exceptions.ProcessModuleLoadException(this, exc);
                }
            }
@@ -283,6 +286,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
            catch (Exception exc)
            {
+               saveFailed = true;
                Exceptions.ProcessModuleLoadException(this, exc);
 
            }
@@ -386,6 +390,7 @@ namespace LanraVex.Modules.LanraVexGallery
            {
                // Errors while writing the XML or the link are written straight into the response
                // instead of going to the module exception handler.
+               saveFailed = true;
                Response.Output.Write(exc.ToString());
 
            }
@@ -419,6 +424,7 @@ namespace LanraVex.Modules.LanraVexGallery
            }
            catch (Exception exc)
            {
+               saveFailed = true;
                Exceptions.ProcessModuleLoadException(this, exc);
            }
        }
@@ -446,9 +452,14 @@ namespace LanraVex.Modules.LanraVexGallery
 
        protected void btnSSSave_Click(object sender, EventArgs e)
        {
-           // Each Save-and-close handler runs the matching save and then redirects to the current
-           // tab. The empty parameter array adds no query values.
+           // Each Save-and-close handler runs the matching save and then, unless the save was
+           // refused or failed, redirects to the current tab. The empty parameter array adds no
+           // query values.
            this.btnSaveSettings_Click(sender, e);
+           if (lblSelectMainGallery.Visible || saveFailed)
+           {
+               return;
+           }
            UrlHelpers.Redirect(base.Response, Globals.NavigateURL(base.PortalSettings.ActiveTab.TabID, "", new string[] { "" }));
        }
        /// <summary>
@@ -486,6 +497,10 @@ namespace LanraVex.Modules.LanraVexGallery
            if (ErrorState == true)
            {
                btnTableGallerySave_Click(sender, e);
+               if (lblSelectMainGallery.Visible || saveFailed)
+               {
+                   return;
+               }
                // Builds "&&mid=5&" and splits it on '&' with empty entries removed, giving {
                // "mid=5" }. The module parameter survives the redirect, and when neither key is
                // present the array is empty.
@@ -510,21 +525,37 @@ namespace LanraVex.Modules.LanraVexGallery
        protected void btnVGSaveClose_Click(object sender, EventArgs e)
        {
            this.btnVideoGallerySaveSettings_Click(sender, e);
+           if (lblSelectMainGallery.Visible || saveFailed)
+           {
+               return;
+           }
            UrlHelpers.Redirect(base.Response, Globals.NavigateURL(base.PortalSettings.ActiveTab.TabID, "", new string[] { "" }));
        }
        protected void btnSSTNSaveClose_Click(object sender, EventArgs e)
        {
            this.btnSaveSSthumbSet_Click(sender, e);
+           if (lblSelectMainGallery.Visible || saveFailed)
+           {
+               return;
+           }
            UrlHelpers.Redirect(base.Response, Globals.NavigateURL(base.PortalSettings.ActiveTab.TabID, "", new string[] { "" }));
        }
        protected void btnFGSaveClose_Click(object sender, EventArgs e)
        {
            this.btnFlashSettings_Click(sender, e);
+           if (lblSelectMainGallery.Visible || saveFailed)
+           {
+               return;
+           }
            UrlHelpers.Redirect(base.Response, Globals.NavigateURL(base.PortalSettings.ActiveTab.TabID, "", new string[] { "" }));
        }
        protected void btnAudioGallerySaveClose_Click(object sender, EventArgs e)
        {
            this.btnAudioGallerySave_Click(sender, e);
+           if (lblSelectMainGallery.Visible || saveFailed)
+           {
+               return;
+           }
            UrlHelpers.Redirect(base.Response, Globals.NavigateURL(base.PortalSettings.ActiveTab.TabID, "", new string[] { "" }));
        }
        protected void ddlMainCatSelect_SelectedIndexChanged(object sender, EventArgs e)

@@ -105,11 +105,15 @@ namespace LanraVex.Modules.LanraVexGallery{
                 DoProceed = true;
             }
 
-            // The redirect runs only after the save returns. Anything the save writes to status
-            // labels is not seen, because the page is left at once.
+            // The redirect runs only after the save returns, and not when it was refused or failed.
+            // A successful save's status label is not seen, because the page is left at once.
             if (DoProceed)
             {
                 this.btnAdvancedSlideShowSaveSettings_Click(sender, e);
+                if (lblSelectMainGallery.Visible || saveFailed)
+                {
+                    return;
+                }
                 UrlHelpers.Redirect(Response, Globals.NavigateURL(PortalSettings.ActiveTab.TabID, "", ""));
             }
             else
@@ -453,15 +457,20 @@ namespace LanraVex.Modules.LanraVexGallery{
             {
                 // Errors are reported through the module load exception handler, so the page does
                 // not fail as a whole.
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
 
         protected void btnStreamingGallerySaveClose_Click(object sender, EventArgs e)
         {
-            // The redirect follows whatever the save did. Errors caught inside the save do not
-            // stop the navigation.
+            // Errors caught inside the save keep the page, so they are seen; otherwise the redirect
+            // follows.
             this.btnStreamingGallerySave_Click(sender, e);
+            if (saveFailed)
+            {
+                return;
+            }
 
             UrlHelpers.Redirect(Response, Globals.NavigateURL(PortalSettings.ActiveTab.TabID, "", ""));
         }
@@ -545,6 +554,7 @@ namespace LanraVex.Modules.LanraVexGallery{
             }
             catch (Exception exc)
             {
+                saveFailed = true;
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
@@ -657,8 +667,12 @@ namespace LanraVex.Modules.LanraVexGallery{
             if (DoProceed)
             {
                 // This save runs its own main-gallery check and nested check again. A failure
-                // there shows a label, but the redirect below still happens.
+                // there shows a label or error, and the page stays.
                 this.btnChameleonGallerySave_Click(sender, e);
+                if (lblSelectMainGallery.Visible || saveFailed)
+                {
+                    return;
+                }
                 UrlHelpers.Redirect(Response, Globals.NavigateURL(PortalSettings.ActiveTab.TabID, "", ""));
             }
             else

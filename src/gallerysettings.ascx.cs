@@ -2219,6 +2219,11 @@ namespace LanraVex.Modules.LanraVexGallery
         public bool LoadCarousel = false;
         public bool LoadSocialMedia = false;
         /// <summary>
+        /// Set when a save handler catches an error, so save-and-close stays on the page and the
+        /// error can be seen.
+        /// </summary>
+        private bool saveFailed = false;
+        /// <summary>
         /// This field is not initialised, so it is null until it is assigned. Any read before then
         /// throws.
         /// </summary>

@@ -119,6 +119,18 @@ namespace LanraVexGallery.Tests
             Assert.NotEqual("stale", File.ReadAllText(thumbnail));
         }
 
+        [Theory]
+        [InlineData("btnImageSliderSaveClose")]
+        [InlineData("btnVideoGallery2SaveClose")]
+        [InlineData("btnChameleonGallerySaveClose")]
+        [InlineData("btnFlashTabSaveClose")]
+        public void SaveAndCloseWithoutAGalleryStaysWithThePrompt(string button)
+        {
+            var page = new Browser(1).Get("Default.aspx?mid=5").Post(button, "cbChameleonGalleryDisplayNestedGalleries", null);
+            Assert.EndsWith("/Default.aspx?mid=5", page.Url);
+            Assert.Contains("Select Main Gallery", page.Text("lblSelectMainGallery"));
+        }
+
         [Fact]
         public void SaveAndCloseGoesBackToThePage()
         {
