@@ -926,9 +926,10 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
 
 
-                    // An overlaid right strip is measured in from the right edge of the image box.
-                    // Example: box 680 wide and strip 120 wide give X = 560.
-                    ThumbAddWitdh = SmallBoxWidth - Convert.ToInt32(tbChameleonGalleryThumbStripWitdh.Text);
+                    // An overlaid right strip is measured in from the right edge of the image box,
+                    // which starts at the image offset. Example: offset 120, box 680 wide and strip
+                    // 120 wide give X = 680.
+                    ThumbAddWitdh = SmallBoxWidth + ImapgePanelWitdhX - Convert.ToInt32(tbChameleonGalleryThumbStripWitdh.Text);
 
                     if (cbChameleonGalleryDisplayNestedGalleries.Checked && rblChameleonGalleryNGThumbPositionInOut.SelectedValue == "1")
                     {
@@ -2054,7 +2055,7 @@ namespace LanraVex.Modules.LanraVexGallery
                         }
 
 
-                        if (rblChameleonGalleryNGThumbPositionLRTB.SelectedValue == "4" && (Convert.ToInt32(tbChameleonGalleryCategoryPriority.Text) > Convert.ToInt32(tbChameleonGalleryGalleryCaptionPriority.Text)))
+                        if (rblChameleonGalleryNGThumbPositionLRTB.SelectedValue == "4" && (Convert.ToInt32(tbChameleonGalleryCategoryPriority.Text) < Convert.ToInt32(tbChameleonGalleryGalleryCaptionPriority.Text)))
                         {
                             GalleryCaptionY = GalleryCaptionY + Convert.ToInt32(tbChameleonGalleryCategoryHeight.Text);
                         }

@@ -37,6 +37,16 @@ namespace LanraVexGallery.Tests
         }
 
         [Fact]
+        public void AnOverlaidRightStripIsPlacedFromTheImageBoxThatALeftBandMoved()
+        {
+            var page = Browser.Chosen().Post("cbChameleonGalleryDisplayNestedGalleries", "ddlGallerySelect", "2", "cbChameleonGalleryDisplayNestedGalleries", "on");
+            page.Post("btnChameleonGallerySave", "tbChameleonGalleryMainPanelWidth", "800",
+                "rblChameleonGalleryThumbnailPositionInOut", "1", "rblChameleonGalleryThumbnailPositionLRTB", "6", "tbChameleonGalleryThumbStripWitdh", "120",
+                "rblChameleonGalleryNGThumbPositionInOut", "0", "rblChameleonGalleryNGThumbPositionLRTB", "5", "tbChameleonGalleryCategoryWitdh", "100");
+            Assert.Contains("<ThumbPanelX>680</ThumbPanelX>", File.ReadAllText(Path.Combine(site.Module, "516612settings.xml")));
+        }
+
+        [Fact]
         public void ASaveRefusedForNoNestedGalleryKeepsTheStoredSettings()
         {
             site.Sql("INSERT INTO GravitySettings (ModuleId, GravityMode) VALUES (5, 2)");
