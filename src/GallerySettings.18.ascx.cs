@@ -76,15 +76,19 @@ namespace LanraVex.Modules.LanraVexGallery
                     catch (Exception Exc)
                     {
                         // Files whose suffix is not a number, or whose lookup fails, are still
-                        // offered. They show the bare suffix as their label.
-                        ddlSettingsList.Items.Add(new ListItem(a, f.Name));
+                        // offered. They show the bare suffix as their label. Global files are left
+                        // to the pass below, which lists only this portal's.
+                        if (!a.StartsWith("global_"))
+                        {
+                            ddlSettingsList.Items.Add(new ListItem(a, f.Name));
+                        }
                     }
                 }
                 dirInfo = new DirectoryInfo(Server.MapPath(ControlPath));
                 // Global files carry the portal id at the end of the name, so the pattern
                 // "gallerysetting_global_*_<portalId>.xml" restricts them to this portal. The
-                // per-module pattern above also matches these names, and the catch path lists them
-                // there as well.
+                // per-module pattern above also matches these names, but its catch path skips
+                // them.
                 FileInfo[] info2 = dirInfo.GetFiles("gallerysetting_global_*_" + PortalId + ".xml");
                 foreach (FileInfo f in info2)
                 {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace LanraVexGallery.Tests
@@ -44,7 +45,8 @@ namespace LanraVexGallery.Tests
             File.WriteAllText(Path.Combine(site.Module, "gallerysetting_global_Other_1.xml"), "<settings />");
             var page = new Browser(1).Get("Default.aspx?mid=5").Post("cbSaveLoadSettingsToFile", "cbSaveLoadSettingsToFile", "on");
             Assert.Contains("<option value=\"gallerysetting_global_Sunset_0.xml\">gallerysetting_global_Sunset</option>", page.Text("ddlSettingsList"));
-            Assert.DoesNotContain("_Other_1.xml\">gallerysetting_global_Other<", page.Text("ddlSettingsList"));
+            Assert.Single(Regex.Matches(page.Text("ddlSettingsList"), "_Sunset_0.xml"));
+            Assert.DoesNotContain("_Other_1.xml", page.Text("ddlSettingsList"));
             page.Post("btnLoadSettingsFromFile", "ddlSettingsList", "gallerysetting_global_Sunset_0.xml");
             Assert.Equal("gravityviewer:MosaicFlow", site.Scalar("SELECT ViewerControl FROM GallerySettings WHERE ModuleId = 5"));
             Assert.Contains("<GlStyle>Mosaic Flow</GlStyle>", File.ReadAllText(Path.Combine(site.Module, "5gallery_configSettings.xml")));
