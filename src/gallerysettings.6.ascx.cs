@@ -337,9 +337,10 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
                     myappSettings.DisplayNestedGalleries = "false";
                 }
-                if (rblUserGalleryDisplay.SelectedValue == "selectedcategories")
+                if (rblUserGalleryDisplay.SelectedValue != "selectedcategories")
                 {
-                    // In this mode every listed category is stored, whether or not it is ticked.
+                    // Unless only selected categories are shown, every listed category is stored,
+                    // whether or not it is ticked.
                     myappSettings.NGShowAllGalleries = "true";
                     foreach (ListItem LI in cblUserCategoriesSelect.Items)
                     {

@@ -119,6 +119,14 @@ namespace LanraVexGallery.Tests
             Assert.NotEqual("stale", File.ReadAllText(thumbnail));
         }
 
+        [Fact]
+        public void UserImagesInSelectedCategoriesModeStoreOnlyTheTickedCategories()
+        {
+            var page = Browser.Chosen().Post("cbShowUserImages", "ddlGallerySelect", "2", "cbShowUserImages", "on");
+            page.Post("btnLightBoxGallerySave", "rblUserGalleryDisplay", "selectedcategories", "cblUserCategoriesSelect$0", "4");
+            Assert.Equal("4", site.Scalar("SELECT group_concat(CategoryId) FROM ModuleCategories WHERE ModuleId = 5"));
+        }
+
         [Theory]
         [InlineData("btnImageSliderSaveClose")]
         [InlineData("btnVideoGallery2SaveClose")]
