@@ -109,9 +109,14 @@ namespace LanraVex.Modules.LanraVexGallery
        protected void btnAddList_Click(object sender, EventArgs e)
        {
  
-           // Both values go through int.Parse, so an empty or non-numeric article ID throws
-           // FormatException here. No catch in this handler handles it.
-           DataAcess.InsertIntegration(this.PortalId, this.ModuleId, int.Parse(this.tbIntegArtID.Text), int.Parse(this.ddlIntegGalSel.SelectedValue.ToString()), this.ddlIntegGalSel.SelectedItem.Text);
+           // An empty or non-numeric article ID adds nothing; the validator beside the box marks it.
+           int articleId;
+           if (!int.TryParse(this.tbIntegArtID.Text, out articleId))
+           {
+               this.rfvIntegrationArticleID.IsValid = false;
+               return;
+           }
+           DataAcess.InsertIntegration(this.PortalId, this.ModuleId, articleId, int.Parse(this.ddlIntegGalSel.SelectedValue.ToString()), this.ddlIntegGalSel.SelectedItem.Text);
            // Rebinding refreshes the grid so the new article link shows on the same postback.
            this.gvIntegration.DataBind();
        }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -59,6 +60,9 @@ namespace LanraVexGallery.Tests
             var page = new Browser(1).Get("Default.aspx?mid=5").Post("cbIntegrateGalleryWithBlog", "cbIntegrateGalleryWithBlog", "on");
             Assert.NotNull(page.Tag("pnlBlogIntegrate"));
             Assert.Contains("disabled=", page.Tag("cbLightboxGalleryDisplayNestedGalleries"));
+            page.Post("btnAddList", "tbIntegArtID", "abc", "ddlIntegGalSel", "4");
+            Assert.Equal(HttpStatusCode.OK, page.Status);
+            Assert.Equal("*", page.Text("rfvIntegrationArticleID"));
             page.Post("btnAddList", "tbIntegArtID", "42", "ddlIntegGalSel", "4");
             Assert.Contains("<td>42</td><td>City</td>", page.Text("gvIntegration"));
             page.Post("cbIntegrateGalleryWithBlog", "cbIntegrateGalleryWithBlog", null);
