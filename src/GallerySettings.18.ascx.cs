@@ -131,7 +131,7 @@ namespace LanraVex.Modules.LanraVexGallery
         }
         protected void cbSSTNOpenMediaUrl_CheckedChanged(object sender, EventArgs e)
         {
-            cbSSTNOpenMediaUrlNewWindow.Enabled = true;
+            cbSSTNOpenMediaUrlNewWindow.Enabled = cbSlideShowThumbnailsOpenMediaUrl.Checked;
         }
         protected void cbTGOpenMediaUrl_CheckedChanged(object sender, EventArgs e)
         {

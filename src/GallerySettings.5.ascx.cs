@@ -34,9 +34,9 @@ namespace LanraVex.Modules.LanraVexGallery
                     foreach (FileInfo fi in Files)
                     {
                         // Each preset is expected to have a preview image of the same name with
-                        // ".jpg" in place of ".Sett"; the image path puts a backslash before the
-                        // name, while the file path does not.
-                        myFiles.Add(new PreSetsDisplayClass(fi.Name.ToString().Replace(".Sett", ""), "Sett", this.ControlPath + imageDirectory + @"\" + fi.Name.ToString().Replace(".Sett", ".jpg"), this.ControlPath + imageDirectory + fi.Name.ToString()));
+                        // ".jpg" in place of ".Sett"; both paths join the folder, which ends with
+                        // "/", and the name the same way.
+                        myFiles.Add(new PreSetsDisplayClass(fi.Name.ToString().Replace(".Sett", ""), "Sett", this.ControlPath + imageDirectory + fi.Name.ToString().Replace(".Sett", ".jpg"), this.ControlPath + imageDirectory + fi.Name.ToString()));
                     }
                 }
             }
@@ -272,8 +272,14 @@ namespace LanraVex.Modules.LanraVexGallery
             // searches for, so a file saved here shows up as a preset in that list when it is
             // written into the folder that method scans.
             writer = new StreamWriter(Server.MapPath(ControlPath + GalleryFileName + ".Sett"));
-            myXmlSerializerObj.Serialize(writer, myappSettings);
-            writer.Close();
+            try
+            {
+                myXmlSerializerObj.Serialize(writer, myappSettings);
+            }
+            finally
+            {
+                writer.Close();
+            }
             // Thumbnails are rebuilt only after the file is written and closed, and they are built
             // from the same settings object that was just saved.
             ThumbnailsManager.CreateSlideShowThumbnails(PortalSettings, ModuleId, myappSettings, UserId);

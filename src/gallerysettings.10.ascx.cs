@@ -135,7 +135,7 @@ namespace LanraVex.Modules.LanraVexGallery {
 			myappSettings.UploadResize = cbResizeImages.Checked.ToString();
 			myappSettings.UploadResizeHeight = tbImageUploadResizeHeight.Text;
 			myappSettings.UploadResizeWidth = tbImageUploadResizeWidth.Text;
-			myappSettings.DisplayControl = cbPortfolioGalleryNestedShowNavigationBar.Checked.ToString();
+			myappSettings.ShowNavigation = cbPortfolioGalleryNestedShowNavigationBar.Checked.ToString();
 
 			myappSettings.UseFlowPlayer = ddlPortfolioVPSelectPlayer.SelectedValue.ToString();
 

@@ -35,7 +35,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
                 // A missing or empty viewer control falls back to the gravity viewer, so a module
                 // with no saved viewer still opens on one of the gravity panels.
-                if (ViewerControl.ToLower().Contains(GeneralPath.Controls.Viewer) || String.IsNullOrEmpty(ViewerControl))
+                if (String.IsNullOrEmpty(ViewerControl) || ViewerControl.ToLower().Contains(GeneralPath.Controls.Viewer))
                 {
                     LoadGravity = true;
                     // The stored gravity mode picks the panel: Gallery, Grid, or Wall for either

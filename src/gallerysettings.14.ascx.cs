@@ -15,6 +15,7 @@ namespace LanraVex.Modules.LanraVexGallery
         /// </summary>
         protected override void OnPreRender(EventArgs e)
         {
+            base.OnPreRender(e);
             ResourceManager oResourceManager = new ResourceManager(Page);
             oResourceManager.RegisterJqueryScript(StringTable.StringResolver.GetString(16430), ControlPath + StringTable.StringResolver.GetString(16452));
             oResourceManager.RegisterScript(ControlPath + StringTable.StringResolver.GetString(16510));

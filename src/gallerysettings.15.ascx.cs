@@ -261,7 +261,7 @@ namespace LanraVex.Modules.LanraVexGallery
            myappSettings.SSAutoSlide = this.cbFlashTabEmbedInPage.Checked.ToString();
            myappSettings.LightboxType = this.rblLightboxType.SelectedValue.ToString();
            myappSettings.Embed = this.cbFlashTabEmbedInPage.Checked.ToString();
-           myappSettings.GenerateLink = this.cbFlashTabEmbedInPage.Checked.ToString();
+           myappSettings.GenerateLink = this.cbFlashTabGenerateLinkCode.Checked.ToString();
            myappSettings.MainGallery = this.cbFlashTabDontShowGallery.Checked.ToString();
            myappSettings.ShowCategory = this.cbFlashTabSelectCategory.Checked.ToString();
            DataAcess.DeleteThumbsData(this.ModuleId);
@@ -320,11 +320,12 @@ namespace LanraVex.Modules.LanraVexGallery
            string dgPath;
            dgPath = "../../portals/" + HttpContext.Current.Request.ServerVariables["HTTP_HOST"].ToString();
 
+           XmlTextWriter myXmlTextWriter = null;
            try
            {
                // The XML is built with WriteRaw, so the element and attribute text below goes into
                // the file exactly as concatenated, with no escaping by the writer.
-               XmlTextWriter myXmlTextWriter = new XmlTextWriter(Server.MapPath(this.ControlPath + this.ModuleId.ToString() + ".xml"), System.Text.Encoding.UTF8);
+               myXmlTextWriter = new XmlTextWriter(Server.MapPath(this.ControlPath + this.ModuleId.ToString() + ".xml"), System.Text.Encoding.UTF8);
                myXmlTextWriter.WriteRaw("<SwfImages>");
                foreach (GridViewRow dgItem in dgGal1.Rows)
                {
@@ -393,6 +394,11 @@ namespace LanraVex.Modules.LanraVexGallery
 
            catch (Exception exc)
            {
+               // The XML file is closed here too, so a failed step leaves it free.
+               if (myXmlTextWriter != null)
+               {
+                   myXmlTextWriter.Close();
+               }
                // Errors while writing the XML or the link are written straight into the response
                // instead of going to the module exception handler.
                saveFailed = true;

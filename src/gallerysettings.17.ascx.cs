@@ -275,8 +275,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblAudioGallery2Status.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblAudioGallery2Status.CssClass = "Green";
                     }
-                    catch (Exception)
+                    catch (Exception exc)
                     {
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlPortfolioGalery.Visible)
@@ -346,14 +347,14 @@ namespace LanraVex.Modules.LanraVexGallery
                     this.myappSettings.SSImageHeight = this.tbPanelImageHeight.Text;
                     // These settings fields carry the flash tab values. SSAutoSlidePause holds the
                     // link text, SSAutoStartRandom and MainGallery hold the "don't show gallery"
-                    // box, and SSAutoSlide, Embed and GenerateLink all hold the "embed in page"
-                    // box.
+                    // box, SSAutoSlide and Embed hold the "embed in page" box, and GenerateLink
+                    // holds the "generate link" box.
                     this.myappSettings.SSAutoSlidePause = this.tbFlashLinkText.Text;
                     this.myappSettings.SSAutoStartRandom = this.cbFlashTabDontShowGallery.Checked.ToString();
                     this.myappSettings.SSAutoSlide = this.cbFlashTabEmbedInPage.Checked.ToString();
                     this.myappSettings.LightboxType = this.rblLightboxType.SelectedValue;
                     this.myappSettings.Embed = this.cbFlashTabEmbedInPage.Checked.ToString();
-                    this.myappSettings.GenerateLink = this.cbFlashTabEmbedInPage.Checked.ToString();
+                    this.myappSettings.GenerateLink = this.cbFlashTabGenerateLinkCode.Checked.ToString();
                     this.myappSettings.MainGallery = this.cbFlashTabDontShowGallery.Checked.ToString();
                     this.myappSettings.ShowCategory = this.cbFlashTabSelectCategory.Checked.ToString();
                     try
@@ -394,12 +395,13 @@ namespace LanraVex.Modules.LanraVexGallery
                     // The host name is put in front of every track path. No scheme or port is
                     // added, so paths look like "host/folder/file".
                     string str = "" + HttpContext.Current.Request.ServerVariables["SERVER_NAME"].ToString();
+                    XmlTextWriter textWriter = null;
                     try
                     {
                         // There is one playlist per module, at ControlPath/ModuleId/playlist.xml,
                         // and it is rewritten on every save. The folder must already exist, or the
                         // constructor throws and the catch below takes over.
-                        XmlTextWriter textWriter = new XmlTextWriter(this.Server.MapPath(this.ControlPath + this.ModuleId + @"/playlist.xml"), System.Text.Encoding.UTF8);
+                        textWriter = new XmlTextWriter(this.Server.MapPath(this.ControlPath + this.ModuleId + @"/playlist.xml"), System.Text.Encoding.UTF8);
                         textWriter.WriteRaw("<playlist version=\"1\" xmlns=\"http://xspf.org/ns/0/\">");
                         foreach (GridViewRow row in view.Rows)
                         {
@@ -414,7 +416,7 @@ namespace LanraVex.Modules.LanraVexGallery
                             // of the first item.
                             if (view2.Rows.Count > 0)
                             {
-                                textWriter.WriteRaw(string.Concat(new object[] { "<title>", row.Cells[3].Text.ToString(), "</title><annotation>", view2.Rows[0].Cells[9].Text.ToString(), "</annotation>" }));
+                                textWriter.WriteRaw(string.Concat(new object[] { "<title>", row.Cells[3].Text.ToString(), "</title><annotation>", view2.Rows[0].Cells[9].Text.ToString(), "</annotation><trackList>" }));
                                 DataSet set4 = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(row.Cells[0].Text.ToString()));
                                 view2.DataSource = set4;
                                 view2.PageSize = 0x1388;
@@ -430,14 +432,14 @@ namespace LanraVex.Modules.LanraVexGallery
                                     {
                                         str2 = row2.Cells[8].Text.ToString().Substring(0, str2.IndexOf("|"));
                                     }
-                                    textWriter.WriteRaw(string.Concat(new object[] { "<track><location>", row2.Cells[6].Text.ToString(), "</title><annotation>", row2.Cells[9].Text.ToString(), "</annotation><Path>", str, str2, "</annotation>" }));
+                                    textWriter.WriteRaw(string.Concat(new object[] { "<track><location>", row2.Cells[6].Text.ToString(), "</location><annotation>", row2.Cells[9].Text.ToString(), "</annotation><Path>", str, str2, "</Path>" }));
                                     // Cell 7 arrives HTML-encoded from the grid. It is decoded and
                                     // wrapped in CDATA, so its markup does not need escaping in
                                     // the playlist.
                                     textWriter.WriteCData(this.Server.HtmlDecode(row2.Cells[7].Text.ToString()));
                                     textWriter.WriteRaw("</track>");
                                 }
-                                textWriter.WriteRaw("</playlist>");
+                                textWriter.WriteRaw("</trackList>");
                             }
                         }
                         textWriter.WriteRaw("</playlist>");
@@ -459,6 +461,11 @@ namespace LanraVex.Modules.LanraVexGallery
                     }
                     catch (Exception exception14)
                     {
+                        // The playlist file is closed here too, so a failed step leaves it free.
+                        if (textWriter != null)
+                        {
+                            textWriter.Close();
+                        }
                         // Errors from the playlist step are written straight into the page
                         // response instead of going to the module exception handler. The status
                         // label stays empty in that case.

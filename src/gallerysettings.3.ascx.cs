@@ -247,7 +247,12 @@ namespace LanraVex.Modules.LanraVexGallery
             
             if (myappSettings.PortalSharing != "-1")
             {
-                ddlPortalSharing.SelectedValue = myappSettings.PortalSharing;
+                // A saved portal that is no longer listed is not selected, so the check below
+                // falls back.
+                if (ddlPortalSharing.Items.FindByValue(myappSettings.PortalSharing) != null)
+                {
+                    ddlPortalSharing.SelectedValue = myappSettings.PortalSharing;
+                }
 
                 if(myappSettings.PortalSharing != "-1")
                 {
