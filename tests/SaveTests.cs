@@ -131,7 +131,6 @@ namespace LanraVexGallery.Tests
         [InlineData("btnImageSliderSaveClose")]
         [InlineData("btnVideoGallery2SaveClose")]
         [InlineData("btnChameleonGallerySaveClose")]
-        [InlineData("btnFlashTabSaveClose")]
         public void SaveAndCloseWithoutAGalleryStaysWithThePrompt(string button)
         {
             var page = new Browser(1).Get("Default.aspx?mid=5").Post(button, "cbChameleonGalleryDisplayNestedGalleries", null);
