@@ -23,7 +23,7 @@ namespace LanraVex.Modules.LanraVexGallery
         /// Save Gallery Settings
         /// </summary>
         /// <param name="name">Name for the file with gallery name</param>
-        private void SaveSettings(string name)
+        private void SaveAdvancedSlideShowSettings(string name)
         {
 
             // Only the AdvancedSlideShow display type records the selected template, stored under

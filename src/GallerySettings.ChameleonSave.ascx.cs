@@ -32,9 +32,9 @@ namespace LanraVex.Modules.LanraVexGallery
     {
         
         /// <summary>
-        /// SaveSettings3
+        /// Saves the Chameleon gallery settings into the settings file named by fileName.
         /// </summary>
-        private void SaveSettings3(string reltiveTo)
+        private void SaveChameleonSettings(string fileName)
         {
             DisableCommunityMode();
             var Responsive = false;
@@ -2455,7 +2455,7 @@ namespace LanraVex.Modules.LanraVexGallery
             // The settings file is overwritten as a whole on every save, so every field of
             // myappSettings has to be filled in by this point. A field left unset is written with
             // whatever value it already had.
-            streamWriter = new StreamWriter(Server.MapPath(base.ControlPath + reltiveTo + "settings.xml"));
+            streamWriter = new StreamWriter(Server.MapPath(base.ControlPath + fileName + "settings.xml"));
             xmlserializer.Serialize(streamWriter, myappSettings);
             streamWriter.Close();
 

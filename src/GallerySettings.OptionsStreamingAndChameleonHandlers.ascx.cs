@@ -543,7 +543,7 @@ namespace LanraVex.Modules.LanraVexGallery{
                                 // passed, so a refused save leaves them in place.
                                 GravityGalleryController.DeleteSettings(ModuleId);
                                 //Save Settings
-                                SaveSettings3(ModuleId.ToString() + StringTable.StringResolver.Get(16612));
+                                SaveChameleonSettings(ModuleId.ToString() + StringTable.StringResolver.Get(16612));
                             }
                             else
                             {

@@ -42,8 +42,8 @@ namespace LanraVex.Modules.LanraVexGallery
                 GravityGalleryController.DeleteSettings(ModuleId);
 
                 DisableCommunityMode();
-                // The module ID plus an underscore is passed as a prefix to SaveSettings2.
-                SaveSettings2(ModuleId.ToString() + "_");
+                // The module ID plus an underscore is passed as a prefix to SaveSlideShowSettings.
+                SaveSlideShowSettings(ModuleId.ToString() + "_");
 
                 //Used to display Gallery status message
                 lblSlideShowSstatus.Text = Localization.GetString("lblSlideShowSstatus.Text", LocalResourceFile);

@@ -107,7 +107,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
 
         //SAVE SETTINGS
-        private void SaveSettings2(string GalleryFileName)
+        private void SaveSlideShowSettings(string GalleryFileName)
         {
             DataAcess.InsertUpdateGallerySettings(ModuleId, "SlideShow");
             // Numbers typed into text boxes are stored as the raw text and checked boxes as "True"

@@ -27,7 +27,7 @@ namespace LanraVex.Modules.LanraVexGallery
                     // Every save appends "-" and the PortalId, so each site keeps its own file.
                     // For example, "mygal" on portal 3 becomes "mygal-3". The panels are tested in
                     // a fixed order, and only the first visible one is saved.
-                    this.SaveSettings3(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                    this.SaveChameleonSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
                     this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                     this.lblExportSettingsMessage.CssClass = "Green";
                 }
@@ -67,7 +67,7 @@ namespace LanraVex.Modules.LanraVexGallery
                         }
                         if (flag)
                         {
-                            this.SaveSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                            this.SaveAdvancedSlideShowSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
                             this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                             this.lblExportSettingsMessage.CssClass = "Green";
                         }
@@ -166,7 +166,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
                     try
                     {
-                        this.SaveSettings2(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
+                        this.SaveSlideShowSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }

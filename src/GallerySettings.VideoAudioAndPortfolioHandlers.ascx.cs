@@ -1028,7 +1028,7 @@ namespace LanraVex.Modules.LanraVexGallery
                     // As in the portfolio save, existing settings are removed only after the
                     // nested-gallery check has passed.
                     GravityGalleryController.DeleteSettings(this.ModuleId);
-                    this.SaveSettings(ModuleId.ToString() + "-AdvancedSlideShowGallery");
+                    this.SaveAdvancedSlideShowSettings(ModuleId.ToString() + "-AdvancedSlideShowGallery");
                     lblASSGalleryStatus.Text = Localization.GetString("SettingsSaved.Text", LocalResourceFile);
                     this.lblASSGalleryStatus.CssClass = "successMessage";
                 }
