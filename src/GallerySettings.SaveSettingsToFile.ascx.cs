@@ -39,17 +39,17 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblASSNoNestedGalleryError.Visible = false;
                         // Saving is allowed when the display does not need a nested choice or one
                         // has been made. That means any nested item is ticked, or "show all" is
-                        // ticked while the list has items, or nested display is off. The flag
+                        // ticked while the list has items, or nested display is off. correctSettings
                         // starts false, so it stays false only when nested display is on and no
                         // choice exists.
-                        bool flag = false;
+                        bool correctSettings = false;
                         if (this.cblASSNestedGallerySelection.Items.Count != 0)
                         {
                             foreach (ListItem item in this.cblASSNestedGallerySelection.Items)
                             {
                                 if (item.Selected)
                                 {
-                                    flag = true;
+                                    correctSettings = true;
                                 }
                             }
                         }
@@ -57,15 +57,15 @@ namespace LanraVex.Modules.LanraVexGallery
                         // empty list and nested display on, the save is refused.
                         if ((this.cblASSNestedGallerySelection.Items.Count > 0) && this.cbASSNestedShowAllGalleries.Checked)
                         {
-                            flag = true;
+                            correctSettings = true;
                         }
                         // Turning nested display off overrides the checks above, even when the
                         // list is empty or nothing is ticked.
                         if (!this.cbASSDisplayNestedGalleries.Checked)
                         {
-                            flag = true;
+                            correctSettings = true;
                         }
-                        if (flag)
+                        if (correctSettings)
                         {
                             this.SaveAdvancedSlideShowSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
                             this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
@@ -92,9 +92,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlVideoGallery2Settings.Visible)
@@ -105,9 +105,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception2)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception2);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlSlideShowThumbnails3.Visible)
@@ -118,9 +118,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception3)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception3);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlVerticalCarousel.Visible)
@@ -131,9 +131,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception4)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception4);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlSSthumbs2.Visible)
@@ -144,9 +144,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception5)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception5);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlImageCarousel.Visible)
@@ -157,9 +157,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception6)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception6);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlSlideShowDisplay.Visible)
@@ -170,9 +170,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception7)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception7);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlTableGallery.Visible)
@@ -182,26 +182,26 @@ namespace LanraVex.Modules.LanraVexGallery
                     // Same nested-gallery rule as the advanced slideshow, applied to the lightbox
                     // table gallery's own controls. This branch has no try block, so an exception
                     // from the save leaves the handler.
-                    bool flag2 = false;
+                    bool correctSettings = false;
                     if (this.cblLightboxGalleryNestedGallerySelection.Items.Count != 0)
                     {
-                        foreach (ListItem item2 in this.cblLightboxGalleryNestedGallerySelection.Items)
+                        foreach (ListItem item in this.cblLightboxGalleryNestedGallerySelection.Items)
                         {
-                            if (item2.Selected)
+                            if (item.Selected)
                             {
-                                flag2 = true;
+                                correctSettings = true;
                             }
                         }
                     }
                     if ((this.cblLightboxGalleryNestedGallerySelection.Items.Count > 0) && this.cbLightboxGalleryNestedShowAllGalleries.Checked)
                     {
-                        flag2 = true;
+                        correctSettings = true;
                     }
                     if (!this.cbLightboxGalleryDisplayNestedGalleries.Checked)
                     {
-                        flag2 = true;
+                        correctSettings = true;
                     }
-                    if (flag2)
+                    if (correctSettings)
                     {
                         this.SaveGallerySettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
@@ -221,9 +221,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception8)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception8);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlSSthumbs.Visible)
@@ -234,9 +234,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception9)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception9);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlImageSlider.Visible)
@@ -247,9 +247,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblExportSettingsMessage.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblExportSettingsMessage.CssClass = "Green";
                     }
-                    catch (Exception exception10)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception10);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlAudioGallerySettings.Visible)
@@ -262,9 +262,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblAudioGalleryStatus.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                         this.lblAudioGalleryStatus.CssClass = "Green";
                     }
-                    catch (Exception exception11)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception11);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlAudioGallery2Settings.Visible)
@@ -287,26 +287,26 @@ namespace LanraVex.Modules.LanraVexGallery
                         this.lblPortfolioGalleryStatus.Text = "";
                         this.lblPortfolioGalleryNoNestedGalleryError.Visible = false;
                         // Same nested-gallery rule, applied to the portfolio gallery controls.
-                        bool flag3 = false;
+                        bool correctSettings = false;
                         if (this.cblPortfolioGalleryNestedGallerySelection.Items.Count != 0)
                         {
-                            foreach (ListItem item3 in this.cblPortfolioGalleryNestedGallerySelection.Items)
+                            foreach (ListItem item in this.cblPortfolioGalleryNestedGallerySelection.Items)
                             {
-                                if (item3.Selected)
+                                if (item.Selected)
                                 {
-                                    flag3 = true;
+                                    correctSettings = true;
                                 }
                             }
                         }
                         if ((this.cblPortfolioGalleryNestedGallerySelection.Items.Count > 0) && this.cbPortfolioGalleryNestedShowAllGalleries.Checked)
                         {
-                            flag3 = true;
+                            correctSettings = true;
                         }
                         if (!this.cbPortfolioGalleryDisplayNestedGalleries.Checked)
                         {
-                            flag3 = true;
+                            correctSettings = true;
                         }
-                        if (flag3)
+                        if (correctSettings)
                         {
                             this.SavePortfolioSettings(this.tbSettingsFile.Text + @"-" + this.PortalId.ToString());
                         }
@@ -316,16 +316,16 @@ namespace LanraVex.Modules.LanraVexGallery
                             this.cbPortfolioGalleryNestedShowAllGalleries.Focus();
                         }
                     }
-                    catch (Exception exception12)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception12);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
                 }
                 else if (this.pnlFlashGalSettings.Visible)
                 {
                     // The module's gallery settings record is updated first, so it is written even
                     // if the file save or the playlist below fails.
-                    DataAcess.InsertUpdateGallerySettings(this.ModuleId, StringTable.StringResolver.ngcJeMnnt(18126));
+                    DataAcess.InsertUpdateGallerySettings(this.ModuleId, StringTable.StringResolver.GetString(18126));
                     this.myappSettings.FlashGalTheme = this.ddlFlashGalTheme.SelectedValue;
                     // Lightbox padding, opacity and title are fixed values for the flash gallery,
                     // whatever the lightbox controls hold.
@@ -360,41 +360,39 @@ namespace LanraVex.Modules.LanraVexGallery
                     try
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(SSSettings));
-                        StreamWriter writer = null;
                         // The file goes into the module's control folder as name-portal.xml. For
                         // example, "mygal" on portal 3 becomes "mygal-3.xml". An existing file
                         // with that name is overwritten.
-                        writer = new StreamWriter(this.Server.MapPath(this.ControlPath + this.tbSettingsFile.Text + "-" + this.PortalId.ToString() + ".xml"));
-                        serializer.Serialize((TextWriter) writer, this.myappSettings);
+                        StreamWriter writer = new StreamWriter(this.Server.MapPath(this.ControlPath + this.tbSettingsFile.Text + "-" + this.PortalId.ToString() + ".xml"));
+                        serializer.Serialize(writer, this.myappSettings);
                         writer.Close();
                     }
-                    catch (Exception exception13)
+                    catch (Exception exc)
                     {
-                        Exceptions.ProcessModuleLoadException(this, exception13);
+                        Exceptions.ProcessModuleLoadException(this, exc);
                     }
-                    GridView view = new GridView();
-                    GridView view2 = new GridView();
-                    DataSet data = DataAcess.GetCatGalleries(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
-                    view.DataSource = data;
-                    // 0x1388 is 5000. The grid is never rendered and is only used to turn the
-                    // DataSet into rows that can be read by cell index.
-                    view.PageSize = 0x1388;
-                    view.DataBind();
+                    GridView galleryGrid = new GridView();
+                    GridView itemGrid = new GridView();
+                    DataSet galleries = DataAcess.GetCatGalleries(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
+                    galleryGrid.DataSource = galleries;
+                    // The grid is never rendered and is only used to turn the DataSet into rows
+                    // that can be read by cell index.
+                    galleryGrid.PageSize = 5000;
+                    galleryGrid.DataBind();
                     // When category selection is off, the category's gallery list is replaced by
                     // just the chosen gallery. The playlist then covers that one gallery.
                     if (!this.cbFlashTabSelectCategory.Checked)
                     {
-                        DataSet set2 = new DataSet();
-                        set2 = DataAcess.GetOneGallery(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
-                        view.DataSource = null;
-                        view.DataBind();
-                        view.DataSource = set2;
-                        view.PageSize = 0x1388;
-                        view.DataBind();
+                        DataSet oneGallery = DataAcess.GetOneGallery(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
+                        galleryGrid.DataSource = null;
+                        galleryGrid.DataBind();
+                        galleryGrid.DataSource = oneGallery;
+                        galleryGrid.PageSize = 5000;
+                        galleryGrid.DataBind();
                     }
                     // The host name is put in front of every track path. No scheme or port is
                     // added, so paths look like "host/folder/file".
-                    string str = "" + HttpContext.Current.Request.ServerVariables["SERVER_NAME"].ToString();
+                    string serverName = "" + HttpContext.Current.Request.ServerVariables["SERVER_NAME"].ToString();
                     XmlTextWriter textWriter = null;
                     try
                     {
@@ -403,40 +401,40 @@ namespace LanraVex.Modules.LanraVexGallery
                         // constructor throws and the catch below takes over.
                         textWriter = new XmlTextWriter(this.Server.MapPath(this.ControlPath + this.ModuleId + @"/playlist.xml"), System.Text.Encoding.UTF8);
                         textWriter.WriteRaw("<playlist version=\"1\" xmlns=\"http://xspf.org/ns/0/\">");
-                        foreach (GridViewRow row in view.Rows)
+                        foreach (GridViewRow row in galleryGrid.Rows)
                         {
                             // Cell 0 of a gallery row holds the gallery id that is passed to the
                             // items query, and cell 3 holds the title written below.
-                            DataSet set3 = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(row.Cells[0].Text.ToString()));
-                            view2.DataSource = set3;
-                            view2.PageSize = 0x1388;
-                            view2.DataBind();
+                            DataSet items = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(row.Cells[0].Text.ToString()));
+                            itemGrid.DataSource = items;
+                            itemGrid.PageSize = 5000;
+                            itemGrid.DataBind();
                             // Galleries with no images or FLV items add nothing to the playlist.
                             // The title and annotation come from the gallery row and from cell 9
                             // of the first item.
-                            if (view2.Rows.Count > 0)
+                            if (itemGrid.Rows.Count > 0)
                             {
-                                textWriter.WriteRaw(string.Concat(new object[] { "<title>", row.Cells[3].Text.ToString(), "</title><annotation>", view2.Rows[0].Cells[9].Text.ToString(), "</annotation><trackList>" }));
-                                DataSet set4 = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(row.Cells[0].Text.ToString()));
-                                view2.DataSource = set4;
-                                view2.PageSize = 0x1388;
-                                view2.DataBind();
-                                foreach (GridViewRow row2 in view2.Rows)
+                                textWriter.WriteRaw("<title>" + row.Cells[3].Text.ToString() + "</title><annotation>" + itemGrid.Rows[0].Cells[9].Text.ToString() + "</annotation><trackList>");
+                                DataSet tracks = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(row.Cells[0].Text.ToString()));
+                                itemGrid.DataSource = tracks;
+                                itemGrid.PageSize = 5000;
+                                itemGrid.DataBind();
+                                foreach (GridViewRow itemRow in itemGrid.Rows)
                                 {
-                                    string str2 = row2.Cells[8].Text.ToString();
+                                    string mediaPath = itemRow.Cells[8].Text.ToString();
                                     // For VG3 items, cell 8 holds several values separated by '|',
                                     // and only the part before the first '|' is kept. For example,
                                     // "v.flv|t.jpg" becomes "v.flv". A VG3 value without '|' makes
                                     // Substring throw, and the handler below catches it.
-                                    if (row2.Cells[15].Text == "VG3")
+                                    if (itemRow.Cells[15].Text == "VG3")
                                     {
-                                        str2 = row2.Cells[8].Text.ToString().Substring(0, str2.IndexOf("|"));
+                                        mediaPath = itemRow.Cells[8].Text.ToString().Substring(0, mediaPath.IndexOf("|"));
                                     }
-                                    textWriter.WriteRaw(string.Concat(new object[] { "<track><location>", row2.Cells[6].Text.ToString(), "</location><annotation>", row2.Cells[9].Text.ToString(), "</annotation><Path>", str, str2, "</Path>" }));
+                                    textWriter.WriteRaw("<track><location>" + itemRow.Cells[6].Text.ToString() + "</location><annotation>" + itemRow.Cells[9].Text.ToString() + "</annotation><Path>" + serverName + mediaPath + "</Path>");
                                     // Cell 7 arrives HTML-encoded from the grid. It is decoded and
                                     // wrapped in CDATA, so its markup does not need escaping in
                                     // the playlist.
-                                    textWriter.WriteCData(this.Server.HtmlDecode(row2.Cells[7].Text.ToString()));
+                                    textWriter.WriteCData(this.Server.HtmlDecode(itemRow.Cells[7].Text.ToString()));
                                     textWriter.WriteRaw("</track>");
                                 }
                                 textWriter.WriteRaw("</trackList>");
@@ -445,21 +443,21 @@ namespace LanraVex.Modules.LanraVexGallery
                         textWriter.WriteRaw("</playlist>");
                         textWriter.Close();
                         // Embed code is built only when "generate link" is ticked. It combines the
-                        // chosen theme, the saved width and height, the playlist address from str3
+                        // chosen theme, the saved width and height, the playlist address from playlistUrl
                         // and the link text.
                         if (this.cbFlashTabGenerateLinkCode.Checked)
                         {
                             this.tbFlashLinkText.Enabled = true;
                             // The playlist address uses the same host-plus-path form as the track
                             // paths, with no scheme.
-                            string str3 = "" + HttpContext.Current.Request.ServerVariables["SERVER_NAME"].ToString() + this.ControlPath + this.ModuleId + @"/playlist.xml";
-                            this.tbFlashGenereteLink.Text = StringTable.StringResolver.ngcJeMnnt(18566) + this.ControlPath + this.ddlFlashGalTheme.SelectedValue + StringTable.StringResolver.ngcJeMnnt(18588) + this.myappSettings.SSImageWidth + StringTable.StringResolver.ngcJeMnnt(18606) + this.myappSettings.SSImageHeight + StringTable.StringResolver.ngcJeMnnt(18626) + str3 + StringTable.StringResolver.ngcJeMnnt(18660) + this.tbFlashLinkText.Text + StringTable.StringResolver.ngcJeMnnt(18778);
+                            string playlistUrl = "" + HttpContext.Current.Request.ServerVariables["SERVER_NAME"].ToString() + this.ControlPath + this.ModuleId + @"/playlist.xml";
+                            this.tbFlashGenereteLink.Text = StringTable.StringResolver.GetString(18566) + this.ControlPath + this.ddlFlashGalTheme.SelectedValue + StringTable.StringResolver.GetString(18588) + this.myappSettings.SSImageWidth + StringTable.StringResolver.GetString(18606) + this.myappSettings.SSImageHeight + StringTable.StringResolver.GetString(18626) + playlistUrl + StringTable.StringResolver.GetString(18660) + this.tbFlashLinkText.Text + StringTable.StringResolver.GetString(18778);
                         }
                         // The status message is set only after the playlist has been closed and
                         // the optional embed code built.
                         this.lblFlashTabStatus.Text = Localization.GetString("contenthassavedmessage1.Text", this.LocalResourceFile);
                     }
-                    catch (Exception exception14)
+                    catch (Exception exc)
                     {
                         // The playlist file is closed here too, so a failed step leaves it free.
                         if (textWriter != null)
@@ -469,7 +467,7 @@ namespace LanraVex.Modules.LanraVexGallery
                         // Errors from the playlist step are written straight into the page
                         // response instead of going to the module exception handler. The status
                         // label stays empty in that case.
-                        this.Response.Output.Write(exception14.ToString());
+                        this.Response.Output.Write(exc.ToString());
                     }
                 }
             }

@@ -8,7 +8,6 @@ namespace LanraVex.Modules.LanraVexGallery
         {
             public static string Get(int id) { return id.ToString(); }
             public static string GetString(int id) { return id.ToString(); }
-            public static string ngcJeMnnt(int id) { return id.ToString(); }
         }
     }
 }
