@@ -40,7 +40,7 @@ namespace LanraVex.Modules.LanraVexGallery
             var Responsive = false;
 
 
-            var v = new SSSettings();
+            var preset = new SSSettings();
             // Layout type "1" is fixed pixels with a height tied to width. Any other value is
             // responsive, takes its height rule from the dropdown and later loads sizes from a
             // preset.
@@ -2356,71 +2356,71 @@ namespace LanraVex.Modules.LanraVexGallery
                     {
                         hfChameleonPreset.Value = ((HiddenField)dlChameleonPresets.Items[0].FindControl("Label1")).Value;
                     }
-                    var filename3 = hfChameleonPreset.Value;
+                    var presetPath = hfChameleonPreset.Value;
                     // The preset path is mapped from the application root. Load throws if the file
                     // is missing or is not valid XML.
-                    doc.Load(Server.MapPath(filename3));
+                    doc.Load(Server.MapPath(presetPath));
                     var root = doc.DocumentElement;
-                    v = LoadChameleonSettingsOnly(root);
+                    preset = LoadChameleonSettingsOnly(root);
 
-                    myappSettings.ImapgePanelWidth = v.ImapgePanelWidth;
-                    myappSettings.SSImageWidthResponsive = v.SSImageWidthResponsive;
-                    myappSettings.SSImageHeightResponsive = v.SSImageHeightResponsive;
-                    myappSettings.ThumbPanelWidthResponsive = v.ThumbPanelWidthResponsive;
-                    myappSettings.ThumbPanelHeightResponsive = v.ThumbPanelHeightResponsive;
-                    myappSettings.ThumbPanelXResponsive = v.ThumbPanelXResponsive;
-                    myappSettings.ThumbPanelYResponsive = v.ThumbPanelYResponsive;
-                    myappSettings.CategoryWidthResponsive = v.CategoryWidthResponsive;
-                    myappSettings.CategoryHeightResponsive = v.CategoryHeightResponsive;
-                    myappSettings.CategoryXResponsive = v.CategoryXResponsive;
-                    myappSettings.CategoryYResponsive = v.CategoryYResponsive;
-                    myappSettings.CaptionWidthResponsive = v.CaptionWidthResponsive;
-                    myappSettings.CaptionHeightResponsive = v.CaptionHeightResponsive;
-                    myappSettings.CaptionXResponsive = v.CaptionXResponsive;
-                    myappSettings.CaptionYResponsive = v.CaptionYResponsive;
-                    myappSettings.GalleryCaptionWidthResponsive = v.GalleryCaptionWidthResponsive;
-                    myappSettings.GalleryCaptionHeightResponsive = v.GalleryCaptionHeightResponsive;
-                    myappSettings.GalleryCaptionXResponsive = v.GalleryCaptionXResponsive;
-                    myappSettings.GalleryCaptionYResponsive = v.GalleryCaptionYResponsive;
-                    myappSettings.ImapgePanelWidthResponsive = v.ImapgePanelWidthResponsive;
-                    myappSettings.ImapgePanelHeightResponsive = v.ImapgePanelHeightResponsive;
+                    myappSettings.ImapgePanelWidth = preset.ImapgePanelWidth;
+                    myappSettings.SSImageWidthResponsive = preset.SSImageWidthResponsive;
+                    myappSettings.SSImageHeightResponsive = preset.SSImageHeightResponsive;
+                    myappSettings.ThumbPanelWidthResponsive = preset.ThumbPanelWidthResponsive;
+                    myappSettings.ThumbPanelHeightResponsive = preset.ThumbPanelHeightResponsive;
+                    myappSettings.ThumbPanelXResponsive = preset.ThumbPanelXResponsive;
+                    myappSettings.ThumbPanelYResponsive = preset.ThumbPanelYResponsive;
+                    myappSettings.CategoryWidthResponsive = preset.CategoryWidthResponsive;
+                    myappSettings.CategoryHeightResponsive = preset.CategoryHeightResponsive;
+                    myappSettings.CategoryXResponsive = preset.CategoryXResponsive;
+                    myappSettings.CategoryYResponsive = preset.CategoryYResponsive;
+                    myappSettings.CaptionWidthResponsive = preset.CaptionWidthResponsive;
+                    myappSettings.CaptionHeightResponsive = preset.CaptionHeightResponsive;
+                    myappSettings.CaptionXResponsive = preset.CaptionXResponsive;
+                    myappSettings.CaptionYResponsive = preset.CaptionYResponsive;
+                    myappSettings.GalleryCaptionWidthResponsive = preset.GalleryCaptionWidthResponsive;
+                    myappSettings.GalleryCaptionHeightResponsive = preset.GalleryCaptionHeightResponsive;
+                    myappSettings.GalleryCaptionXResponsive = preset.GalleryCaptionXResponsive;
+                    myappSettings.GalleryCaptionYResponsive = preset.GalleryCaptionYResponsive;
+                    myappSettings.ImapgePanelWidthResponsive = preset.ImapgePanelWidthResponsive;
+                    myappSettings.ImapgePanelHeightResponsive = preset.ImapgePanelHeightResponsive;
                     // The width textbox is taken as a percentage. Example: 80 becomes 0.8, stored
                     // as "0,8". The decimal separator produced by ToString depends on the current
                     // culture before it is replaced.
                     var dec = Convert.ToDecimal(tbChameleonGalleryMainPanelWidth.Text);
                     dec = dec / 100;
                     myappSettings.SSImageWidth = dec.ToString().Replace(".", ",");
-                    myappSettings.ThumbPanelWidth = v.ThumbPanelWidth;
-                    myappSettings.CaptionWidth = v.CaptionWidth;
-                    myappSettings.CaptionHeight = v.CaptionHeight;
-                    myappSettings.GalleryCaptionWidth = v.GalleryCaptionWidth;
-                    myappSettings.GalleryCaptionHeight = v.GalleryCaptionHeight;
-                    myappSettings.GalleryCaptionX = v.GalleryCaptionX;
-                    myappSettings.GalleryCaptionY = v.GalleryCaptionY;
+                    myappSettings.ThumbPanelWidth = preset.ThumbPanelWidth;
+                    myappSettings.CaptionWidth = preset.CaptionWidth;
+                    myappSettings.CaptionHeight = preset.CaptionHeight;
+                    myappSettings.GalleryCaptionWidth = preset.GalleryCaptionWidth;
+                    myappSettings.GalleryCaptionHeight = preset.GalleryCaptionHeight;
+                    myappSettings.GalleryCaptionX = preset.GalleryCaptionX;
+                    myappSettings.GalleryCaptionY = preset.GalleryCaptionY;
 
-                    myappSettings.CategoryInOut = v.CategoryInOut;
+                    myappSettings.CategoryInOut = preset.CategoryInOut;
 
                     // The preset's caption X is used only when the strip runs top-to-bottom. This
                     // check reads the direction worked out above, before the next lines overwrite
                     // it with the preset's value.
                     if (myappSettings.ThumbDirection == "TopBottom")
                     {
-                        myappSettings.CaptionX = v.CaptionX;
+                        myappSettings.CaptionX = preset.CaptionX;
                     }
 
                     // Category size comes from the preset unless the band runs top-to-bottom. This
                     // check must also come before CategoryDirection is replaced.
                     if (myappSettings.CategoryDirection != "TopBottom")
                     {
-                        myappSettings.CategoryWidth = v.CategoryWidth;
-                        myappSettings.CategoryHeight = v.CategoryHeight;
+                        myappSettings.CategoryWidth = preset.CategoryWidth;
+                        myappSettings.CategoryHeight = preset.CategoryHeight;
                     }
 
-                    myappSettings.ImapgePanelTopXResponsive = v.ImapgePanelTopXResponsive;
-                    myappSettings.ImapgePanelTopYResponsive = v.ImapgePanelTopYResponsive;
+                    myappSettings.ImapgePanelTopXResponsive = preset.ImapgePanelTopXResponsive;
+                    myappSettings.ImapgePanelTopYResponsive = preset.ImapgePanelTopYResponsive;
 
-                    myappSettings.ThumbDirection = v.ThumbDirection;
-                    myappSettings.CategoryDirection = v.CategoryDirection;
+                    myappSettings.ThumbDirection = preset.ThumbDirection;
+                    myappSettings.CategoryDirection = preset.CategoryDirection;
 
                     // The string comparison matches bool.ToString(), which writes "False". When
                     // nested galleries are hidden, the category band is zero-sized and marked as

@@ -301,24 +301,23 @@ namespace LanraVex.Modules.LanraVexGallery
            // indexes rely on.
            GridView dgGal1 = new GridView();
            GridView dgGal2 = new GridView();
-           DataSet dta1A0 = DataAcess.GetCatGalleries(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
-           dgGal1.DataSource = dta1A0;
+           DataSet galleries = DataAcess.GetCatGalleries(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
+           dgGal1.DataSource = galleries;
            dgGal1.PageSize = 5000;
            dgGal1.DataBind();
            // Without the category option, the list is cut down to the single selected gallery.
            // Otherwise every gallery returned for the selection is exported.
            if (!cbFlashTabSelectCategory.Checked)
            {
-               DataSet dta1A1 = DataAcess.GetOneGallery(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
+               DataSet oneGallery = DataAcess.GetOneGallery(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
                dgGal1.DataSource = null;
                dgGal1.DataBind();
-               dgGal1.DataSource = dta1A1;
+               dgGal1.DataSource = oneGallery;
                dgGal1.PageSize = 5000;
                dgGal1.DataBind();
            }
 
-           string dgPath;
-           dgPath = "../../portals/" + HttpContext.Current.Request.ServerVariables["HTTP_HOST"].ToString();
+           string dgPath = "../../portals/" + HttpContext.Current.Request.ServerVariables["HTTP_HOST"].ToString();
 
            XmlTextWriter myXmlTextWriter = null;
            try
@@ -330,8 +329,8 @@ namespace LanraVex.Modules.LanraVexGallery
                foreach (GridViewRow dgItem in dgGal1.Rows)
                {
 
-                   DataSet dta2A0 = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(dgItem.Cells[0].Text.ToString()));
-                   dgGal2.DataSource = dta2A0;
+                   DataSet items = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(dgItem.Cells[0].Text.ToString()));
+                   dgGal2.DataSource = items;
                    dgGal2.PageSize = 5000;
                    dgGal2.DataBind();
 
@@ -343,8 +342,8 @@ namespace LanraVex.Modules.LanraVexGallery
                        myXmlTextWriter.WriteRaw("<Gallery GalleryID=" + '"' + dgItem.Cells[3].Text.ToString() + '"' + " FolderID=" + '"' + dgGal2.Rows[0].Cells[9].Text.ToString() + '"' + ">");
                    // The item list is fetched and bound again before the loop. dgGal2 then holds
                    // this gallery's items while the Panels are written.
-                   DataSet dta2A1 = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(dgItem.Cells[0].Text.ToString()));
-                   dgGal2.DataSource = dta2A1;
+                   DataSet tracks = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(dgItem.Cells[0].Text.ToString()));
+                   dgGal2.DataSource = tracks;
                    dgGal2.PageSize = 5000;
                    dgGal2.DataBind();
 
@@ -515,16 +514,16 @@ namespace LanraVex.Modules.LanraVexGallery
                // Builds "&&mid=5&" and splits it on '&' with empty entries removed, giving {
                // "mid=5" }. The module parameter survives the redirect, and when neither key is
                // present the array is empty.
-               string dta0 = "&";
+               string query = "&";
                if (this.Request.QueryString["mid"] != null)
                {
-                   dta0 += "&mid=" + this.Request.QueryString["mid"] + "&";
+                   query += "&mid=" + this.Request.QueryString["mid"] + "&";
                }
                else if (this.Request.QueryString["moduleid"] != null)
                {
-                   dta0 += "&moduleid=" + this.Request.QueryString["moduleid"] + "&";
+                   query += "&moduleid=" + this.Request.QueryString["moduleid"] + "&";
                }
-               string[] parts = dta0.Split("&".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+               string[] parts = query.Split("&".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                UrlHelpers.Redirect(base.Response, Globals.NavigateURL(base.PortalSettings.ActiveTab.TabID, "", parts));
            }
            else
@@ -585,13 +584,12 @@ namespace LanraVex.Modules.LanraVexGallery
                // in the list.
                if (this.ddlPortalSharing.SelectedValue != "-1")
                {
-                   DataSet dta = new DataSet();
                    this.ddlMainCatSelect.Items.Clear();
-                   dta = DataAcess.GetCategories(this.PortalId);
+                   DataSet categories = DataAcess.GetCategories(this.PortalId);
                    this.ddlMainCatSelect.Items.Add(new ListItem("Please Select...", "-1"));
-                   this.ddlMainCatSelect.DataSource = dta;
+                   this.ddlMainCatSelect.DataSource = categories;
                    this.ddlMainCatSelect.DataBind();
-                   dta.Dispose();
+                   categories.Dispose();
                    this.ddlPortalSharing.SelectedValue = "-1";
                }
 

@@ -280,18 +280,18 @@ namespace LanraVex.Modules.LanraVexGallery
                 // "LanraVex/Gallery/ImageGalleries/12/user/thumbnailgallery/".
                 string RootPath = PortalSettings.HomeDirectory.ToString() + "LanraVex/Gallery/ImageGalleries/" + ModuleId + "/user";
                 string displayType = myappSettings.DisplayType;
-                string newnewMapPath = RootPath + "/" + displayType + "/";
+                string displayTypePath = RootPath + "/" + displayType + "/";
                 // A new folder has no old thumbnails, so deletion is needed only when the folder
                 // already exists.
-                if (!System.IO.Directory.Exists(Server.MapPath(newnewMapPath)))
+                if (!System.IO.Directory.Exists(Server.MapPath(displayTypePath)))
                 {
-                    System.IO.Directory.CreateDirectory(Server.MapPath(newnewMapPath));
+                    System.IO.Directory.CreateDirectory(Server.MapPath(displayTypePath));
                 }
                 else
                 {
                     if (RegenareteThumbnails)
                     {
-                        DirectoryInfo di = new DirectoryInfo(Server.MapPath(newnewMapPath));
+                        DirectoryInfo di = new DirectoryInfo(Server.MapPath(displayTypePath));
                         // Only .png files are removed. A file that cannot be deleted is logged as
                         // an admin alert, and the loop goes on with the rest.
                         FileInfo[] TempFileInfo = di.GetFiles("*.png");
@@ -369,13 +369,13 @@ namespace LanraVex.Modules.LanraVexGallery
             myappSettings.DownloadRoles = "";
             // Download roles are stored as role names, each followed by "; ", e.g.
             // "Administrators; Editors; ".
-            foreach (GridViewRow ggg in gvLightboxDownloadRoles.Rows)
+            foreach (GridViewRow row in gvLightboxDownloadRoles.Rows)
             {
-                Label lblRolename = (Label)ggg.FindControl("lblRoleName");
+                Label lblRolename = (Label)row.FindControl("lblRoleName");
                 // Rows without the role label are skipped.
                 if (lblRolename != null)
                 {
-                    CheckBox cbSelectedRole = (CheckBox)ggg.FindControl("cbSelectLightBoxDownloadRole");
+                    CheckBox cbSelectedRole = (CheckBox)row.FindControl("cbSelectLightBoxDownloadRole");
                     if (cbSelectedRole.Checked)
                     {
                         myappSettings.DownloadRoles = myappSettings.DownloadRoles + lblRolename.Text + "; ";

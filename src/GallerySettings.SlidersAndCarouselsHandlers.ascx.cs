@@ -41,35 +41,34 @@ namespace LanraVex.Modules.LanraVexGallery
                     // Removing the prefix leaves the module id. For example, "gallerysetting_412"
                     // gives "412". A name with anything else after the id, such as an extension,
                     // makes the number conversion throw.
-                    string a = f.Name.Replace("gallerysetting_", "");
+                    string moduleIdText = f.Name.Replace("gallerysetting_", "");
                     try
                     {
                         // If the conversion or the portal lookup throws, the catch below still
                         // lists the file, using the stripped name as its label.
-                        int modId = Convert.ToInt32(a);
+                        int modId = Convert.ToInt32(moduleIdText);
                         int file_PortalId = DataAcess.SelectPortalIDForModule(modId);
                         // Files whose module sits in another portal are skipped, so one site never
                         // lists another site's per-module settings.
                         if (file_PortalId == PortalId)
                         {
                             ModuleController ctl = new ModuleController();
-                            ArrayList List = new ArrayList();
                             // Only modules of the "LanraVexGallery" definition in this portal are
                             // searched to find a title for the id.
-                            List = ctl.GetModulesByDefinition(PortalId, "LanraVexGallery");
+                            ArrayList modules = ctl.GetModulesByDefinition(PortalId, "LanraVexGallery");
                             // Stays empty when no module with this id is found. The label then
                             // reads like "412 - ".
-                            string bbb = "";
-                            foreach (ModuleInfo objInfo in List)
+                            string moduleTitle = "";
+                            foreach (ModuleInfo objInfo in modules)
                             {
                                 if (modId == objInfo.ModuleID)
                                 {
-                                    bbb = objInfo.ModuleTitle;
+                                    moduleTitle = objInfo.ModuleTitle;
                                 }
                             }
                             // The text shows the id and title, and the value keeps the full file
                             // name, so loading uses the real file and not the label.
-                            ddlSettingsList.Items.Add(new ListItem(modId + " - "+ bbb, f.Name));
+                            ddlSettingsList.Items.Add(new ListItem(modId + " - "+ moduleTitle, f.Name));
                         }
                         
                     }
@@ -78,9 +77,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         // Files whose suffix is not a number, or whose lookup fails, are still
                         // offered. They show the bare suffix as their label. Global files are left
                         // to the pass below, which lists only this portal's.
-                        if (!a.StartsWith("global_"))
+                        if (!moduleIdText.StartsWith("global_"))
                         {
-                            ddlSettingsList.Items.Add(new ListItem(a, f.Name));
+                            ddlSettingsList.Items.Add(new ListItem(moduleIdText, f.Name));
                         }
                     }
                 }
@@ -94,8 +93,8 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
                     // Removing "_<portalId>.xml" leaves a label like "gallerysetting_global_name".
                     // The value keeps the full file name.
-                    string a = f.Name.Replace("_" + PortalId + ".xml", "");
-                    ddlSettingsList.Items.Add(new ListItem(a, f.Name));
+                    string label = f.Name.Replace("_" + PortalId + ".xml", "");
+                    ddlSettingsList.Items.Add(new ListItem(label, f.Name));
                 }
                 // With nothing to load, the list and the load button are disabled so a load cannot
                 // run without a file.
