@@ -28,7 +28,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
             // Only the AdvancedSlideShow display type records the selected template, stored under
             // a "Gallery_" prefix, for this module.
-            if (((ListControl)rblDisplaySelect).SelectedValue == LanraVex.Modules.LanraVexGallery.ControlType.AdvancedSlideShow)
+            if (rblDisplaySelect.SelectedValue == LanraVex.Modules.LanraVexGallery.ControlType.AdvancedSlideShow)
             {
                 DataAcess.InsertUpdateGallerySettings(ModuleId, "Gallery_" + ddlASSTemplateSelect.SelectedItem.Text);
             }
@@ -42,7 +42,7 @@ namespace LanraVex.Modules.LanraVexGallery
             myappSettings.LightboxOpacity = "";
             myappSettings.LightBoxSlideShowInterval = tbASSSSDuration.Text;
             myappSettings.GalleryID = ddlGallerySelect.SelectedValue.ToString();
-            myappSettings.DisplayType = ((ListControl)rblDisplaySelect).SelectedValue.ToString();
+            myappSettings.DisplayType = rblDisplaySelect.SelectedValue.ToString();
             myappSettings.LightboxType = rblLightboxType.SelectedValue;
             myappSettings.TGColumns = tbASSNumberOfColumns.Text;
             myappSettings.SSImageHeight = tbASSNGImageHeight.Text;

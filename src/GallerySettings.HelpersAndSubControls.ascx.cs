@@ -151,9 +151,9 @@ namespace LanraVex.Modules.LanraVexGallery {
 
                 //should be true for carousel settings render
                 if (whichControl == "Carousel") {
-                    // A render value of 2 sets CarouselRender; every other value sets
+                    // The CategoryOnGrid render value sets CarouselRender; every other value sets
                     // CarouselInGallery instead. Only one of the two flags is ever set.
-                    if (CarouselRendervalue == 2) {
+                    if (CarouselRendervalue == (int)GravityMode.CategoryOnGrid) {
                         PropertyInfo carouselRenderInfo = gallerySettingsType.GetProperty("CarouselRender");
                         carouselRenderInfo.SetValue(gallerySettings, true, null);
                     } else{

@@ -140,9 +140,9 @@ namespace LanraVex.Modules.LanraVexGallery
                         hfSelectedGravity.Value = Request.Form[rblDisplaySelect.UniqueID].ToString();
                         // Wall covers both CategoryOnGrid and ImageOnGrid, so the saved mode is
                         // read again instead of passing a fixed one.
-                        int GravityMode = GravityGalleryDataDB.SelectGravityMode(ModuleId);
+                        int gravityMode = GravityGalleryDataDB.SelectGravityMode(ModuleId);
 
-                        LoadSocialMediaBoxControl((Request.Form[hfSelectedGravity.UniqueID] != Request.Form[rblDisplaySelect.UniqueID]), Request.Form[rblDisplaySelect.UniqueID], GravityMode);
+                        LoadSocialMediaBoxControl((Request.Form[hfSelectedGravity.UniqueID] != Request.Form[rblDisplaySelect.UniqueID]), Request.Form[rblDisplaySelect.UniqueID], gravityMode);
                     }
                     if (Request.Form[rblDisplaySelect.UniqueID].ToString() == GeneralPath.Controls.SocialMediaSettings)
                     {
