@@ -3,7 +3,7 @@ using Xunit;
 
 namespace LanraVexGallery.Tests
 {
-    /// <summary>Jobs 1 and 2: who may open the screen, and what it shows.</summary>
+    /// <summary>Who may open the screen, and what it shows.</summary>
     [Collection("site")]
     public class AccessTests
     {

@@ -37,7 +37,7 @@ namespace LanraVexGallery.Tests
         }
     }
 
-    /// <summary>The data layer's rules that the jobs rest on, and the thumbnails built from its media.</summary>
+    /// <summary>The data layer's rules that the screen rests on, and the thumbnails built from its media.</summary>
     public class DataTests : IClassFixture<Database>
     {
         private readonly Database database;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LanraVexGallery.Tests
 {
-    /// <summary>Jobs 7, 8, 11 and 13: templates, settings files, blog integration and dependent options.</summary>
+    /// <summary>Templates, settings files, blog integration and dependent options.</summary>
     [Collection("site")]
     public class FormTests
     {

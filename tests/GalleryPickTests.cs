@@ -2,7 +2,7 @@ using Xunit;
 
 namespace LanraVexGallery.Tests
 {
-    /// <summary>Job 4: main gallery, gallery list, last modified galleries and portal sharing.</summary>
+    /// <summary>Main gallery, gallery list, last modified galleries and portal sharing.</summary>
     [Collection("site")]
     public class GalleryPickTests
     {

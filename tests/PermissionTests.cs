@@ -3,7 +3,7 @@ using Xunit;
 
 namespace LanraVexGallery.Tests
 {
-    /// <summary>Jobs 9 and 10: upload and download roles, the social media box with its permissions, the lite box.</summary>
+    /// <summary>Upload and download roles, the social media box with its permissions, the lite box.</summary>
     [Collection("site")]
     public class PermissionTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LanraVexGallery.Tests
 {
-    /// <summary>Jobs 5 and 6: each display type's save writes its settings, viewer, upload roles and thumbnails.</summary>
+    /// <summary>Each display type's save writes its settings, viewer, upload roles and thumbnails.</summary>
     [Collection("site")]
     public class SaveTests
     {

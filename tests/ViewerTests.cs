@@ -2,7 +2,7 @@ using Xunit;
 
 namespace LanraVexGallery.Tests
 {
-    /// <summary>Job 3: the saved viewer picks the settings sub-control, and another choice loads another.</summary>
+    /// <summary>The saved viewer picks the settings sub-control, and another choice loads another.</summary>
     [Collection("site")]
     public class ViewerTests
     {
