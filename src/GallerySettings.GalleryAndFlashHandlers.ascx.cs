@@ -299,22 +299,22 @@ namespace LanraVex.Modules.LanraVexGallery
            // These GridViews are never rendered. They only turn DataSets into rows whose cells are
            // read by position below, so the column order the data access returns is what the Cells
            // indexes rely on.
-           GridView dgGal1 = new GridView();
-           GridView dgGal2 = new GridView();
+           GridView galleryGrid = new GridView();
+           GridView itemGrid = new GridView();
            DataSet galleries = DataAcess.GetCatGalleries(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
-           dgGal1.DataSource = galleries;
-           dgGal1.PageSize = 5000;
-           dgGal1.DataBind();
+           galleryGrid.DataSource = galleries;
+           galleryGrid.PageSize = 5000;
+           galleryGrid.DataBind();
            // Without the category option, the list is cut down to the single selected gallery.
            // Otherwise every gallery returned for the selection is exported.
            if (!cbFlashTabSelectCategory.Checked)
            {
                DataSet oneGallery = DataAcess.GetOneGallery(Convert.ToInt32(this.ddlGallerySelect.SelectedValue));
-               dgGal1.DataSource = null;
-               dgGal1.DataBind();
-               dgGal1.DataSource = oneGallery;
-               dgGal1.PageSize = 5000;
-               dgGal1.DataBind();
+               galleryGrid.DataSource = null;
+               galleryGrid.DataBind();
+               galleryGrid.DataSource = oneGallery;
+               galleryGrid.PageSize = 5000;
+               galleryGrid.DataBind();
            }
 
            string dgPath = "../../portals/" + HttpContext.Current.Request.ServerVariables["HTTP_HOST"].ToString();
@@ -326,43 +326,43 @@ namespace LanraVex.Modules.LanraVexGallery
                // the file exactly as concatenated, with no escaping by the writer.
                myXmlTextWriter = new XmlTextWriter(Server.MapPath(this.ControlPath + this.ModuleId.ToString() + ".xml"), System.Text.Encoding.UTF8);
                myXmlTextWriter.WriteRaw("<SwfImages>");
-               foreach (GridViewRow dgItem in dgGal1.Rows)
+               foreach (GridViewRow galleryRow in galleryGrid.Rows)
                {
 
-                   DataSet items = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(dgItem.Cells[0].Text.ToString()));
-                   dgGal2.DataSource = items;
-                   dgGal2.PageSize = 5000;
-                   dgGal2.DataBind();
+                   DataSet items = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(galleryRow.Cells[0].Text.ToString()));
+                   itemGrid.DataSource = items;
+                   itemGrid.PageSize = 5000;
+                   itemGrid.DataBind();
 
                    // A Gallery element is written only for galleries that have items. Its FolderID
                    // comes from the first item row, so empty galleries leave nothing in the file.
-                   if (dgGal2.Rows.Count > 0)
+                   if (itemGrid.Rows.Count > 0)
                    {
                        // Create <Gallery>
-                       myXmlTextWriter.WriteRaw("<Gallery GalleryID=" + '"' + dgItem.Cells[3].Text.ToString() + '"' + " FolderID=" + '"' + dgGal2.Rows[0].Cells[9].Text.ToString() + '"' + ">");
-                   // The item list is fetched and bound again before the loop. dgGal2 then holds
+                       myXmlTextWriter.WriteRaw("<Gallery GalleryID=" + '"' + galleryRow.Cells[3].Text.ToString() + '"' + " FolderID=" + '"' + itemGrid.Rows[0].Cells[9].Text.ToString() + '"' + ">");
+                   // The item list is fetched and bound again before the loop. itemGrid then holds
                    // this gallery's items while the Panels are written.
-                   DataSet tracks = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(dgItem.Cells[0].Text.ToString()));
-                   dgGal2.DataSource = tracks;
-                   dgGal2.PageSize = 5000;
-                   dgGal2.DataBind();
+                   DataSet tracks = DataAcess.GetImagesAndFLVFromGallery(Convert.ToInt32(galleryRow.Cells[0].Text.ToString()));
+                   itemGrid.DataSource = tracks;
+                   itemGrid.PageSize = 5000;
+                   itemGrid.DataBind();
 
-                   foreach (GridViewRow dgItem1 in dgGal2.Rows)
+                   foreach (GridViewRow itemRow in itemGrid.Rows)
                    {
 
-                       String FileName = dgItem1.Cells[8].Text.ToString();
+                       String FileName = itemRow.Cells[8].Text.ToString();
 
                        // to get rid of FLV player, we need only original FLV address
-                       if (dgItem1.Cells[15].Text == "True")
+                       if (itemRow.Cells[15].Text == "True")
                        {
-                           FileName = dgItem1.Cells[8].Text.ToString().Substring(0, FileName.IndexOf("?autostart="));
+                           FileName = itemRow.Cells[8].Text.ToString().Substring(0, FileName.IndexOf("?autostart="));
                        }
 
                        // Ceate Items in Xml
-                       myXmlTextWriter.WriteRaw("<Panel ContentID=" + '"' + dgItem1.Cells[6].Text.ToString() + '"' + " FolderID=" + '"' + dgItem1.Cells[9].Text.ToString() + '"' + " ContentFilename=" + '"' + FileName +'"' + ">");
+                       myXmlTextWriter.WriteRaw("<Panel ContentID=" + '"' + itemRow.Cells[6].Text.ToString() + '"' + " FolderID=" + '"' + itemRow.Cells[9].Text.ToString() + '"' + " ContentFilename=" + '"' + FileName +'"' + ">");
                        // Bound cell text comes back HTML-encoded from the GridView. Decoding it
                        // before WriteCData stores the original description text inside CDATA.
-                       myXmlTextWriter.WriteCData(Server.HtmlDecode(dgItem1.Cells[7].Text.ToString()));
+                       myXmlTextWriter.WriteCData(Server.HtmlDecode(itemRow.Cells[7].Text.ToString()));
                        myXmlTextWriter.WriteRaw("</Panel>");
                    }
                    myXmlTextWriter.WriteRaw("</Gallery>");
