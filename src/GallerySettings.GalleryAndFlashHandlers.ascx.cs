@@ -22,7 +22,7 @@ namespace LanraVex.Modules.LanraVexGallery
     public partial class GallerySettings : PortalModuleBase
     {
        /// <summary>
-       /// Saves the table (lightbox) gallery. ErrorState set to true means the nested-gallery check
+       /// Saves the table (lightbox) gallery. correctSettings set to true means the nested-gallery check
        /// passed and saving goes ahead. When it is false, only the error label is shown.
        /// </summary>
        protected void btnTableGallerySave_Click(object sender, EventArgs e)
@@ -49,21 +49,21 @@ namespace LanraVex.Modules.LanraVexGallery
                     DisableCommunityMode();
                     lblLightBoxGalleryStatus.Text = "";
                     lblLightboxGalleryNoNestedGalleryError.Visible = false;
-                    Boolean                        ErrorState = true;
+                    Boolean correctSettings = true;
                     // With nested galleries enabled, at least one listed nested gallery must be
                     // selected. An empty list fails this step.
                     if (cblLightboxGalleryNestedGallerySelection.Items.Count == 0)
                     {
-                        ErrorState = false;
+                        correctSettings = false;
                     }
                     else
                     {
-                        ErrorState = false;
+                        correctSettings = false;
                         foreach (ListItem li in cblLightboxGalleryNestedGallerySelection.Items)
                         {
                             if (li.Selected)
                             {
-                                ErrorState = true;
+                                correctSettings = true;
                             }
                         }
                     }
@@ -71,16 +71,16 @@ namespace LanraVex.Modules.LanraVexGallery
                     // Show-all-galleries passes only when the list has items.
                     if (cblLightboxGalleryNestedGallerySelection.Items.Count > 0 && cbLightboxGalleryNestedShowAllGalleries.Checked||cbShowUserImages.Checked)
                     {
-                        ErrorState = true;
+                        correctSettings = true;
                     }
                     // When nested galleries are not displayed, the nested selection does not
                     // matter and the save always proceeds.
                     if (cbLightboxGalleryDisplayNestedGalleries.Checked == false)
                     {
-                        ErrorState = true;
+                        correctSettings = true;
                     }
 
-                    if (ErrorState == true)
+                    if (correctSettings == true)
                     {
                         // Old settings for this module are deleted before the new ones are written,
                         // so a save always replaces them and never merges with them. A refused save
@@ -480,31 +480,31 @@ namespace LanraVex.Modules.LanraVexGallery
        {
            lblLightBoxGalleryStatus.Text = "";
            lblLightboxGalleryNoNestedGalleryError.Visible = false;
-           Boolean ErrorState = true;
+           Boolean correctSettings = true;
            if (cblLightboxGalleryNestedGallerySelection.Items.Count == 0)
            {
-               ErrorState = false;
+               correctSettings = false;
            }
            else
            {
-               ErrorState = false;
+               correctSettings = false;
                foreach (ListItem li in cblLightboxGalleryNestedGallerySelection.Items)
                {
                    if (li.Selected)
                    {
-                       ErrorState = true;
+                       correctSettings = true;
                    }
                }
            }
            if (cblLightboxGalleryNestedGallerySelection.Items.Count > 0 && cbLightboxGalleryNestedShowAllGalleries.Checked|| cbShowUserImages.Checked)
            {
-               ErrorState = true;
+               correctSettings = true;
            }
            if (cbLightboxGalleryDisplayNestedGalleries.Checked == false)
            {
-               ErrorState = true;
+               correctSettings = true;
            }
-           if (ErrorState == true)
+           if (correctSettings == true)
            {
                btnTableGallerySave_Click(sender, e);
                if (lblSelectMainGallery.Visible || saveFailed)
